@@ -1,0 +1,1104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Localization;
+using ContentCore;
+using ContentCore.Models;
+using ContentCore.Util;
+using UserControls;
+using ContentCore.Events;
+using ContentCore.UserControls;
+
+namespace LG207
+{
+    #region 主程序
+    public partial class LG207Panel : BaseContent
+    {
+        #region 查询參數回傳處理
+
+        /// <summary>
+        /// 處理模块返回的配置参数
+        /// </summary>
+        /// <param name="sRcv"></param>
+        public void PerformParseOrder(string sRcv)
+        {
+            // An empty send list means no command is waiting for this reply, so stray or late
+            // input is dropped without parsing.
+            if (OrderCmd.lisSendOrders.Count == 0)
+            {
+                return;
+            }
+            // Only the head of OrderCmd.lisSendOrders is matched against this reply, so replies
+            // are assumed to come back in the order the commands were sent, one at a time.
+            orderObject od = OrderCmd.lisSendOrders[0];
+            switch (od.ordertype)
+            {
+                case orderType.query: // 查询参数
+                    od.orderstatus = oc.GetQueryOrder(sRcv, od.ordercmd.ToString());
+                    publicFun.DelRN(od.ordercmd.ToString());
+                    switch (od.orderstatus)
+                    {
+                        case orderStatus.Complete://响应正常，完成命令
+                            {
+                                // The AT_FDIOSLAVEALL reply holds several lines split on "\n", so
+                                // its line breaks are kept for the AT_FDIOSLAVEALL handler to
+                                // split. Every other reply has CR/LF stripped before parsing.
+                                if (od.ordercmd != Cmd.AT_FDIOSLAVEALL)
+                                {
+                                    sRcv = publicFun.DelRN(sRcv);
+                                }
+                                // If the window handle does not exist yet, BeginInvoke cannot be
+                                // used. Breaking here leaves od at the head of the list with
+                                // status Complete, and nothing in this method removes it.
+                                if (!IsHandleCreated)//如果窗口没有创建直接跳出去
+                                {
+                                    break;
+                                }
+                                // Replies arrive off the UI thread. Control updates and the queue
+                                // advance are marshalled through BeginInvoke, so they run later on
+                                // the UI thread, in the order posted.
+                                BeginInvoke(new Action(() => //跨线程刷新UI界面显示
+                                  {
+                                      string sParam;
+                                      // Every query except AT_S has its value stored in
+                                      // publicFun.lisqueryParams, keyed by command. A later save
+                                      // looks the entry up there and overwrites it with the value
+                                      // that was sent.
+                                      if (od.ordercmd != Cmd.AT_S)
+                                      {
+                                          sParam = ParseQueryRcv(sRcv, "+" + od.ordercmd.ToString() + ":");
+
+                                          QueryParam queryParam = new QueryParam
+                                          {
+                                              cmd = od.ordercmd,
+                                          param = sParam
+                                      };
+                                          // Each matching reply adds a new entry, so repeated
+                                          // queries of the same command leave duplicate entries. A
+                                          // save updates only the first one that List.Find
+                                          // returns.
+                                          publicFun.lisqueryParams.Add(queryParam);
+                                      }
+                                      else
+                                      {
+                                          // AT_S is handled as the end of a save batch. A success
+                                          // message is logged only when SetErrParamNum is zero,
+                                          // meaning no parameter in the batch was rejected.
+                                          if (SetErrParamNum == 0)
+                                          {
+                                              logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Information);
+                                          }
+                                      }
+                                      switch (od.ordercmd)
+                                      {
+                                          #region BasePage
+
+                                          case Cmd.AT_E:
+                                              ShowCheckBox(chbE, sRcv, "+" + Cmd.AT_E.ToString() + ":");
+                                              break;
+                                          case Cmd.AT_ID:
+                                              ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.AT_ID.ToString() + ":");
+                                              break;
+                                          case Cmd.AT_VER:
+                                              ShowTextBox(txtFwVer, sRcv, "+" + Cmd.AT_VER.ToString() + ":");
+                                              break;
+
+                                          #endregion
+
+                                          #region SPI3PublicParam
+
+                                          //选择协议
+                                          case Cmd.AT_PT:
+                                              {
+                                                  // The protocol reply decides which follow-up queries
+                                                  // are queued. A reply containing "LG210" selects
+                                                  // index 0 and the first list. Any other reply
+                                                  // selects index 1 and the longer list. Each
+                                                  // follow-up handler reads
+                                                  // cmbProtolSelect.SelectedIndex, so the index must
+                                                  // be set before those replies arrive.
+                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.AT_PT.ToString() + ":");
+                                                if (sMode.Contains("LG210"))
+                                                   {
+                                                       // This index is set before any follow-up reply is
+                                                       // parsed, because the AT_TRANS, AT_AF, AT_R1,
+                                                       // AT_BAUD and other handlers branch on it.
+                                                       cmbProtolSelect.SelectedIndex = 0;
+
+                                                    //切换协议查询下面參數
+                                                    oc.AddQuery(Cmd.AT_PACKLevel);
+                                                       // AT_PACKLevel is queued first in both lists. Its
+                                                       // handler sets rdbtnVer1 or rdbtnVer2 and removes
+                                                       // queries that do not apply to that version, so
+                                                       // later handlers that check rdbtnVer1.Checked see
+                                                       // the right version.
+                                                       oc.AddQuery(Cmd.AT_TRANS);
+                                                       oc.AddQuery(Cmd.AT_NET);
+                                                       oc.AddQuery(Cmd.AT_AF);
+                                                       oc.AddQuery(Cmd.AT_ADDR);
+                                                       oc.AddQuery(Cmd.AT_R1);
+                                                       oc.AddQuery(Cmd.AT_A1BDR);
+                                                       oc.AddQuery(Cmd.AT_A2BDR);
+                                                       oc.AddQuery(Cmd.AT_A1DR);
+                                                       oc.AddQuery(Cmd.AT_A2DR);
+                                                       oc.AddQuery(Cmd.AT_CCA);
+                                                       oc.AddQuery(Cmd.AT_EIRP);
+                                                       oc.AddQuery(Cmd.AT_RELAY);
+                                                       oc.AddQuery(Cmd.AT_DIOADDR);
+
+                                                }
+                                                else
+                                                   {
+                                                       cmbProtolSelect.SelectedIndex = 1;
+
+                                                    //切换协议查询下面參數
+                                                    oc.AddQuery(Cmd.AT_PACKLevel);
+                                                       oc.AddQuery(Cmd.AT_TRANS);
+                                                       oc.AddQuery(Cmd.AT_MODE);
+                                                       oc.AddQuery(Cmd.AT_S_STATUS);
+                                                       oc.AddQuery(Cmd.AT_RepeatNo);
+                                                       oc.AddQuery(Cmd.AT_RepeatInterval);
+                                                       oc.AddQuery(Cmd.AT_TSTP);
+                                                       oc.AddQuery(Cmd.AT_RSA);
+                                                       oc.AddQuery(Cmd.AT_SRVRDCH);
+                                                       oc.AddQuery(Cmd.AT_TDA);
+                                                       oc.AddQuery(Cmd.AT_BAUD);
+                                                       oc.AddQuery(Cmd.AT_TA);
+                                                       oc.AddQuery(Cmd.AT_R1);
+                                                       oc.AddQuery(Cmd.AT_AF);
+                                                       oc.AddQuery(Cmd.AT_LBT);
+                                                       oc.AddQuery(Cmd.AT_Resend);
+                                                       oc.AddQuery(Cmd.AT_SendOK);
+                                                       oc.AddQuery(Cmd.AT_RelayMOD);
+                                                       oc.AddQuery(Cmd.AT_RelayGID);
+                                                       oc.AddQuery(Cmd.AT_RelayTTL);
+                                                       oc.AddQuery(Cmd.AT_AddDataBits);
+                                                       oc.AddQuery(Cmd.AT_CAD);
+                                                       oc.AddQuery(Cmd.AT_NODATATO);
+                                                       oc.AddQuery(Cmd.AT_RSSIandSNR);
+                                                       oc.AddQuery(Cmd.AT_DIO);
+                                                       oc.AddQuery(Cmd.AT_DIOADDR);
+                                                       oc.AddQuery(Cmd.AT_GROUPID);
+                                                       oc.AddQuery(Cmd.AT_DIMODE);
+                                                       oc.AddQuery(Cmd.AT_DITIME);
+                                                       oc.AddQuery(Cmd.AT_ULCMD);
+                                                       oc.AddQuery(Cmd.AT_DOSAVE);
+                                                       oc.AddQuery(Cmd.AT_FDIOPEN);
+                                                       oc.AddQuery(Cmd.AT_FDIMODE);
+                                                       oc.AddQuery(Cmd.AT_FDIORULE);
+                                                       oc.AddQuery(Cmd.AT_FDIOSLAVEALL);
+
+                                                }
+                                                   // AT_R2 and AT_M are queried for both protocols.
+                                                   // They are added last, after the protocol-specific
+                                                   // queries.
+                                                   oc.AddQuery(Cmd.AT_R2);
+                                                   oc.AddQuery(Cmd.AT_M);
+                                                   break;
+                                              }
+
+                                          //线路模式选择
+                                          case Cmd.AT_TRANS:
+                                              {
+                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.AT_TRANS.ToString() + ":");
+                                                if (cmbProtolSelect.SelectedIndex == 0)
+                                                   {
+                                                       // For protocol index 0 a substring match is used.
+                                                       // For index 1, version 1 needs an exact match and
+                                                       // version 2 uses Contains. A reply such as "TRANSx"
+                                                       // would therefore set nothing under version 1.
+                                                       if (sMode.Contains("TRANS"))
+                                                           rdBtnTc.Checked = true;
+                                                       else if (sMode.Contains("NET"))
+                                                           rdBtnZw.Checked = true;
+                                                   }
+                                                   else if (cmbProtolSelect.SelectedIndex == 1)
+                                                   {
+                                                       if (rdbtnVer1.Checked)
+                                                       {
+                                                           if (sMode == "TRANS")
+                                                               rdbtnPtoPTran.Checked = true;
+                                                           else if (sMode == "FP")
+                                                               rdBtnDd.Checked = true;
+                                                           else if (sMode == "MS")
+                                                               rdbMS.Checked = true;
+                                                       }
+                                                       else
+                                                       {
+                                                           if (sMode.Contains("TRANS"))
+                                                               rdbtnPPTran.Checked = true;
+                                                           else if (sMode.Contains("FP"))
+                                                               rdbtnPPFixPoint.Checked = true;
+                                                           else if (sMode.Contains("MS"))
+                                                               rdbtnPPMasterSlave.Checked = true;
+                                                       }
+                                                   }
+                                                   break;
+                                              }
+
+                                          //组网ID
+                                          case Cmd.AT_NET:
+                                              ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.AT_NET.ToString() + ":");
+                                              break;
+
+                                          //空中速率
+                                          case Cmd.AT_AF:
+                                              {
+                                                  string sRate = ParseQueryRcv(sRcv, "+" + Cmd.AT_AF.ToString() + ":");
+                                                if (cmbProtolSelect.SelectedIndex == 0)
+                                                   {
+                                                       // The reply is taken as a 1-based number, so "1"
+                                                       // selects index 0 and "3" selects index 2. A
+                                                       // non-numeric reply makes int.Parse throw inside the
+                                                       // UI callback, before the order is removed from the
+                                                       // queue.
+                                                       cmbFec210.SelectedIndex = int.Parse(sRate) - 1;
+                                                   }
+                                                   else
+                                                   {
+                                                    //220协议
+                                                    if (sRate == "ON")
+                                                           {
+                                                               rdbtnPToPFECOpen.Checked = true;
+                                                           }
+                                                           else if (sRate == "OFF")
+                                                           {
+                                                               rdbtnPToPFECClose.Checked = true;
+                                                           }
+                                                       else if (sRate == "1")
+                                                       { cmbPPForCoError.SelectedIndex = 0; }
+                                                       else if (sRate == "2")
+                                                       { cmbPPForCoError.SelectedIndex = 1; }
+                                                       else if (sRate == "3")
+                                                       { cmbPPForCoError.SelectedIndex = 2; }
+
+                                                }
+                                                  break;
+                                              }
+                                          //PAN ID
+                                          case Cmd.AT_ADDR:
+                                              ShowCombox(cmbPnum, sRcv, "+" + Cmd.AT_ADDR.ToString() + ":");
+                                              break;
+                                          //节点1波特率
+                                          case Cmd.AT_A1BDR:
+                                              {
+                                                  ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.AT_A1BDR.ToString() + ":");
+                                                   break;
+                                              }
+                                          //节点2波特率
+                                          case Cmd.AT_A2BDR:
+                                              {
+                                                  ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.AT_A2BDR.ToString() + ":");
+                                                   break;
+                                              }
+                                          //节点1空中速率
+                                          case Cmd.AT_A1DR:
+                                              {
+                                                  ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.AT_A1DR.ToString() + ":");
+                                                   break;
+                                              }
+                                          //节点2空中速率
+                                          case Cmd.AT_A2DR:
+                                              {
+                                                  ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.AT_A2DR.ToString() + ":");
+                                                   break;
+                                              }
+                                          //发射功率
+                                          case Cmd.AT_R1:
+                                              {
+                                                  if (cmbProtolSelect.SelectedIndex == 0)
+                                                   {
+                                                       ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.AT_R1.ToString() + ":");
+                                                   }
+                                                   else
+                                                   {
+                                                       if (rdbtnVer1.Checked)
+                                                       {
+                                                           ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.AT_R1.ToString() + ":");
+                                                       }
+                                                       else
+                                                       { ShowCombox(cmbPPPower, sRcv, "+" + Cmd.AT_R1.ToString() + ":"); }
+                                                  }
+                                                  break;
+                                              }
+                                          //Lbt冲突检测
+                                          case Cmd.AT_CCA:
+                                              {
+                                                  string sCAD = ParseQueryRcv(sRcv, "+" + Cmd.AT_CCA.ToString() + ":");
+                                                  // CCA is shown only for protocol index 0. Under
+                                                  // index 1 the reply is parsed but ignored.
+                                                  if (cmbProtolSelect.SelectedIndex == 0)
+                                                  {
+                                                      // "OFF" is tested before "ON" because both contain
+                                                      // "O". The order matters only if a reply could
+                                                      // contain both strings.
+                                                      if (sCAD.Contains("OFF"))
+                                                          rdbtnCADClose.Checked = true;
+                                                      else if (sCAD.Contains("ON"))
+                                                          rdbtnCADOpen.Checked = true;
+                                                   }
+                                                   break;
+                                              }
+                                          //中继降速功能
+                                          case Cmd.AT_RELAY:
+                                              {
+                                                  string relaynet = ParseQueryRcv(sRcv, "+" + Cmd.AT_RELAY.ToString() + ":");
+                                                  string[] relaynetlist = relaynet.Split(new char[] { ',' });
+                                                  // A "group,id" pair means relay is on (index 1) and
+                                                  // fills both fields. Any other count, including a
+                                                  // single value, selects index 0 and leaves the text
+                                                  // boxes as they were.
+                                                  if (relaynetlist.Count() == 2)
+                                                  {
+                                                      cmbRELAYNET.SelectedIndex = 1;
+                                                      txtRELAYNETGroupNo.Text = relaynetlist[0];
+                                                      txtRELAYNETId.Text = relaynetlist[1];
+                                                  }
+                                                  else
+                                                  {
+                                                      cmbRELAYNET.SelectedIndex = 0;
+                                                  }
+                                                  break;
+                                              }
+                                          //模块身份ID
+                                          case Cmd.AT_APPID:
+                                              {
+                                                  ShowTextBox(txtAppId, sRcv, "+" + Cmd.AT_APPID.ToString() + ":");
+                                                   break;
+                                              }
+                                          //重发次数
+                                          case Cmd.AT_RepeatNo:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RepeatNo.ToString() + ":");
+                                                  txtRepeatNo.Text = sRcode;
+                                                   break;
+                                              }
+                                          //重发间隔
+                                          case Cmd.AT_RepeatInterval:
+                                              {
+                                                  ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.AT_RepeatInterval.ToString() + ":");
+                                                   break;
+                                              }
+                                          //主从机
+                                          case Cmd.AT_MODE:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_MODE.ToString() + ":");
+                                                  if (rdbtnVer1.Checked)
+                                                   {
+                                                       if (sRcode == "0")
+                                                       {
+                                                           rdbtnSlave.Checked = true;
+                                                       }
+                                                       else if (sRcode == "1")
+                                                       {
+                                                           rdbtnMaster.Checked = true;
+                                                       }
+                                                   }
+                                                   else
+                                                   {
+                                                       // Under version 2, only "0" means slave. Any other
+                                                       // reply, including an empty one, is shown as master.
+                                                       if (sRcode == "0")
+                                                       {
+                                                           rdbtnPPSlave.Checked = true;
+                                                       }
+                                                       else
+                                                       {
+                                                           rdbtnPPMaster.Checked = true;
+                                                       }
+                                                  }
+                                                  break;
+                                              }
+                                          //唤醒状态
+                                          case Cmd.AT_S_STATUS:
+                                              {
+                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.AT_S_STATUS.ToString() + ":");
+                                                  if (sMode == "RUN")
+                                                  {
+                                                      if (rdbtnVer1.Checked)
+                                                          rdbtnSleepRun.Checked = true;
+                                                      else
+                                                          rdbtnPPRUN.Checked = true;
+                                                  }
+                                                  else if (sMode == "WU")
+                                                  {
+                                                      if (rdbtnVer1.Checked)
+                                                          rdbtnSleepWu.Checked = true;
+                                                      else
+                                                          rdbtnPPWU.Checked = true;
+                                                  }
+                                                  break;
+                                              }
+                                          //模块波特率
+                                          case Cmd.AT_BAUD:
+                                              {
+                                                  if (cmbProtolSelect.SelectedIndex == 1)
+                                                   {
+                                                       if (rdbtnVer1.Checked)
+                                                       {
+                                                           ShowCombox(cmbPtoPRate, sRcv, "+" + Cmd.AT_BAUD.ToString() + ":");
+                                                       }
+                                                       else
+                                                       {
+                                                           ShowCombox(cmbPPRate, sRcv, "+" + Cmd.AT_BAUD.ToString() + ":");
+                                                       }
+                                                   }
+                                                   break;
+                                              }
+                                          //接收及发送通道
+                                          case Cmd.AT_SRVRDCH:
+                                              {
+                                                  if (cmbProtolSelect.SelectedIndex == 1)
+                                                   {
+                                                       if (rdbtnVer1.Checked)
+                                                       {
+                                                           ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.AT_SRVRDCH.ToString() + ":");
+                                                           // The send channel is filled from the same reply
+                                                           // only when up/down linking is off. Otherwise AT_TDA
+                                                           // supplies it.
+                                                           if (rdbUpDownClose.Checked)
+                                                           {
+                                                               ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.AT_SRVRDCH.ToString() + ":");
+                                                           }
+                                                       }
+                                                       else
+                                                       {
+                                                           ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.AT_SRVRDCH.ToString() + ":");
+                                                       }
+                                                   }
+                                                   break;
+                                              }
+                                          //周期唤醒及唤醒自动进入数据接收模式
+                                          case Cmd.AT_TSTP:
+                                              {
+                                                  if (cmbProtolSelect.SelectedIndex == 1)
+                                                   {
+                                                       if (rdbtnVer1.Checked)
+                                                       {
+                                                           ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.AT_TSTP.ToString() + ":");
+                                                       }
+                                                       else
+                                                       {
+                                                           ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.AT_TSTP.ToString() + ":");
+                                                       }
+                                                   }
+                                                   break;
+                                              }
+                                          case Cmd.AT_TTL: //中继TTL
+                                            {
+                                                  break;
+                                              }
+                                          //串口通信超时时间
+                                          case Cmd.AT_SCW:
+                                              {
+                                                  ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.AT_SCW.ToString() + ":");
+                                                   break;
+                                              }
+                                          //SPTO主从机同步超时时间
+                                          case Cmd.AT_SPTO:
+                                              {
+                                                  ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.AT_SPTO.ToString() + ":");
+                                                   break;
+                                              }
+                                          //协议版本
+                                          case Cmd.AT_PACKLevel:
+                                              {
+                                                  string ver = ParseQueryRcv(sRcv, "+" + Cmd.AT_PACKLevel.ToString() + ":");
+                                                  // For protocol 1, version "0" removes the newer-only
+                                                  // queries still pending, and version "1" removes the
+                                                  // repeat queries. This works only because
+                                                  // AT_PACKLevel is answered before those entries are
+                                                  // sent. Any other value removes nothing and leaves
+                                                  // both version buttons as they were.
+                                                  if (cmbProtolSelect.SelectedIndex == 1)
+                                                   {
+                                                       if (ver == "0")
+                                                       {
+                                                           rdbtnVer1.Checked = true;
+                                                           oc.RemoveQuery(Cmd.AT_Resend);
+                                                           oc.RemoveQuery(Cmd.AT_SendOK);
+                                                           oc.RemoveQuery(Cmd.AT_RelayMOD);
+                                                           oc.RemoveQuery(Cmd.AT_RelayGID);
+                                                           oc.RemoveQuery(Cmd.AT_RelayTTL);
+                                                           oc.RemoveQuery(Cmd.AT_AddDataBits);
+                                                           oc.RemoveQuery(Cmd.AT_CAD);
+                                                           oc.RemoveQuery(Cmd.AT_NODATATO);
+                                                           oc.RemoveQuery(Cmd.AT_RSSIandSNR);
+                                                           oc.RemoveQuery(Cmd.AT_DIO);
+                                                           oc.RemoveQuery(Cmd.AT_DIOADDR);
+                                                           oc.RemoveQuery(Cmd.AT_GROUPID);
+                                                           oc.RemoveQuery(Cmd.AT_DIMODE);
+                                                           oc.RemoveQuery(Cmd.AT_DITIME);
+                                                           oc.RemoveQuery(Cmd.AT_ULCMD);
+                                                           oc.RemoveQuery(Cmd.AT_DOSAVE);
+                                                           oc.RemoveQuery(Cmd.AT_FDIOPEN);
+                                                           oc.RemoveQuery(Cmd.AT_FDIMODE);
+                                                           oc.RemoveQuery(Cmd.AT_FDIORULE);
+                                                           oc.RemoveQuery(Cmd.AT_FDIOSLAVEALL);
+                                                       }
+                                                       else if (ver == "1")
+                                                       {
+                                                        //近场
+                                                        rdbtnVer2.Checked = true;
+                                                           oc.RemoveQuery(Cmd.AT_RepeatNo);
+                                                           oc.RemoveQuery(Cmd.AT_RepeatInterval);
+                                                       }
+                                                  }
+                                                   else if (cmbProtolSelect.SelectedIndex == 0)
+                                                   {
+                                                       if (ver == "0")
+                                                       {
+                                                           rdbtnVer1.Checked = true;
+                                                           // Protocol 0 version "0" skips AT_RELAY, which was
+                                                           // queued for LG210 after AT_PACKLevel.
+                                                           oc.RemoveQuery(Cmd.AT_RELAY);
+                                                       }
+                                                       else if (ver == "1")
+                                                       {
+                                                        //近场
+                                                        rdbtnVer2.Checked = true;
+                                                       }
+                                                   }
+                                                   break;
+                                              }
+                                          //解锁区段起始地址
+                                          case Cmd.AT_TA:
+                                              {
+                                                  if (rdbtnVer1.Checked)
+                                                      ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.AT_TA.ToString() + ":");
+                                                  else
+                                                      ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.AT_TA.ToString() + ":");
+                                                  break;
+                                              }
+                                          //发送通道
+                                          case Cmd.AT_TDA:
+                                              {
+                                                  string SRC = ParseQueryRcv(sRcv, "+" + Cmd.AT_TDA.ToString() + ":");
+                                                  if (rdbtnVer1.Checked)
+                                                  {
+                                                      // FindString returns -1 when no item starts with the
+                                                      // text, and an index of -1 clears the selection.
+                                                      cmbSendChannel.SelectedIndex = cmbSendChannel.FindString(SRC);
+                                                  }
+                                                  break;
+                                              }
+                                          //上下行关联
+                                          case Cmd.AT_RSA:
+                                              {
+                                                  string isCheck = ParseQueryRcv(sRcv, "+" + Cmd.AT_RSA.ToString() + ":");
+                                                  if (rdbtnVer1.Checked)
+                                                  {
+                                                      if (isCheck == "ON")
+                                                      {
+                                                          rdbUpDownOpen.Checked = true;
+                                                      }
+                                                      else if (isCheck == "OFF")
+                                                      {
+                                                          rdbUpDownClose.Checked = true;
+                                                      }
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_LBT:
+                                              {
+                                                  string isCheck = ParseQueryRcv(sRcv, "+" + Cmd.AT_LBT.ToString() + ":");
+                                                  if(isCheck=="ON")
+                                                  {
+                                                      if (rdbtnVer1.Checked)
+                                                          rdbLBTOpen.Checked = true;
+                                                      else
+                                                          rdbtnPPLBTOpen.Checked = true;
+                                                  }
+                                                  else if(isCheck=="OFF")
+                                                  {
+                                                      if (rdbtnVer1.Checked)
+                                                          rdbLBTClose.Checked = true;
+                                                      else
+                                                          rdbtnPPLBTClose.Checked = true;
+                                                  }
+                                                 
+                                                  break;
+                                              }
+                                          case Cmd.AT_Resend:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_Resend.ToString() + ":");
+                                                  // The reply number is used directly as a 0-based
+                                                  // index, so "0" selects the first item. A value past
+                                                  // the item count, or a non-numeric value, throws
+                                                  // inside the callback. That skips the dequeue at the
+                                                  // end of the callback.
+                                                  cmbResendNum.SelectedIndex = int.Parse(sRcode);
+                                                  break;
+                                              }
+                                          case Cmd.AT_SendOK:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_SendOK.ToString() + ":");
+                                                  // Only "0" counts as closed. Any other reply is
+                                                  // shown as open.
+                                                  if (sRcode == "0")
+                                                  {
+                                                      rdbtnSendOkClose.Checked = true;
+                                                  }
+                                                  else
+                                                  {
+                                                      rdbtnSendOkOpen.Checked = true;
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_RelayMOD:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RelayMOD.ToString() + ":");
+                                                  // The reply is used directly as a 0-based index,
+                                                  // with the same throw risk on values out of range.
+                                                  cmbRelayMode.SelectedIndex = int.Parse(sRcode);
+                                                  break;
+                                              }
+                                          case Cmd.AT_RelayGID: 
+                                              {
+                                                  ShowTextBox(txtRelayGID, sRcv, "+" + Cmd.AT_RelayGID.ToString() + ":");
+                                                  break;
+                                              }
+                                          case Cmd.AT_RelayTTL:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RelayTTL.ToString() + ":");
+                                                  string[] QueryList = sRcode.Split(new char[] { ',' });
+                                                  if (QueryList.Length == 2)
+                                                  {
+                                                      txtRelayRule1.Text = QueryList[0];
+                                                      txtRelayRule2.Text = QueryList[1];
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_AddDataBits:
+                                              {
+                                                  ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.AT_AddDataBits.ToString() + ":");
+                                                  break;
+                                              }
+                                          case Cmd.AT_CAD:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_CAD.ToString() + ":");
+                                                  // The reply is used directly as a 0-based index into
+                                                  // cmbAddData.
+                                                  cmbAddData.SelectedIndex = int.Parse(sRcode);
+                                                  break;
+                                              }
+                                          case Cmd.AT_NODATATO:
+                                              {
+                                                  ShowTextBox(txtNoDataRestart, sRcv, "+" + Cmd.AT_NODATATO.ToString() + ":");
+                                                  break;
+                                              }
+                                          case Cmd.AT_RSSIandSNR:
+                                              {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RSSIandSNR.ToString() + ":");
+                                                  // "0" means off and "1" means RSSI. Any other value,
+                                                  // including empty, falls through to SNR.
+                                                  if (sRcode == "0")
+                                                  {
+                                                      rdbtnRssiClose.Checked = true;
+                                                  }
+                                                  else if (sRcode == "1")
+                                                  {
+                                                      rdbtnRssi.Checked = true;
+                                                  }
+                                                  else
+                                                  {
+                                                      rdbtnSNR.Checked = true;
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_EIRP: //远场唤醒数据
+                                            {
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_EIRP.ToString() + ":");
+                                                  string[] sHexWorkUp = sRcode.Split(new char[] { ',' });
+                                                  // The expected reply is "data,style". With any other
+                                                  // field count, neither control is changed.
+                                                  if (sHexWorkUp.Length == 2)
+                                                  {
+                                                      txt210WakeUpData.Text = sHexWorkUp[0];
+                                                      cmb210WakeUpStyle.SelectedIndex = (cmb210WakeUpStyle.FindString(sHexWorkUp[1]));
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_R2:
+                                              {
+                                                  // R2 goes to the version-2 interval box only for
+                                                  // protocol 1 version 2. Every other combination
+                                                  // fills txtSPTimeout.
+                                                  if (rdbtnVer2.Checked && cmbProtolSelect.SelectedIndex == 1)
+                                                  {
+                                                      ShowTextBox(txtPPSpInterval, sRcv, "+" + Cmd.AT_R2.ToString() + ":");
+                                                  }
+                                                  else
+                                                  {
+                                                      ShowTextBox(txtSPTimeout, sRcv, "+" + Cmd.AT_R2.ToString() + ":");
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_M:
+                                              {
+                                                  string Uart = ParseQueryRcv(sRcv, "+" + Cmd.AT_M.ToString() + ":");
+                                                  string[] UartList = Uart.Split(new char[] { ',' });
+                                                  if (cmbProtolSelect.SelectedIndex == 1)
+                                                   {
+                                                       if (rdbtnVer1.Checked)
+                                                       {
+                                                           // The four-field form is baud,data,stop,parity. A
+                                                           // fifth field selects flow control, and only the
+                                                           // exact text "485" is looked up; anything else
+                                                           // resets it to index 0. Other field counts change
+                                                           // nothing.
+                                                           if (UartList.Length == 4)
+                                                           {
+                                                               cmbBaudRate.SelectedIndex = (cmbBaudRate.FindString(UartList[0]));
+                                                               cmbData.SelectedIndex = (cmbData.FindString(UartList[1]));
+                                                               cmbStop.SelectedIndex = (cmbStop.FindString(UartList[2]));
+                                                               cmbCheck.SelectedIndex = (cmbCheck.FindString(UartList[3]));
+                                                           }
+                                                           else if (UartList.Length == 5)
+                                                           {
+                                                               cmbBaudRate.SelectedIndex = (cmbBaudRate.FindString(UartList[0]));
+                                                               cmbData.SelectedIndex = (cmbData.FindString(UartList[1]));
+                                                               cmbStop.SelectedIndex = (cmbStop.FindString(UartList[2]));
+                                                               cmbCheck.SelectedIndex = (cmbCheck.FindString(UartList[3]));
+                                                               if (UartList[4] == "485")
+                                                                   cmbFlow.SelectedIndex = (cmbFlow.FindString(UartList[4]));
+                                                               else
+                                                                   cmbFlow.SelectedIndex = 0;
+                                                           }
+                                                       }
+                                                       else
+                                                       {
+                                                           if (UartList.Length == 4)
+                                                           {
+                                                               cmbPPBaudRate.SelectedIndex = (cmbPPBaudRate.FindString(UartList[0]));
+                                                               cmbPPDate.SelectedIndex = (cmbPPDate.FindString(UartList[1]));
+                                                               cmbPPStop.SelectedIndex = (cmbPPStop.FindString(UartList[2]));
+                                                               cmbPPCheck.SelectedIndex = (cmbPPCheck.FindString(UartList[3]));
+                                                           }
+                                                           else if (UartList.Length == 5)
+                                                           {
+                                                               cmbPPBaudRate.SelectedIndex = (cmbPPBaudRate.FindString(UartList[0]));
+                                                               cmbPPDate.SelectedIndex = (cmbPPDate.FindString(UartList[1]));
+                                                               cmbPPStop.SelectedIndex = (cmbPPStop.FindString(UartList[2]));
+                                                               cmbPPCheck.SelectedIndex = (cmbPPCheck.FindString(UartList[3]));
+                                                               if (UartList[4] == "485")
+                                                                   cmbPPFlowCon.SelectedIndex = (cmbPPFlowCon.FindString(UartList[4]));
+                                                               else
+                                                                   cmbPPFlowCon.SelectedIndex = 0;
+                                                           }
+                                                       }
+                                                   }
+                                                   else
+                                                   {
+                                                       if (UartList.Length == 4)
+                                                       {
+                                                           cmbBaudRate.SelectedIndex = (cmbBaudRate.FindString(UartList[0]));
+                                                           cmbData.SelectedIndex = (cmbData.FindString(UartList[1]));
+                                                           cmbStop.SelectedIndex = (cmbStop.FindString(UartList[2]));
+                                                           cmbCheck.SelectedIndex = (cmbCheck.FindString(UartList[3]));
+                                                       }
+                                                       else if (UartList.Length == 5)
+                                                       {
+                                                           cmbBaudRate.SelectedIndex = (cmbBaudRate.FindString(UartList[0]));
+                                                           cmbData.SelectedIndex = (cmbData.FindString(UartList[1]));
+                                                           cmbStop.SelectedIndex = (cmbStop.FindString(UartList[2]));
+                                                           cmbCheck.SelectedIndex = (cmbCheck.FindString(UartList[3]));
+                                                           if (UartList[4] == "485")
+                                                               cmbFlow.SelectedIndex = (cmbFlow.FindString(UartList[4]));
+                                                           else
+                                                               cmbFlow.SelectedIndex = 0;
+                                                       }
+                                                   }
+                                                  break;
+                                              }
+                                          case Cmd.AT_DIO: //是否打开联动模式 IslinkageOn
+                                            {
+                                                  string jd = ParseQueryRcv(sRcv, "+" + Cmd.AT_DIO.ToString() + ":");
+                                                  // IslinkageOn is set here, and the AT_FDIOPEN
+                                                  // handler reads it later. This relies on AT_DIO
+                                                  // being queued and answered before AT_FDIOPEN.
+                                                  // NOFOLLOW and FOLLOW share combo index 1 and differ
+                                                  // only in the flag.
+                                                  if (jd == "OFF")
+                                                  { IslinkageOn = false; cmbDIO.SelectedIndex = 0; }
+                                                  else if (jd == "NOFOLLOW")
+                                                  { IslinkageOn = false; cmbDIO.SelectedIndex = 1; }
+                                                  else if (jd == "FOLLOW")
+                                                  { IslinkageOn = true; cmbDIO.SelectedIndex = 1; }
+                                                  break;
+                                              }
+                                          case Cmd.AT_DIOADDR:
+                                              {
+                                                  ShowTextBox(txtDIOADDR, sRcv, "+" + Cmd.AT_DIOADDR.ToString() + ":");
+                                                  ShowTextBox(txtDIOADDR210, sRcv, "+" + Cmd.AT_DIOADDR.ToString() + ":");
+                                                  break;
+                                              }
+                                          case Cmd.AT_GROUPID://联动
+                                            {
+                                                  ShowTextBox(txtDIOGROUP, sRcv, "+" + Cmd.AT_GROUPID.ToString() + ":");
+                                                  break;
+                                              }
+                                          case Cmd.AT_DIMODE:
+                                              {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_DIMODE.ToString() + ":");
+                                                  if (ab == "OFF")
+                                                      cmbDIINVERT.SelectedIndex = 0;
+                                                  else if (ab == "ON")
+                                                      cmbDIINVERT.SelectedIndex = 1;
+                                                  break;
+                                              }
+                                          case Cmd.AT_DITIME: //di检测计数
+                                            {
+                                                  ShowTextBox(txtDITIME, sRcv, "+" + Cmd.AT_DITIME.ToString() + ":");
+                                                  break;
+                                              }
+                                          case Cmd.AT_ULCMD://不是多个设备内部联动
+                                            {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_ULCMD.ToString() + ":");
+                                                  if (ab == "OFF")
+                                                      cmbDIOUART.SelectedIndex = 0;
+                                                  else if (ab == "ON")
+                                                      cmbDIOUART.SelectedIndex = 1;
+                                                  break;
+                                              }
+                                          case Cmd.AT_DOSAVE:
+                                              {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_DOSAVE.ToString() + ":");
+                                                  if (ab == "KEEP")
+                                                      cmbDOSAVE.SelectedIndex = 0;
+                                                  else if (ab == "CLOSE")
+                                                      cmbDOSAVE.SelectedIndex = 1;
+                                                  else
+                                                      cmbDOSAVE.SelectedIndex = 2;
+                                                  break;
+                                              }
+                                          //如果全局连动是关闭或者不联动，那么此时应该无法设置从设备的DO
+                                            case Cmd.AT_FDIOPEN:
+                                              {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIOPEN.ToString() + ":");
+                                                  // When linkage is off, the slave DO setting is
+                                                  // forced to index 0 whatever the module reports.
+                                                  if(!IslinkageOn)
+                                                      cmbFDIOPEN.SelectedIndex = 0;
+                                                  else
+                                                  {
+                                                      if (ab == "OFF")
+                                                          cmbFDIOPEN.SelectedIndex = 1;
+                                                      else if (ab == "ON")
+                                                          cmbFDIOPEN.SelectedIndex = 2;
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_FDIMODE:
+                                              {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIMODE.ToString() + ":");
+                                                  if (ab == "SWITCH")
+                                                      cmbFDIMODE.SelectedIndex = 0;
+                                                  else if (ab == "COUNT")
+                                                      cmbFDIMODE.SelectedIndex = 1;
+                                                  else
+                                                      cmbFDIMODE.SelectedIndex = 2;
+                                                  break;
+                                              }
+                                          case Cmd.AT_FDIORULE:
+                                              {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIORULE.ToString() + ":");
+                                                  string[] cd = ab.Split(new char[] { ',' });
+                                                  // The FDIORULE reply also sets cmbFDIMODE,
+                                                  // overriding what the AT_FDIMODE reply selected. Its
+                                                  // queue position after AT_FDIMODE makes it the last
+                                                  // one to set that combo.
+                                                  if (cd.Length == 2)//从设备DO触发规则
+                                                  {
+                                                      if (cd[0] == "KEY")
+                                                      {
+                                                          cmbFDIMODE.SelectedIndex = 2;
+                                                          if (cd[1] == "OPEN") cmbFDIORULEkey.SelectedIndex = 0;
+                                                          else if (cd[1] == "CLOSE") cmbFDIORULEkey.SelectedIndex = 1;
+                                                          else cmbFDIORULEkey.SelectedIndex = 2;
+                                                      }
+                                                      else if (cd[0] == "SWITCH")
+                                                      {
+                                                          cmbFDIMODE.SelectedIndex = 0;
+                                                          if (cd[1] == "FORWARD") cmbFDIORULEopenclose.SelectedIndex = 0;
+                                                          else if (cd[1] == "INVERT") cmbFDIORULEopenclose.SelectedIndex = 1;
+                                                      }
+                                                  }
+                                                  else if (cd.Length == 5 && cd[0] == "COUNT")
+                                                  {
+                                                      cmbFDIMODE.SelectedIndex = 1;
+                                                      if (cd[1] == "CLOSE") cmbFDIORULEcountoverDO.SelectedIndex = 0;
+                                                      else cmbFDIORULEcountoverDO.SelectedIndex = 1;
+                                                      txtFDIORULEcountovervalue.Text = cd[2];
+                                                      if (cd[3] == "CLOSE") cmbFDIORULEcountblowDO.SelectedIndex = 0;
+                                                      else cmbFDIORULEcountblowDO.SelectedIndex = 1;
+                                                      txtFDIORULEcountstatus.Text = cd[4];
+                                                  }
+                                                  break;
+                                              }
+                                          case Cmd.AT_FDIOSLAVEALL:
+                                              {
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIOSLAVEALL.ToString() + ":");
+                                                  // CR/LF pairs are dropped, then the text is split on
+                                                  // bare "\n", dropping empties. The reply must yield
+                                                  // exactly eight lines, or no slave box changes. In
+                                                  // each "x,value" line, only the value is shown.
+                                                  ab = ab.Replace("\r\n", "");
+                                                  string[] ARR = ab.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                                                  if (ARR.Length == 8)
+                                                  {
+                                                      TextBox[] txtarr = { txtFDIOSLAVEALL1, txtFDIOSLAVEALL2, txtFDIOSLAVEALL3, txtFDIOSLAVEALL4,
+                                                      txtFDIOSLAVEALL5, txtFDIOSLAVEALL6, txtFDIOSLAVEALL7, txtFDIOSLAVEALL8};
+                                                      for(int i=0;i<8;i++)
+                                                      {
+                                                          string[] ss = ARR[i].Split(new char[] { ',' });
+                                                          if(ss.Length==2)
+                                                          {
+                                                              txtarr[i].Text = ss[1];
+                                                          }
+                                                      }
+
+                                                  }
+                                                  break;
+                                              }
+
+                                              #endregion
+                                      }
+                                      // The finished query is removed and the next send is
+                                      // triggered inside the UI callback, not after BeginInvoke
+                                      // returns. Because of that, every handler above runs before
+                                      // the next command goes out. A follow-up queued by AT_PT or
+                                      // trimmed by AT_PACKLevel therefore changes the queue before
+                                      // the timer reads it again.
+                                      OrderCmd.lisSendOrders.Remove(od);
+                                      TmrSendTimer_Tick(null, null);
+                                  }));
+                                break;
+                            }
+                        case orderStatus.Send://正在发送
+                            break;
+                        case orderStatus.SendTimeOut://发送超时
+                            // A timeout drops every pending order, so the rest of the batch is
+                            // abandoned rather than retried.
+                            OrderCmd.lisSendOrders.Clear();
+                            break;
+                        case orderStatus.ErrParam://参数错误
+                            // A rejected parameter is dropped, and sending continues with the next
+                            // order.
+                            OrderCmd.lisSendOrders.Remove(od);
+                            TmrSendTimer_Tick(null, null);
+                            break;
+                        case orderStatus.BadPwd://密码错误
+                            {
+                                // On a bad password, a password command is put in front of the
+                                // failed one, and the failed one is reset to ReadySend so it is
+                                // sent again after authentication. If the failing command was the
+                                // password itself, its text is replaced in place so no duplicate
+                                // is inserted. Cancelling the dialog clears the whole queue.
+                                if (MyMessageBox.ShowPasswordDialog(this, out string strPassword))
+                                {
+                                    od.orderstatus = orderStatus.ReadySend;
+                                    if (od.ordercmd != Cmd.AT_PASSWORD)
+                                    {
+                                        orderObject orderC = new orderObject
+                                        {
+                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword),
+                                            orderstatus = orderStatus.ReadySend,
+                                            ordertype = orderType.query,
+                                            SentNum = 3,
+                                            ordercmd = Cmd.AT_PASSWORD,
+                                        };
+                                        OrderCmd.lisSendOrders.Insert(0, orderC);
+                                    }
+                                    else
+                                    {
+                                        od.SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword);
+                                    }
+
+                                    TmrSendTimer_Tick(null, null);
+                                }
+                                else
+                                {
+                                    OrderCmd.lisSendOrders.Clear();
+                                }
+                                break;
+                            }
+                        default:
+                            break;
+                    }
+                    break;
+                case orderType.save://保存参数
+                    od.orderstatus = oc.GetSaveOrder(sRcv, od.ordercmd.ToString());
+                    publicFun.DelRN(od.ordercmd.ToString());
+                    switch (od.orderstatus)
+                    {
+                        case orderStatus.Complete://响应正常，完成命令
+                            QueryParam newparam = publicFun.lisqueryParams.Find((tx) =>
+                            {
+                                return tx.cmd == od.ordercmd;
+                            });
+                            if (newparam != null)
+                            {
+                                // After a confirmed save, the cached query value is replaced with
+                                // the text that was sent. For example, "AT+R1=5\r\n" is stored as
+                                // "5". Nothing is added when the command was never queried.
+                                newparam.param = od.SentText.Replace("AT+" + od.ordercmd.ToString() + "=", "").Replace("\r\n", "");
+                            }
+                            OrderCmd.lisSendOrders.Remove(od);
+                            TmrSendTimer_Tick(null, null);
+                            break;
+                        case orderStatus.Send://正在发送
+                            break;
+                        case orderStatus.SendTimeOut://发送超时
+                            OrderCmd.lisSendOrders.Clear();
+                            break;
+                        case orderStatus.ErrParam://参数错误
+                            OrderCmd.lisSendOrders.Remove(od);
+                            TmrSendTimer_Tick(null, null);
+                            break;
+                        case orderStatus.BadPwd://密码错误
+                            {
+                                // This is the same bad-password recovery as for queries: a
+                                // password order goes in front and the save is retried, and
+                                // cancelling clears the queue.
+                                if (MyMessageBox.ShowPasswordDialog(this, out string strPassword))
+                                {
+                                    od.orderstatus = orderStatus.ReadySend;
+                                    if (od.ordercmd != Cmd.AT_PASSWORD)
+                                    {
+                                        orderObject orderC = new orderObject
+                                        {
+                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword),
+                                            orderstatus = orderStatus.ReadySend,
+                                            ordertype = orderType.query,
+                                            SentNum = 3,
+                                            ordercmd = Cmd.AT_PASSWORD,
+                                        };
+                                        OrderCmd.lisSendOrders.Insert(0, orderC);
+                                    }
+                                    else
+                                    {
+                                        od.SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword);
+                                    }
+
+                                    TmrSendTimer_Tick(null, null);
+                                }
+                                else
+                                {
+                                    OrderCmd.lisSendOrders.Clear();
+                                }
+                                break;
+                            }
+                        default:
+                            break;
+                    }
+                    break;
+            }
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

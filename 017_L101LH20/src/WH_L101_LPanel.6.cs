@@ -1,0 +1,2374 @@
+using ContentCore;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using UserControls;
+
+namespace L101_L_H20
+{
+    public partial class WH_L101_LPanel : BaseContent
+    {
+        /// <summary>
+        /// Builds the panel; positions and texts come from localized resources.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WH_L101_LPanel));
+            this.label20 = new System.Windows.Forms.Label();
+            this.txt220RcvTO = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txt220SendTO = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.txt220SpWaitTime = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.txt220FreeTime = new System.Windows.Forms.TextBox();
+            this.rdbtn220CADOff = new System.Windows.Forms.RadioButton();
+            this.rdbtn220CADOpen = new System.Windows.Forms.RadioButton();
+            this.label12 = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.rdbtn220FecOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtn220FecOff = new System.Windows.Forms.RadioButton();
+            this.label1 = new System.Windows.Forms.Label();
+            this.grpBasicParam = new System.Windows.Forms.GroupBox();
+            this.pnl_SPWaitTIme1 = new System.Windows.Forms.Panel();
+            this.pnl_SendTO1 = new System.Windows.Forms.Panel();
+            this.pnl_RcvTo1 = new System.Windows.Forms.Panel();
+            this.pnl_WakeupTime1 = new System.Windows.Forms.Panel();
+            this.pnl_FreeTime1 = new System.Windows.Forms.Panel();
+            this.cmb220WakeUp = new System.Windows.Forms.TextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label108 = new System.Windows.Forms.Label();
+            this.txtFwVer = new System.Windows.Forms.TextBox();
+            this.txtDeviceID = new System.Windows.Forms.TextBox();
+            this.tbPLoraConn = new System.Windows.Forms.TabPage();
+            this.panelLoraBasic = new System.Windows.Forms.FlowLayoutPanel();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.pnlProtolVer = new System.Windows.Forms.Panel();
+            this.rdbtnVer2 = new System.Windows.Forms.RadioButton();
+            this.rdbtnVer1 = new System.Windows.Forms.RadioButton();
+            this.lblProtolVersion = new System.Windows.Forms.Label();
+            this.cmbProtolSelect = new System.Windows.Forms.ComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.grp_workMode = new System.Windows.Forms.GroupBox();
+            this.rdBtnZw = new System.Windows.Forms.RadioButton();
+            this.rdBtnTc = new System.Windows.Forms.RadioButton();
+            this.label7 = new System.Windows.Forms.Label();
+            this.grp_loraParams210 = new System.Windows.Forms.GroupBox();
+            this.pnlInfoCh = new System.Windows.Forms.Panel();
+            this.pnlLG210InfoFEC = new System.Windows.Forms.Panel();
+            this.pnlLG210LBTInfo = new System.Windows.Forms.Panel();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.txtChannel2Rate = new System.Windows.Forms.TextBox();
+            this.txtChannel1Rate = new System.Windows.Forms.TextBox();
+            this.pMSmode = new System.Windows.Forms.Panel();
+            this.rdbtnFecOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnFecClose = new System.Windows.Forms.RadioButton();
+            this.label11 = new System.Windows.Forms.Label();
+            this.rdbtnCADClose = new System.Windows.Forms.RadioButton();
+            this.rdbtnCADOpen = new System.Windows.Forms.RadioButton();
+            this.lblCAD = new System.Windows.Forms.Label();
+            this.cmbPnum = new System.Windows.Forms.ComboBox();
+            this.lblPchoice = new System.Windows.Forms.Label();
+            this.chbdontModify = new System.Windows.Forms.CheckBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.cmbChannl2Rate = new System.Windows.Forms.ComboBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.cmbTranPower1 = new System.Windows.Forms.ComboBox();
+            this.lblPwr = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.cmbChannl1Rate = new System.Windows.Forms.ComboBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.txtLoraGateWayID = new UserControls.TextBoxUi();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.grp_loraParams220 = new System.Windows.Forms.GroupBox();
+            this.pnlLG220InfoFEC = new System.Windows.Forms.Panel();
+            this.pnlLG220LBTInfo = new System.Windows.Forms.Panel();
+            this.cmbChannel220 = new System.Windows.Forms.ComboBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.cmbRate220 = new System.Windows.Forms.ComboBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.cmbTranPow220 = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtAppId = new UserControls.TextBoxUi();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.gp_BasicSet = new System.Windows.Forms.GroupBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txtLRIdleTime = new System.Windows.Forms.TextBox();
+            this.lblLRIdleTime = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cmbWakeUpTime = new System.Windows.Forms.TextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.txtRcvTimeout = new System.Windows.Forms.TextBox();
+            this.lblRcvTime = new System.Windows.Forms.Label();
+            this.lblWakeUpTime = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.txtFreeTime = new System.Windows.Forms.TextBox();
+            this.lblFreeTime = new System.Windows.Forms.Label();
+            this.rdbtnLSR = new System.Windows.Forms.RadioButton();
+            this.rdbtnLR = new System.Windows.Forms.RadioButton();
+            this.rdbtnWu = new System.Windows.Forms.RadioButton();
+            this.rdbtnRun = new System.Windows.Forms.RadioButton();
+            this.lblSleepMode = new System.Windows.Forms.Label();
+            this.lblWorkMode = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.rdbtnPtoPTran = new System.Windows.Forms.RadioButton();
+            this.rdBtnDd = new System.Windows.Forms.RadioButton();
+            this.gp_P_loraParam = new System.Windows.Forms.GroupBox();
+            this.lblLBT = new System.Windows.Forms.Label();
+            this.cmbSendChannel = new System.Windows.Forms.ComboBox();
+            this.lblSendChannel = new System.Windows.Forms.Label();
+            this.lblRcvChannel = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.txtTaAddress = new System.Windows.Forms.TextBox();
+            this.cmbRcvChannel = new System.Windows.Forms.ComboBox();
+            this.cmbPtoPPwr = new System.Windows.Forms.ComboBox();
+            this.lblForward = new System.Windows.Forms.Label();
+            this.lblAddress = new System.Windows.Forms.Label();
+            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.lblUpDownDivider = new System.Windows.Forms.Label();
+            this.cmbPtoPRate = new System.Windows.Forms.ComboBox();
+            this.lblRate = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.rdbUpDownOpen = new System.Windows.Forms.RadioButton();
+            this.rdbUpDownClose = new System.Windows.Forms.RadioButton();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.rdbtnPToPFECOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnPToPFECClose = new System.Windows.Forms.RadioButton();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.rdbLBTOpen = new System.Windows.Forms.RadioButton();
+            this.rdbLBTClose = new System.Windows.Forms.RadioButton();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.rdbtn210WakeupDataOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtn210WakeupDataOff = new System.Windows.Forms.RadioButton();
+            this.cmb210WakeUpStyle = new System.Windows.Forms.ComboBox();
+            this.txt210WakeUpData = new System.Windows.Forms.TextBox();
+            this.lbl210WakeUpData = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.txtSPTimeout = new System.Windows.Forms.TextBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.cmbFlow = new System.Windows.Forms.ComboBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.chbE = new System.Windows.Forms.CheckBox();
+            this.cmbStop = new System.Windows.Forms.ComboBox();
+            this.cmbData = new System.Windows.Forms.ComboBox();
+            this.cmbCheck = new System.Windows.Forms.ComboBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.cmbBaudRate = new System.Windows.Forms.ComboBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.grpPPBasic = new System.Windows.Forms.GroupBox();
+            this.label72 = new System.Windows.Forms.Label();
+            this.cmbPPRcbCH = new System.Windows.Forms.TextBox();
+            this.pnlInfoLBT = new System.Windows.Forms.Panel();
+            this.pnlInfoFEC = new System.Windows.Forms.Panel();
+            this.pnlInfoDesAddr = new System.Windows.Forms.Panel();
+            this.pnlInfoSPSendTO = new System.Windows.Forms.Panel();
+            this.pnlInfoRcvTimeOou = new System.Windows.Forms.Panel();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.pnlInfoFreeTime = new System.Windows.Forms.Panel();
+            this.pnlInfoWakeTime = new System.Windows.Forms.Panel();
+            this.label68 = new System.Windows.Forms.Label();
+            this.txtPPSpInterval = new System.Windows.Forms.TextBox();
+            this.lblPPSpInterval = new System.Windows.Forms.Label();
+            this.cmbPPFlowCon = new System.Windows.Forms.ComboBox();
+            this.lblPPFlowCon = new System.Windows.Forms.Label();
+            this.chbPPEcho = new System.Windows.Forms.CheckBox();
+            this.cmbPPStop = new System.Windows.Forms.ComboBox();
+            this.cmbPPDate = new System.Windows.Forms.ComboBox();
+            this.cmbPPCheck = new System.Windows.Forms.ComboBox();
+            this.lblPPCDS = new System.Windows.Forms.Label();
+            this.cmbPPBaudRate = new System.Windows.Forms.ComboBox();
+            this.lblPPBaudRate = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.lblPPLBT = new System.Windows.Forms.Label();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.rdbtnPPLBTOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPLBTClose = new System.Windows.Forms.RadioButton();
+            this.cmbPPForCoError = new System.Windows.Forms.ComboBox();
+            this.lblPPForCoError = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.txtPPDesAddr = new System.Windows.Forms.TextBox();
+            this.lblPPDesAddr = new System.Windows.Forms.Label();
+            this.cmbPPPower = new System.Windows.Forms.ComboBox();
+            this.lblPPPower = new System.Windows.Forms.Label();
+            this.lblPPRcvCh = new System.Windows.Forms.Label();
+            this.cmbPPRate = new System.Windows.Forms.ComboBox();
+            this.lblPPRate = new System.Windows.Forms.Label();
+            this.lblMasterSlave = new System.Windows.Forms.Label();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.rdbtnPPSlave = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPMaster = new System.Windows.Forms.RadioButton();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtPPSendTimeout = new System.Windows.Forms.TextBox();
+            this.lblPPSendTimeout = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.txtPPWakeupTime = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.txtPPRcvTimeOut = new System.Windows.Forms.TextBox();
+            this.lblPPRcvTimeout = new System.Windows.Forms.Label();
+            this.lblPPWakeupTime = new System.Windows.Forms.Label();
+            this.label54 = new System.Windows.Forms.Label();
+            this.txtPPFreeTime = new System.Windows.Forms.TextBox();
+            this.lblPPFreeTime = new System.Windows.Forms.Label();
+            this.rdbtnPPLSR = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPLR = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPWU = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPRUN = new System.Windows.Forms.RadioButton();
+            this.lblPPWorkMode = new System.Windows.Forms.Label();
+            this.lblFun = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.rdbtnPPMasterSlave = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPTran = new System.Windows.Forms.RadioButton();
+            this.rdbtnPPFixPoint = new System.Windows.Forms.RadioButton();
+            this.grpAdvanSet = new System.Windows.Forms.GroupBox();
+            this.pnlDataReTran = new System.Windows.Forms.Panel();
+            this.label47 = new System.Windows.Forms.Label();
+            this.txtNoDataRestart = new System.Windows.Forms.TextBox();
+            this.cmbPdata = new System.Windows.Forms.ComboBox();
+            this.txtLowData = new System.Windows.Forms.TextBox();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.cmbAddData = new System.Windows.Forms.ComboBox();
+            this.txtRelayRule2 = new System.Windows.Forms.TextBox();
+            this.label64 = new System.Windows.Forms.Label();
+            this.txtRelayRule1 = new System.Windows.Forms.TextBox();
+            this.label61 = new System.Windows.Forms.Label();
+            this.label59 = new System.Windows.Forms.Label();
+            this.panel13 = new System.Windows.Forms.Panel();
+            this.rdbtnQuickLowOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnQuickLowClose = new System.Windows.Forms.RadioButton();
+            this.label57 = new System.Windows.Forms.Label();
+            this.cmbLoRaPack = new System.Windows.Forms.ComboBox();
+            this.txtRelayGID = new System.Windows.Forms.TextBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label62 = new System.Windows.Forms.Label();
+            this.panel16 = new System.Windows.Forms.Panel();
+            this.rdbtnSendOkOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnSendOkClose = new System.Windows.Forms.RadioButton();
+            this.label60 = new System.Windows.Forms.Label();
+            this.panel15 = new System.Windows.Forms.Panel();
+            this.rdbtnRelayOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnRelayClose = new System.Windows.Forms.RadioButton();
+            this.label53 = new System.Windows.Forms.Label();
+            this.panel12 = new System.Windows.Forms.Panel();
+            this.rdbtnUpDownOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnUpDownClose = new System.Windows.Forms.RadioButton();
+            this.chbAdvSet = new System.Windows.Forms.CheckBox();
+            this.label50 = new System.Windows.Forms.Label();
+            this.lblResendNum = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.txtPPSendCh = new System.Windows.Forms.TextBox();
+            this.cmbResendNum = new System.Windows.Forms.ComboBox();
+            this.grpEnvTest = new System.Windows.Forms.GroupBox();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.lblRSSIInten = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.txtSNR = new System.Windows.Forms.TextBox();
+            this.label70 = new System.Windows.Forms.Label();
+            this.txtRssi = new System.Windows.Forms.TextBox();
+            this.rdbtnSNR = new System.Windows.Forms.RadioButton();
+            this.rdbtnRssi = new System.Windows.Forms.RadioButton();
+            this.rdbtnRssiClose = new System.Windows.Forms.RadioButton();
+            this.label69 = new System.Windows.Forms.Label();
+            this.chbEnvTest = new System.Windows.Forms.CheckBox();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.tabConn = new System.Windows.Forms.TabControl();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.tmrSendTimer = new System.Windows.Forms.Timer(this.components);
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.toolInfo = new System.Windows.Forms.ToolTip(this.components);
+            this.panel2.SuspendLayout();
+            this.grpBasicParam.SuspendLayout();
+            this.tbPLoraConn.SuspendLayout();
+            this.panelLoraBasic.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.grp_workMode.SuspendLayout();
+            this.grp_loraParams210.SuspendLayout();
+            this.pMSmode.SuspendLayout();
+            this.grp_loraParams220.SuspendLayout();
+            this.gp_BasicSet.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.gp_P_loraParam.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.panel8.SuspendLayout();
+            this.grpPPBasic.SuspendLayout();
+            this.panel17.SuspendLayout();
+            this.panel11.SuspendLayout();
+            this.panel10.SuspendLayout();
+            this.panel9.SuspendLayout();
+            this.grpAdvanSet.SuspendLayout();
+            this.panel13.SuspendLayout();
+            this.panel16.SuspendLayout();
+            this.panel15.SuspendLayout();
+            this.panel12.SuspendLayout();
+            this.grpEnvTest.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.tabConn.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label20
+            // 
+            resources.ApplyResources(this.label20, "label20");
+            this.label20.Name = "label20";
+            // 
+            // txt220RcvTO
+            // 
+            resources.ApplyResources(this.txt220RcvTO, "txt220RcvTO");
+            this.txt220RcvTO.Name = "txt220RcvTO";
+            // 
+            // label21
+            // 
+            resources.ApplyResources(this.label21, "label21");
+            this.label21.Name = "label21";
+            // 
+            // label22
+            // 
+            resources.ApplyResources(this.label22, "label22");
+            this.label22.Name = "label22";
+            // 
+            // txt220SendTO
+            // 
+            resources.ApplyResources(this.txt220SendTO, "txt220SendTO");
+            this.txt220SendTO.Name = "txt220SendTO";
+            // 
+            // label23
+            // 
+            resources.ApplyResources(this.label23, "label23");
+            this.label23.Name = "label23";
+            // 
+            // label24
+            // 
+            resources.ApplyResources(this.label24, "label24");
+            this.label24.Name = "label24";
+            // 
+            // txt220SpWaitTime
+            // 
+            resources.ApplyResources(this.txt220SpWaitTime, "txt220SpWaitTime");
+            this.txt220SpWaitTime.Name = "txt220SpWaitTime";
+            // 
+            // label25
+            // 
+            resources.ApplyResources(this.label25, "label25");
+            this.label25.Name = "label25";
+            // 
+            // label26
+            // 
+            resources.ApplyResources(this.label26, "label26");
+            this.label26.Name = "label26";
+            // 
+            // label27
+            // 
+            resources.ApplyResources(this.label27, "label27");
+            this.label27.Name = "label27";
+            // 
+            // label28
+            // 
+            resources.ApplyResources(this.label28, "label28");
+            this.label28.Name = "label28";
+            // 
+            // txt220FreeTime
+            // 
+            resources.ApplyResources(this.txt220FreeTime, "txt220FreeTime");
+            this.txt220FreeTime.Name = "txt220FreeTime";
+            // 
+            // rdbtn220CADOff
+            // 
+            resources.ApplyResources(this.rdbtn220CADOff, "rdbtn220CADOff");
+            this.rdbtn220CADOff.Checked = true;
+            this.rdbtn220CADOff.Name = "rdbtn220CADOff";
+            this.rdbtn220CADOff.TabStop = true;
+            this.rdbtn220CADOff.UseVisualStyleBackColor = true;
+            // 
+            // rdbtn220CADOpen
+            // 
+            resources.ApplyResources(this.rdbtn220CADOpen, "rdbtn220CADOpen");
+            this.rdbtn220CADOpen.Name = "rdbtn220CADOpen";
+            this.rdbtn220CADOpen.UseVisualStyleBackColor = true;
+            // 
+            // label12
+            // 
+            resources.ApplyResources(this.label12, "label12");
+            this.label12.Name = "label12";
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.rdbtn220FecOpen);
+            this.panel2.Controls.Add(this.rdbtn220FecOff);
+            resources.ApplyResources(this.panel2, "panel2");
+            this.panel2.Name = "panel2";
+            // 
+            // rdbtn220FecOpen
+            // 
+            resources.ApplyResources(this.rdbtn220FecOpen, "rdbtn220FecOpen");
+            this.rdbtn220FecOpen.Name = "rdbtn220FecOpen";
+            this.rdbtn220FecOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbtn220FecOff
+            // 
+            resources.ApplyResources(this.rdbtn220FecOff, "rdbtn220FecOff");
+            this.rdbtn220FecOff.Checked = true;
+            this.rdbtn220FecOff.Name = "rdbtn220FecOff";
+            this.rdbtn220FecOff.TabStop = true;
+            this.rdbtn220FecOff.UseVisualStyleBackColor = true;
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // grpBasicParam
+            // 
+            this.grpBasicParam.Controls.Add(this.pnl_SPWaitTIme1);
+            this.grpBasicParam.Controls.Add(this.pnl_SendTO1);
+            this.grpBasicParam.Controls.Add(this.pnl_RcvTo1);
+            this.grpBasicParam.Controls.Add(this.pnl_WakeupTime1);
+            this.grpBasicParam.Controls.Add(this.pnl_FreeTime1);
+            this.grpBasicParam.Controls.Add(this.cmb220WakeUp);
+            this.grpBasicParam.Controls.Add(this.label20);
+            this.grpBasicParam.Controls.Add(this.txt220RcvTO);
+            this.grpBasicParam.Controls.Add(this.label21);
+            this.grpBasicParam.Controls.Add(this.label22);
+            this.grpBasicParam.Controls.Add(this.txt220SendTO);
+            this.grpBasicParam.Controls.Add(this.label23);
+            this.grpBasicParam.Controls.Add(this.label24);
+            this.grpBasicParam.Controls.Add(this.txt220SpWaitTime);
+            this.grpBasicParam.Controls.Add(this.label25);
+            this.grpBasicParam.Controls.Add(this.label26);
+            this.grpBasicParam.Controls.Add(this.label27);
+            this.grpBasicParam.Controls.Add(this.label28);
+            this.grpBasicParam.Controls.Add(this.txt220FreeTime);
+            this.grpBasicParam.Controls.Add(this.label29);
+            this.grpBasicParam.Controls.Add(this.label39);
+            resources.ApplyResources(this.grpBasicParam, "grpBasicParam");
+            this.grpBasicParam.Name = "grpBasicParam";
+            this.grpBasicParam.TabStop = false;
+            // 
+            // pnl_SPWaitTIme1
+            // 
+            resources.ApplyResources(this.pnl_SPWaitTIme1, "pnl_SPWaitTIme1");
+            this.pnl_SPWaitTIme1.Name = "pnl_SPWaitTIme1";
+            // 
+            // pnl_SendTO1
+            // 
+            resources.ApplyResources(this.pnl_SendTO1, "pnl_SendTO1");
+            this.pnl_SendTO1.Name = "pnl_SendTO1";
+            // 
+            // pnl_RcvTo1
+            // 
+            resources.ApplyResources(this.pnl_RcvTo1, "pnl_RcvTo1");
+            this.pnl_RcvTo1.Name = "pnl_RcvTo1";
+            // 
+            // pnl_WakeupTime1
+            // 
+            resources.ApplyResources(this.pnl_WakeupTime1, "pnl_WakeupTime1");
+            this.pnl_WakeupTime1.Name = "pnl_WakeupTime1";
+            // 
+            // pnl_FreeTime1
+            // 
+            resources.ApplyResources(this.pnl_FreeTime1, "pnl_FreeTime1");
+            this.pnl_FreeTime1.Name = "pnl_FreeTime1";
+            // 
+            // cmb220WakeUp
+            // 
+            resources.ApplyResources(this.cmb220WakeUp, "cmb220WakeUp");
+            this.cmb220WakeUp.Name = "cmb220WakeUp";
+            // 
+            // label29
+            // 
+            resources.ApplyResources(this.label29, "label29");
+            this.label29.Name = "label29";
+            // 
+            // label39
+            // 
+            resources.ApplyResources(this.label39, "label39");
+            this.label39.Name = "label39";
+            // 
+            // label10
+            // 
+            resources.ApplyResources(this.label10, "label10");
+            this.label10.Name = "label10";
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.Name = "label3";
+            // 
+            // label108
+            // 
+            resources.ApplyResources(this.label108, "label108");
+            this.label108.Name = "label108";
+            // 
+            // txtFwVer
+            // 
+            resources.ApplyResources(this.txtFwVer, "txtFwVer");
+            this.txtFwVer.Name = "txtFwVer";
+            this.txtFwVer.ReadOnly = true;
+            // 
+            // txtDeviceID
+            // 
+            resources.ApplyResources(this.txtDeviceID, "txtDeviceID");
+            this.txtDeviceID.Name = "txtDeviceID";
+            // 
+            // tbPLoraConn
+            // 
+            resources.ApplyResources(this.tbPLoraConn, "tbPLoraConn");
+            this.tbPLoraConn.BackColor = System.Drawing.SystemColors.HighlightText;
+            this.tbPLoraConn.Controls.Add(this.panelLoraBasic);
+            this.tbPLoraConn.Name = "tbPLoraConn";
+            // 
+            // panelLoraBasic
+            // 
+            resources.ApplyResources(this.panelLoraBasic, "panelLoraBasic");
+            this.panelLoraBasic.Controls.Add(this.groupBox4);
+            this.panelLoraBasic.Controls.Add(this.grp_workMode);
+            this.panelLoraBasic.Controls.Add(this.grp_loraParams210);
+            this.panelLoraBasic.Controls.Add(this.grp_loraParams220);
+            this.panelLoraBasic.Controls.Add(this.grpBasicParam);
+            this.panelLoraBasic.Controls.Add(this.gp_BasicSet);
+            this.panelLoraBasic.Controls.Add(this.gp_P_loraParam);
+            this.panelLoraBasic.Controls.Add(this.groupBox10);
+            this.panelLoraBasic.Controls.Add(this.grpPPBasic);
+            this.panelLoraBasic.Controls.Add(this.grpAdvanSet);
+            this.panelLoraBasic.Controls.Add(this.grpEnvTest);
+            this.panelLoraBasic.Name = "panelLoraBasic";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.BackColor = System.Drawing.SystemColors.MenuBar;
+            this.groupBox4.Controls.Add(this.pnlProtolVer);
+            this.groupBox4.Controls.Add(this.rdbtnVer2);
+            this.groupBox4.Controls.Add(this.rdbtnVer1);
+            this.groupBox4.Controls.Add(this.lblProtolVersion);
+            this.groupBox4.Controls.Add(this.cmbProtolSelect);
+            this.groupBox4.Controls.Add(this.label4);
+            resources.ApplyResources(this.groupBox4, "groupBox4");
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.TabStop = false;
+            // 
+            // pnlProtolVer
+            // 
+            resources.ApplyResources(this.pnlProtolVer, "pnlProtolVer");
+            this.pnlProtolVer.Name = "pnlProtolVer";
+            // 
+            // rdbtnVer2
+            // 
+            resources.ApplyResources(this.rdbtnVer2, "rdbtnVer2");
+            this.rdbtnVer2.Name = "rdbtnVer2";
+            this.rdbtnVer2.TabStop = true;
+            this.rdbtnVer2.UseVisualStyleBackColor = true;
+            this.rdbtnVer2.CheckedChanged += new System.EventHandler(this.rdbtnVer2_CheckedChanged);
+            // 
+            // rdbtnVer1
+            // 
+            resources.ApplyResources(this.rdbtnVer1, "rdbtnVer1");
+            this.rdbtnVer1.Name = "rdbtnVer1";
+            this.rdbtnVer1.TabStop = true;
+            this.rdbtnVer1.UseVisualStyleBackColor = true;
+            this.rdbtnVer1.CheckedChanged += new System.EventHandler(this.rdbtnVer1_CheckedChanged);
+            // 
+            // lblProtolVersion
+            // 
+            resources.ApplyResources(this.lblProtolVersion, "lblProtolVersion");
+            this.lblProtolVersion.Name = "lblProtolVersion";
+            // 
+            // cmbProtolSelect
+            // 
+            this.cmbProtolSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbProtolSelect.FormattingEnabled = true;
+            this.cmbProtolSelect.Items.AddRange(new object[] {
+            resources.GetString("cmbProtolSelect.Items"),
+            resources.GetString("cmbProtolSelect.Items1"),
+            resources.GetString("cmbProtolSelect.Items2")});
+            resources.ApplyResources(this.cmbProtolSelect, "cmbProtolSelect");
+            this.cmbProtolSelect.Name = "cmbProtolSelect";
+            this.cmbProtolSelect.SelectedIndexChanged += new System.EventHandler(this.cmbProtolSelect_SelectedIndexChanged);
+            // 
+            // label4
+            // 
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.Name = "label4";
+            // 
+            // grp_workMode
+            // 
+            this.grp_workMode.Controls.Add(this.rdBtnZw);
+            this.grp_workMode.Controls.Add(this.rdBtnTc);
+            this.grp_workMode.Controls.Add(this.label7);
+            resources.ApplyResources(this.grp_workMode, "grp_workMode");
+            this.grp_workMode.Name = "grp_workMode";
+            this.grp_workMode.TabStop = false;
+            // 
+            // rdBtnZw
+            // 
+            resources.ApplyResources(this.rdBtnZw, "rdBtnZw");
+            this.rdBtnZw.Name = "rdBtnZw";
+            this.rdBtnZw.TabStop = true;
+            this.rdBtnZw.UseVisualStyleBackColor = true;
+            // 
+            // rdBtnTc
+            // 
+            resources.ApplyResources(this.rdBtnTc, "rdBtnTc");
+            this.rdBtnTc.Name = "rdBtnTc";
+            this.rdBtnTc.TabStop = true;
+            this.rdBtnTc.UseVisualStyleBackColor = true;
+            // 
+            // label7
+            // 
+            resources.ApplyResources(this.label7, "label7");
+            this.label7.Name = "label7";
+            // 
+            // grp_loraParams210
+            // 
+            this.grp_loraParams210.Controls.Add(this.pnlInfoCh);
+            this.grp_loraParams210.Controls.Add(this.pnlLG210InfoFEC);
+            this.grp_loraParams210.Controls.Add(this.pnlLG210LBTInfo);
+            this.grp_loraParams210.Controls.Add(this.label51);
+            this.grp_loraParams210.Controls.Add(this.label52);
+            this.grp_loraParams210.Controls.Add(this.txtChannel2Rate);
+            this.grp_loraParams210.Controls.Add(this.txtChannel1Rate);
+            this.grp_loraParams210.Controls.Add(this.pMSmode);
+            this.grp_loraParams210.Controls.Add(this.label11);
+            this.grp_loraParams210.Controls.Add(this.rdbtnCADClose);
+            this.grp_loraParams210.Controls.Add(this.rdbtnCADOpen);
+            this.grp_loraParams210.Controls.Add(this.lblCAD);
+            this.grp_loraParams210.Controls.Add(this.cmbPnum);
+            this.grp_loraParams210.Controls.Add(this.lblPchoice);
+            this.grp_loraParams210.Controls.Add(this.chbdontModify);
+            this.grp_loraParams210.Controls.Add(this.label40);
+            this.grp_loraParams210.Controls.Add(this.cmbChannl2Rate);
+            this.grp_loraParams210.Controls.Add(this.label41);
+            this.grp_loraParams210.Controls.Add(this.label42);
+            this.grp_loraParams210.Controls.Add(this.cmbTranPower1);
+            this.grp_loraParams210.Controls.Add(this.lblPwr);
+            this.grp_loraParams210.Controls.Add(this.label37);
+            this.grp_loraParams210.Controls.Add(this.cmbChannl1Rate);
+            this.grp_loraParams210.Controls.Add(this.label36);
+            this.grp_loraParams210.Controls.Add(this.label35);
+            this.grp_loraParams210.Controls.Add(this.txtLoraGateWayID);
+            this.grp_loraParams210.Controls.Add(this.label34);
+            this.grp_loraParams210.Controls.Add(this.label33);
+            resources.ApplyResources(this.grp_loraParams210, "grp_loraParams210");
+            this.grp_loraParams210.Name = "grp_loraParams210";
+            this.grp_loraParams210.TabStop = false;
+            // 
+            // pnlInfoCh
+            // 
+            resources.ApplyResources(this.pnlInfoCh, "pnlInfoCh");
+            this.pnlInfoCh.Name = "pnlInfoCh";
+            // 
+            // pnlLG210InfoFEC
+            // 
+            resources.ApplyResources(this.pnlLG210InfoFEC, "pnlLG210InfoFEC");
+            this.pnlLG210InfoFEC.Name = "pnlLG210InfoFEC";
+            // 
+            // pnlLG210LBTInfo
+            // 
+            resources.ApplyResources(this.pnlLG210LBTInfo, "pnlLG210LBTInfo");
+            this.pnlLG210LBTInfo.Name = "pnlLG210LBTInfo";
+            // 
+            // label51
+            // 
+            resources.ApplyResources(this.label51, "label51");
+            this.label51.Name = "label51";
+            // 
+            // label52
+            // 
+            resources.ApplyResources(this.label52, "label52");
+            this.label52.Name = "label52";
+            // 
+            // txtChannel2Rate
+            // 
+            resources.ApplyResources(this.txtChannel2Rate, "txtChannel2Rate");
+            this.txtChannel2Rate.Name = "txtChannel2Rate";
+            this.txtChannel2Rate.ShortcutsEnabled = false;
+            // 
+            // txtChannel1Rate
+            // 
+            resources.ApplyResources(this.txtChannel1Rate, "txtChannel1Rate");
+            this.txtChannel1Rate.Name = "txtChannel1Rate";
+            this.txtChannel1Rate.ShortcutsEnabled = false;
+            // 
+            // pMSmode
+            // 
+            this.pMSmode.Controls.Add(this.rdbtnFecOpen);
+            this.pMSmode.Controls.Add(this.rdbtnFecClose);
+            resources.ApplyResources(this.pMSmode, "pMSmode");
+            this.pMSmode.Name = "pMSmode";
+            // 
+            // rdbtnFecOpen
+            // 
+            resources.ApplyResources(this.rdbtnFecOpen, "rdbtnFecOpen");
+            this.rdbtnFecOpen.Name = "rdbtnFecOpen";
+            this.rdbtnFecOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnFecClose
+            // 
+            resources.ApplyResources(this.rdbtnFecClose, "rdbtnFecClose");
+            this.rdbtnFecClose.Checked = true;
+            this.rdbtnFecClose.Name = "rdbtnFecClose";
+            this.rdbtnFecClose.TabStop = true;
+            this.rdbtnFecClose.UseVisualStyleBackColor = true;
+            // 
+            // label11
+            // 
+            resources.ApplyResources(this.label11, "label11");
+            this.label11.Name = "label11";
+            // 
+            // rdbtnCADClose
+            // 
+            resources.ApplyResources(this.rdbtnCADClose, "rdbtnCADClose");
+            this.rdbtnCADClose.Checked = true;
+            this.rdbtnCADClose.Name = "rdbtnCADClose";
+            this.rdbtnCADClose.TabStop = true;
+            this.rdbtnCADClose.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnCADOpen
+            // 
+            resources.ApplyResources(this.rdbtnCADOpen, "rdbtnCADOpen");
+            this.rdbtnCADOpen.Name = "rdbtnCADOpen";
+            this.rdbtnCADOpen.UseVisualStyleBackColor = true;
+            // 
+            // lblCAD
+            // 
+            resources.ApplyResources(this.lblCAD, "lblCAD");
+            this.lblCAD.Name = "lblCAD";
+            // 
+            // cmbPnum
+            // 
+            this.cmbPnum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPnum.FormattingEnabled = true;
+            this.cmbPnum.Items.AddRange(new object[] {
+            resources.GetString("cmbPnum.Items"),
+            resources.GetString("cmbPnum.Items1"),
+            resources.GetString("cmbPnum.Items2")});
+            resources.ApplyResources(this.cmbPnum, "cmbPnum");
+            this.cmbPnum.Name = "cmbPnum";
+            // 
+            // lblPchoice
+            // 
+            resources.ApplyResources(this.lblPchoice, "lblPchoice");
+            this.lblPchoice.Name = "lblPchoice";
+            // 
+            // chbdontModify
+            // 
+            resources.ApplyResources(this.chbdontModify, "chbdontModify");
+            this.chbdontModify.Name = "chbdontModify";
+            this.chbdontModify.UseVisualStyleBackColor = true;
+            // 
+            // label40
+            // 
+            resources.ApplyResources(this.label40, "label40");
+            this.label40.Name = "label40";
+            // 
+            // cmbChannl2Rate
+            // 
+            this.cmbChannl2Rate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbChannl2Rate.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbChannl2Rate, "cmbChannl2Rate");
+            this.cmbChannl2Rate.Name = "cmbChannl2Rate";
+            // 
+            // label41
+            // 
+            resources.ApplyResources(this.label41, "label41");
+            this.label41.Name = "label41";
+            // 
+            // label42
+            // 
+            resources.ApplyResources(this.label42, "label42");
+            this.label42.Name = "label42";
+            // 
+            // cmbTranPower1
+            // 
+            this.cmbTranPower1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbTranPower1.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbTranPower1, "cmbTranPower1");
+            this.cmbTranPower1.Name = "cmbTranPower1";
+            // 
+            // lblPwr
+            // 
+            resources.ApplyResources(this.lblPwr, "lblPwr");
+            this.lblPwr.Name = "lblPwr";
+            // 
+            // label37
+            // 
+            resources.ApplyResources(this.label37, "label37");
+            this.label37.Name = "label37";
+            // 
+            // cmbChannl1Rate
+            // 
+            this.cmbChannl1Rate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbChannl1Rate.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbChannl1Rate, "cmbChannl1Rate");
+            this.cmbChannl1Rate.Name = "cmbChannl1Rate";
+            // 
+            // label36
+            // 
+            resources.ApplyResources(this.label36, "label36");
+            this.label36.Name = "label36";
+            // 
+            // label35
+            // 
+            resources.ApplyResources(this.label35, "label35");
+            this.label35.Name = "label35";
+            // 
+            // txtLoraGateWayID
+            // 
+            resources.ApplyResources(this.txtLoraGateWayID, "txtLoraGateWayID");
+            this.txtLoraGateWayID.Name = "txtLoraGateWayID";
+            // 
+            // label34
+            // 
+            resources.ApplyResources(this.label34, "label34");
+            this.label34.Name = "label34";
+            // 
+            // label33
+            // 
+            resources.ApplyResources(this.label33, "label33");
+            this.label33.Name = "label33";
+            // 
+            // grp_loraParams220
+            // 
+            this.grp_loraParams220.Controls.Add(this.pnlLG220InfoFEC);
+            this.grp_loraParams220.Controls.Add(this.pnlLG220LBTInfo);
+            this.grp_loraParams220.Controls.Add(this.rdbtn220CADOff);
+            this.grp_loraParams220.Controls.Add(this.rdbtn220CADOpen);
+            this.grp_loraParams220.Controls.Add(this.label12);
+            this.grp_loraParams220.Controls.Add(this.panel2);
+            this.grp_loraParams220.Controls.Add(this.label10);
+            this.grp_loraParams220.Controls.Add(this.cmbChannel220);
+            this.grp_loraParams220.Controls.Add(this.label9);
+            this.grp_loraParams220.Controls.Add(this.cmbRate220);
+            this.grp_loraParams220.Controls.Add(this.label8);
+            this.grp_loraParams220.Controls.Add(this.cmbTranPow220);
+            this.grp_loraParams220.Controls.Add(this.label6);
+            this.grp_loraParams220.Controls.Add(this.txtAppId);
+            this.grp_loraParams220.Controls.Add(this.label5);
+            this.grp_loraParams220.Controls.Add(this.label18);
+            resources.ApplyResources(this.grp_loraParams220, "grp_loraParams220");
+            this.grp_loraParams220.Name = "grp_loraParams220";
+            this.grp_loraParams220.TabStop = false;
+            // 
+            // pnlLG220InfoFEC
+            // 
+            resources.ApplyResources(this.pnlLG220InfoFEC, "pnlLG220InfoFEC");
+            this.pnlLG220InfoFEC.Name = "pnlLG220InfoFEC";
+            // 
+            // pnlLG220LBTInfo
+            // 
+            resources.ApplyResources(this.pnlLG220LBTInfo, "pnlLG220LBTInfo");
+            this.pnlLG220LBTInfo.Name = "pnlLG220LBTInfo";
+            // 
+            // cmbChannel220
+            // 
+            this.cmbChannel220.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbChannel220.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbChannel220, "cmbChannel220");
+            this.cmbChannel220.Name = "cmbChannel220";
+            this.cmbChannel220.SelectedIndexChanged += new System.EventHandler(this.cmbchannel1_SelectedIndexChanged);
+            // 
+            // label9
+            // 
+            resources.ApplyResources(this.label9, "label9");
+            this.label9.Name = "label9";
+            // 
+            // cmbRate220
+            // 
+            this.cmbRate220.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbRate220.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbRate220, "cmbRate220");
+            this.cmbRate220.Name = "cmbRate220";
+            // 
+            // label8
+            // 
+            resources.ApplyResources(this.label8, "label8");
+            this.label8.Name = "label8";
+            // 
+            // cmbTranPow220
+            // 
+            this.cmbTranPow220.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbTranPow220.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbTranPow220, "cmbTranPow220");
+            this.cmbTranPow220.Name = "cmbTranPow220";
+            // 
+            // label6
+            // 
+            resources.ApplyResources(this.label6, "label6");
+            this.label6.Name = "label6";
+            // 
+            // txtAppId
+            // 
+            resources.ApplyResources(this.txtAppId, "txtAppId");
+            this.txtAppId.Name = "txtAppId";
+            // 
+            // label5
+            // 
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+            // 
+            // label18
+            // 
+            resources.ApplyResources(this.label18, "label18");
+            this.label18.Name = "label18";
+            // 
+            // gp_BasicSet
+            // 
+            this.gp_BasicSet.Controls.Add(this.label13);
+            this.gp_BasicSet.Controls.Add(this.txtLRIdleTime);
+            this.gp_BasicSet.Controls.Add(this.lblLRIdleTime);
+            this.gp_BasicSet.Controls.Add(this.label14);
+            this.gp_BasicSet.Controls.Add(this.cmbWakeUpTime);
+            this.gp_BasicSet.Controls.Add(this.label15);
+            this.gp_BasicSet.Controls.Add(this.txtRcvTimeout);
+            this.gp_BasicSet.Controls.Add(this.lblRcvTime);
+            this.gp_BasicSet.Controls.Add(this.lblWakeUpTime);
+            this.gp_BasicSet.Controls.Add(this.label16);
+            this.gp_BasicSet.Controls.Add(this.txtFreeTime);
+            this.gp_BasicSet.Controls.Add(this.lblFreeTime);
+            this.gp_BasicSet.Controls.Add(this.rdbtnLSR);
+            this.gp_BasicSet.Controls.Add(this.rdbtnLR);
+            this.gp_BasicSet.Controls.Add(this.rdbtnWu);
+            this.gp_BasicSet.Controls.Add(this.rdbtnRun);
+            this.gp_BasicSet.Controls.Add(this.lblSleepMode);
+            this.gp_BasicSet.Controls.Add(this.lblWorkMode);
+            this.gp_BasicSet.Controls.Add(this.label17);
+            this.gp_BasicSet.Controls.Add(this.panel4);
+            resources.ApplyResources(this.gp_BasicSet, "gp_BasicSet");
+            this.gp_BasicSet.Name = "gp_BasicSet";
+            this.gp_BasicSet.TabStop = false;
+            // 
+            // label13
+            // 
+            resources.ApplyResources(this.label13, "label13");
+            this.label13.Name = "label13";
+            // 
+            // txtLRIdleTime
+            // 
+            resources.ApplyResources(this.txtLRIdleTime, "txtLRIdleTime");
+            this.txtLRIdleTime.Name = "txtLRIdleTime";
+            // 
+            // lblLRIdleTime
+            // 
+            resources.ApplyResources(this.lblLRIdleTime, "lblLRIdleTime");
+            this.lblLRIdleTime.Name = "lblLRIdleTime";
+            // 
+            // label14
+            // 
+            resources.ApplyResources(this.label14, "label14");
+            this.label14.Name = "label14";
+            // 
+            // cmbWakeUpTime
+            // 
+            resources.ApplyResources(this.cmbWakeUpTime, "cmbWakeUpTime");
+            this.cmbWakeUpTime.Name = "cmbWakeUpTime";
+            // 
+            // label15
+            // 
+            resources.ApplyResources(this.label15, "label15");
+            this.label15.Name = "label15";
+            // 
+            // txtRcvTimeout
+            // 
+            resources.ApplyResources(this.txtRcvTimeout, "txtRcvTimeout");
+            this.txtRcvTimeout.Name = "txtRcvTimeout";
+            // 
+            // lblRcvTime
+            // 
+            resources.ApplyResources(this.lblRcvTime, "lblRcvTime");
+            this.lblRcvTime.Name = "lblRcvTime";
+            // 
+            // lblWakeUpTime
+            // 
+            resources.ApplyResources(this.lblWakeUpTime, "lblWakeUpTime");
+            this.lblWakeUpTime.Name = "lblWakeUpTime";
+            // 
+            // label16
+            // 
+            resources.ApplyResources(this.label16, "label16");
+            this.label16.Name = "label16";
+            // 
+            // txtFreeTime
+            // 
+            resources.ApplyResources(this.txtFreeTime, "txtFreeTime");
+            this.txtFreeTime.Name = "txtFreeTime";
+            // 
+            // lblFreeTime
+            // 
+            resources.ApplyResources(this.lblFreeTime, "lblFreeTime");
+            this.lblFreeTime.Name = "lblFreeTime";
+            // 
+            // rdbtnLSR
+            // 
+            resources.ApplyResources(this.rdbtnLSR, "rdbtnLSR");
+            this.rdbtnLSR.Name = "rdbtnLSR";
+            this.rdbtnLSR.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnLR
+            // 
+            resources.ApplyResources(this.rdbtnLR, "rdbtnLR");
+            this.rdbtnLR.Name = "rdbtnLR";
+            this.rdbtnLR.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnWu
+            // 
+            resources.ApplyResources(this.rdbtnWu, "rdbtnWu");
+            this.rdbtnWu.Name = "rdbtnWu";
+            this.rdbtnWu.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnRun
+            // 
+            resources.ApplyResources(this.rdbtnRun, "rdbtnRun");
+            this.rdbtnRun.Name = "rdbtnRun";
+            this.rdbtnRun.UseVisualStyleBackColor = true;
+            // 
+            // lblSleepMode
+            // 
+            resources.ApplyResources(this.lblSleepMode, "lblSleepMode");
+            this.lblSleepMode.Name = "lblSleepMode";
+            // 
+            // lblWorkMode
+            // 
+            resources.ApplyResources(this.lblWorkMode, "lblWorkMode");
+            this.lblWorkMode.Name = "lblWorkMode";
+            // 
+            // label17
+            // 
+            resources.ApplyResources(this.label17, "label17");
+            this.label17.Name = "label17";
+            // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.rdbtnPtoPTran);
+            this.panel4.Controls.Add(this.rdBtnDd);
+            resources.ApplyResources(this.panel4, "panel4");
+            this.panel4.Name = "panel4";
+            // 
+            // rdbtnPtoPTran
+            // 
+            resources.ApplyResources(this.rdbtnPtoPTran, "rdbtnPtoPTran");
+            this.rdbtnPtoPTran.Name = "rdbtnPtoPTran";
+            this.rdbtnPtoPTran.UseVisualStyleBackColor = true;
+            this.rdbtnPtoPTran.CheckedChanged += new System.EventHandler(this.rdbtnPtoPTran_CheckedChanged);
+            // 
+            // rdBtnDd
+            // 
+            resources.ApplyResources(this.rdBtnDd, "rdBtnDd");
+            this.rdBtnDd.Name = "rdBtnDd";
+            this.rdBtnDd.UseVisualStyleBackColor = true;
+            this.rdBtnDd.CheckedChanged += new System.EventHandler(this.rdBtnDd_CheckedChanged);
+            // 
+            // gp_P_loraParam
+            // 
+            this.gp_P_loraParam.Controls.Add(this.lblLBT);
+            this.gp_P_loraParam.Controls.Add(this.cmbSendChannel);
+            this.gp_P_loraParam.Controls.Add(this.lblSendChannel);
+            this.gp_P_loraParam.Controls.Add(this.lblRcvChannel);
+            this.gp_P_loraParam.Controls.Add(this.label19);
+            this.gp_P_loraParam.Controls.Add(this.txtTaAddress);
+            this.gp_P_loraParam.Controls.Add(this.cmbRcvChannel);
+            this.gp_P_loraParam.Controls.Add(this.cmbPtoPPwr);
+            this.gp_P_loraParam.Controls.Add(this.lblForward);
+            this.gp_P_loraParam.Controls.Add(this.lblAddress);
+            this.gp_P_loraParam.Controls.Add(this.checkBox1);
+            this.gp_P_loraParam.Controls.Add(this.label30);
+            this.gp_P_loraParam.Controls.Add(this.lblUpDownDivider);
+            this.gp_P_loraParam.Controls.Add(this.cmbPtoPRate);
+            this.gp_P_loraParam.Controls.Add(this.lblRate);
+            this.gp_P_loraParam.Controls.Add(this.label31);
+            this.gp_P_loraParam.Controls.Add(this.panel5);
+            this.gp_P_loraParam.Controls.Add(this.panel6);
+            this.gp_P_loraParam.Controls.Add(this.panel7);
+            resources.ApplyResources(this.gp_P_loraParam, "gp_P_loraParam");
+            this.gp_P_loraParam.Name = "gp_P_loraParam";
+            this.gp_P_loraParam.TabStop = false;
+            // 
+            // lblLBT
+            // 
+            resources.ApplyResources(this.lblLBT, "lblLBT");
+            this.lblLBT.Name = "lblLBT";
+            // 
+            // cmbSendChannel
+            // 
+            this.cmbSendChannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSendChannel.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbSendChannel, "cmbSendChannel");
+            this.cmbSendChannel.Name = "cmbSendChannel";
+            this.cmbSendChannel.SelectedIndexChanged += new System.EventHandler(this.cmbRcvChannel_SelectedIndexChanged);
+            // 
+            // lblSendChannel
+            // 
+            resources.ApplyResources(this.lblSendChannel, "lblSendChannel");
+            this.lblSendChannel.Name = "lblSendChannel";
+            // 
+            // lblRcvChannel
+            // 
+            resources.ApplyResources(this.lblRcvChannel, "lblRcvChannel");
+            this.lblRcvChannel.Name = "lblRcvChannel";
+            // 
+            // label19
+            // 
+            resources.ApplyResources(this.label19, "label19");
+            this.label19.Name = "label19";
+            // 
+            // txtTaAddress
+            // 
+            resources.ApplyResources(this.txtTaAddress, "txtTaAddress");
+            this.txtTaAddress.Name = "txtTaAddress";
+            // 
+            // cmbRcvChannel
+            // 
+            this.cmbRcvChannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbRcvChannel.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbRcvChannel, "cmbRcvChannel");
+            this.cmbRcvChannel.Name = "cmbRcvChannel";
+            this.cmbRcvChannel.SelectedIndexChanged += new System.EventHandler(this.cmbRcvChannel_SelectedIndexChanged);
+            // 
+            // cmbPtoPPwr
+            // 
+            this.cmbPtoPPwr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPtoPPwr.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbPtoPPwr, "cmbPtoPPwr");
+            this.cmbPtoPPwr.Name = "cmbPtoPPwr";
+            // 
+            // lblForward
+            // 
+            resources.ApplyResources(this.lblForward, "lblForward");
+            this.lblForward.Name = "lblForward";
+            // 
+            // lblAddress
+            // 
+            resources.ApplyResources(this.lblAddress, "lblAddress");
+            this.lblAddress.Name = "lblAddress";
+            // 
+            // checkBox1
+            // 
+            resources.ApplyResources(this.checkBox1, "checkBox1");
+            this.checkBox1.Name = "checkBox1";
+            this.checkBox1.UseVisualStyleBackColor = true;
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            // 
+            // label30
+            // 
+            resources.ApplyResources(this.label30, "label30");
+            this.label30.Name = "label30";
+            // 
+            // lblUpDownDivider
+            // 
+            resources.ApplyResources(this.lblUpDownDivider, "lblUpDownDivider");
+            this.lblUpDownDivider.Name = "lblUpDownDivider";
+            // 
+            // cmbPtoPRate
+            // 
+            this.cmbPtoPRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPtoPRate.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbPtoPRate, "cmbPtoPRate");
+            this.cmbPtoPRate.Name = "cmbPtoPRate";
+            // 
+            // lblRate
+            // 
+            resources.ApplyResources(this.lblRate, "lblRate");
+            this.lblRate.Name = "lblRate";
+            // 
+            // label31
+            // 
+            resources.ApplyResources(this.label31, "label31");
+            this.label31.Name = "label31";
+            // 
+            // panel5
+            // 
+            this.panel5.Controls.Add(this.rdbUpDownOpen);
+            this.panel5.Controls.Add(this.rdbUpDownClose);
+            resources.ApplyResources(this.panel5, "panel5");
+            this.panel5.Name = "panel5";
+            // 
+            // rdbUpDownOpen
+            // 
+            resources.ApplyResources(this.rdbUpDownOpen, "rdbUpDownOpen");
+            this.rdbUpDownOpen.Name = "rdbUpDownOpen";
+            this.rdbUpDownOpen.UseVisualStyleBackColor = true;
+            this.rdbUpDownOpen.CheckedChanged += new System.EventHandler(this.rdbUpDownOpen_CheckedChanged);
+            // 
+            // rdbUpDownClose
+            // 
+            resources.ApplyResources(this.rdbUpDownClose, "rdbUpDownClose");
+            this.rdbUpDownClose.Checked = true;
+            this.rdbUpDownClose.Name = "rdbUpDownClose";
+            this.rdbUpDownClose.TabStop = true;
+            this.rdbUpDownClose.UseVisualStyleBackColor = true;
+            this.rdbUpDownClose.CheckedChanged += new System.EventHandler(this.rdbUpDownOpen_CheckedChanged);
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.rdbtnPToPFECOpen);
+            this.panel6.Controls.Add(this.rdbtnPToPFECClose);
+            resources.ApplyResources(this.panel6, "panel6");
+            this.panel6.Name = "panel6";
+            // 
+            // rdbtnPToPFECOpen
+            // 
+            resources.ApplyResources(this.rdbtnPToPFECOpen, "rdbtnPToPFECOpen");
+            this.rdbtnPToPFECOpen.Name = "rdbtnPToPFECOpen";
+            this.rdbtnPToPFECOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnPToPFECClose
+            // 
+            resources.ApplyResources(this.rdbtnPToPFECClose, "rdbtnPToPFECClose");
+            this.rdbtnPToPFECClose.Checked = true;
+            this.rdbtnPToPFECClose.Name = "rdbtnPToPFECClose";
+            this.rdbtnPToPFECClose.TabStop = true;
+            this.rdbtnPToPFECClose.UseVisualStyleBackColor = true;
+            // 
+            // panel7
+            // 
+            this.panel7.Controls.Add(this.rdbLBTOpen);
+            this.panel7.Controls.Add(this.rdbLBTClose);
+            resources.ApplyResources(this.panel7, "panel7");
+            this.panel7.Name = "panel7";
+            // 
+            // rdbLBTOpen
+            // 
+            resources.ApplyResources(this.rdbLBTOpen, "rdbLBTOpen");
+            this.rdbLBTOpen.Name = "rdbLBTOpen";
+            this.rdbLBTOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbLBTClose
+            // 
+            resources.ApplyResources(this.rdbLBTClose, "rdbLBTClose");
+            this.rdbLBTClose.Checked = true;
+            this.rdbLBTClose.Name = "rdbLBTClose";
+            this.rdbLBTClose.TabStop = true;
+            this.rdbLBTClose.UseVisualStyleBackColor = true;
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.BackColor = System.Drawing.SystemColors.MenuBar;
+            this.groupBox10.Controls.Add(this.panel8);
+            this.groupBox10.Controls.Add(this.cmb210WakeUpStyle);
+            this.groupBox10.Controls.Add(this.txt210WakeUpData);
+            this.groupBox10.Controls.Add(this.lbl210WakeUpData);
+            this.groupBox10.Controls.Add(this.label32);
+            this.groupBox10.Controls.Add(this.txtSPTimeout);
+            this.groupBox10.Controls.Add(this.label38);
+            this.groupBox10.Controls.Add(this.cmbFlow);
+            this.groupBox10.Controls.Add(this.label43);
+            this.groupBox10.Controls.Add(this.chbE);
+            this.groupBox10.Controls.Add(this.cmbStop);
+            this.groupBox10.Controls.Add(this.cmbData);
+            this.groupBox10.Controls.Add(this.cmbCheck);
+            this.groupBox10.Controls.Add(this.label44);
+            this.groupBox10.Controls.Add(this.cmbBaudRate);
+            this.groupBox10.Controls.Add(this.label45);
+            this.groupBox10.Controls.Add(this.label46);
+            resources.ApplyResources(this.groupBox10, "groupBox10");
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.TabStop = false;
+            // 
+            // panel8
+            // 
+            this.panel8.Controls.Add(this.rdbtn210WakeupDataOpen);
+            this.panel8.Controls.Add(this.rdbtn210WakeupDataOff);
+            resources.ApplyResources(this.panel8, "panel8");
+            this.panel8.Name = "panel8";
+            // 
+            // rdbtn210WakeupDataOpen
+            // 
+            resources.ApplyResources(this.rdbtn210WakeupDataOpen, "rdbtn210WakeupDataOpen");
+            this.rdbtn210WakeupDataOpen.Name = "rdbtn210WakeupDataOpen";
+            this.rdbtn210WakeupDataOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbtn210WakeupDataOff
+            // 
+            resources.ApplyResources(this.rdbtn210WakeupDataOff, "rdbtn210WakeupDataOff");
+            this.rdbtn210WakeupDataOff.Checked = true;
+            this.rdbtn210WakeupDataOff.Name = "rdbtn210WakeupDataOff";
+            this.rdbtn210WakeupDataOff.TabStop = true;
+            this.rdbtn210WakeupDataOff.UseVisualStyleBackColor = true;
+            // 
+            // cmb210WakeUpStyle
+            // 
+            this.cmb210WakeUpStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb210WakeUpStyle.FormattingEnabled = true;
+            this.cmb210WakeUpStyle.Items.AddRange(new object[] {
+            resources.GetString("cmb210WakeUpStyle.Items"),
+            resources.GetString("cmb210WakeUpStyle.Items1")});
+            resources.ApplyResources(this.cmb210WakeUpStyle, "cmb210WakeUpStyle");
+            this.cmb210WakeUpStyle.Name = "cmb210WakeUpStyle";
+            // 
+            // txt210WakeUpData
+            // 
+            resources.ApplyResources(this.txt210WakeUpData, "txt210WakeUpData");
+            this.txt210WakeUpData.Name = "txt210WakeUpData";
+            // 
+            // lbl210WakeUpData
+            // 
+            resources.ApplyResources(this.lbl210WakeUpData, "lbl210WakeUpData");
+            this.lbl210WakeUpData.Name = "lbl210WakeUpData";
+            // 
+            // label32
+            // 
+            resources.ApplyResources(this.label32, "label32");
+            this.label32.Name = "label32";
+            // 
+            // txtSPTimeout
+            // 
+            resources.ApplyResources(this.txtSPTimeout, "txtSPTimeout");
+            this.txtSPTimeout.Name = "txtSPTimeout";
+            // 
+            // label38
+            // 
+            resources.ApplyResources(this.label38, "label38");
+            this.label38.Name = "label38";
+            // 
+            // cmbFlow
+            // 
+            this.cmbFlow.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFlow.FormattingEnabled = true;
+            this.cmbFlow.Items.AddRange(new object[] {
+            resources.GetString("cmbFlow.Items"),
+            resources.GetString("cmbFlow.Items1")});
+            resources.ApplyResources(this.cmbFlow, "cmbFlow");
+            this.cmbFlow.Name = "cmbFlow";
+            // 
+            // label43
+            // 
+            resources.ApplyResources(this.label43, "label43");
+            this.label43.Name = "label43";
+            // 
+            // chbE
+            // 
+            resources.ApplyResources(this.chbE, "chbE");
+            this.chbE.Checked = true;
+            this.chbE.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chbE.Name = "chbE";
+            this.chbE.UseVisualStyleBackColor = true;
+            this.chbE.CheckedChanged += new System.EventHandler(this.chbE_CheckedChanged);
+            // 
+            // cmbStop
+            // 
+            this.cmbStop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbStop.FormattingEnabled = true;
+            this.cmbStop.Items.AddRange(new object[] {
+            resources.GetString("cmbStop.Items"),
+            resources.GetString("cmbStop.Items1")});
+            resources.ApplyResources(this.cmbStop, "cmbStop");
+            this.cmbStop.Name = "cmbStop";
+            // 
+            // cmbData
+            // 
+            this.cmbData.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbData.FormattingEnabled = true;
+            this.cmbData.Items.AddRange(new object[] {
+            resources.GetString("cmbData.Items"),
+            resources.GetString("cmbData.Items1")});
+            resources.ApplyResources(this.cmbData, "cmbData");
+            this.cmbData.Name = "cmbData";
+            // 
+            // cmbCheck
+            // 
+            this.cmbCheck.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCheck.FormattingEnabled = true;
+            this.cmbCheck.Items.AddRange(new object[] {
+            resources.GetString("cmbCheck.Items"),
+            resources.GetString("cmbCheck.Items1"),
+            resources.GetString("cmbCheck.Items2")});
+            resources.ApplyResources(this.cmbCheck, "cmbCheck");
+            this.cmbCheck.Name = "cmbCheck";
+            // 
+            // label44
+            // 
+            resources.ApplyResources(this.label44, "label44");
+            this.label44.Name = "label44";
+            // 
+            // cmbBaudRate
+            // 
+            this.cmbBaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBaudRate.FormattingEnabled = true;
+            this.cmbBaudRate.Items.AddRange(new object[] {
+            resources.GetString("cmbBaudRate.Items"),
+            resources.GetString("cmbBaudRate.Items1"),
+            resources.GetString("cmbBaudRate.Items2"),
+            resources.GetString("cmbBaudRate.Items3"),
+            resources.GetString("cmbBaudRate.Items4"),
+            resources.GetString("cmbBaudRate.Items5"),
+            resources.GetString("cmbBaudRate.Items6"),
+            resources.GetString("cmbBaudRate.Items7")});
+            resources.ApplyResources(this.cmbBaudRate, "cmbBaudRate");
+            this.cmbBaudRate.Name = "cmbBaudRate";
+            // 
+            // label45
+            // 
+            resources.ApplyResources(this.label45, "label45");
+            this.label45.Name = "label45";
+            // 
+            // label46
+            // 
+            resources.ApplyResources(this.label46, "label46");
+            this.label46.Name = "label46";
+            // 
+            // grpPPBasic
+            // 
+            this.grpPPBasic.Controls.Add(this.label72);
+            this.grpPPBasic.Controls.Add(this.cmbPPRcbCH);
+            this.grpPPBasic.Controls.Add(this.pnlInfoLBT);
+            this.grpPPBasic.Controls.Add(this.pnlInfoFEC);
+            this.grpPPBasic.Controls.Add(this.pnlInfoDesAddr);
+            this.grpPPBasic.Controls.Add(this.pnlInfoSPSendTO);
+            this.grpPPBasic.Controls.Add(this.pnlInfoRcvTimeOou);
+            this.grpPPBasic.Controls.Add(this.panel17);
+            this.grpPPBasic.Controls.Add(this.pnlInfoWakeTime);
+            this.grpPPBasic.Controls.Add(this.label68);
+            this.grpPPBasic.Controls.Add(this.txtPPSpInterval);
+            this.grpPPBasic.Controls.Add(this.lblPPSpInterval);
+            this.grpPPBasic.Controls.Add(this.cmbPPFlowCon);
+            this.grpPPBasic.Controls.Add(this.lblPPFlowCon);
+            this.grpPPBasic.Controls.Add(this.chbPPEcho);
+            this.grpPPBasic.Controls.Add(this.cmbPPStop);
+            this.grpPPBasic.Controls.Add(this.cmbPPDate);
+            this.grpPPBasic.Controls.Add(this.cmbPPCheck);
+            this.grpPPBasic.Controls.Add(this.lblPPCDS);
+            this.grpPPBasic.Controls.Add(this.cmbPPBaudRate);
+            this.grpPPBasic.Controls.Add(this.lblPPBaudRate);
+            this.grpPPBasic.Controls.Add(this.label73);
+            this.grpPPBasic.Controls.Add(this.label67);
+            this.grpPPBasic.Controls.Add(this.lblPPLBT);
+            this.grpPPBasic.Controls.Add(this.panel11);
+            this.grpPPBasic.Controls.Add(this.cmbPPForCoError);
+            this.grpPPBasic.Controls.Add(this.lblPPForCoError);
+            this.grpPPBasic.Controls.Add(this.label63);
+            this.grpPPBasic.Controls.Add(this.txtPPDesAddr);
+            this.grpPPBasic.Controls.Add(this.lblPPDesAddr);
+            this.grpPPBasic.Controls.Add(this.cmbPPPower);
+            this.grpPPBasic.Controls.Add(this.lblPPPower);
+            this.grpPPBasic.Controls.Add(this.lblPPRcvCh);
+            this.grpPPBasic.Controls.Add(this.cmbPPRate);
+            this.grpPPBasic.Controls.Add(this.lblPPRate);
+            this.grpPPBasic.Controls.Add(this.lblMasterSlave);
+            this.grpPPBasic.Controls.Add(this.panel10);
+            this.grpPPBasic.Controls.Add(this.label2);
+            this.grpPPBasic.Controls.Add(this.txtPPSendTimeout);
+            this.grpPPBasic.Controls.Add(this.lblPPSendTimeout);
+            this.grpPPBasic.Controls.Add(this.label48);
+            this.grpPPBasic.Controls.Add(this.txtPPWakeupTime);
+            this.grpPPBasic.Controls.Add(this.label49);
+            this.grpPPBasic.Controls.Add(this.txtPPRcvTimeOut);
+            this.grpPPBasic.Controls.Add(this.lblPPRcvTimeout);
+            this.grpPPBasic.Controls.Add(this.lblPPWakeupTime);
+            this.grpPPBasic.Controls.Add(this.label54);
+            this.grpPPBasic.Controls.Add(this.txtPPFreeTime);
+            this.grpPPBasic.Controls.Add(this.lblPPFreeTime);
+            this.grpPPBasic.Controls.Add(this.rdbtnPPLSR);
+            this.grpPPBasic.Controls.Add(this.rdbtnPPLR);
+            this.grpPPBasic.Controls.Add(this.rdbtnPPWU);
+            this.grpPPBasic.Controls.Add(this.rdbtnPPRUN);
+            this.grpPPBasic.Controls.Add(this.lblPPWorkMode);
+            this.grpPPBasic.Controls.Add(this.lblFun);
+            this.grpPPBasic.Controls.Add(this.label58);
+            this.grpPPBasic.Controls.Add(this.panel9);
+            resources.ApplyResources(this.grpPPBasic, "grpPPBasic");
+            this.grpPPBasic.Name = "grpPPBasic";
+            this.grpPPBasic.TabStop = false;
+            // 
+            // label72
+            // 
+            resources.ApplyResources(this.label72, "label72");
+            this.label72.Name = "label72";
+            // 
+            // cmbPPRcbCH
+            // 
+            resources.ApplyResources(this.cmbPPRcbCH, "cmbPPRcbCH");
+            this.cmbPPRcbCH.Name = "cmbPPRcbCH";
+            // 
+            // pnlInfoLBT
+            // 
+            resources.ApplyResources(this.pnlInfoLBT, "pnlInfoLBT");
+            this.pnlInfoLBT.Name = "pnlInfoLBT";
+            // 
+            // pnlInfoFEC
+            // 
+            resources.ApplyResources(this.pnlInfoFEC, "pnlInfoFEC");
+            this.pnlInfoFEC.Name = "pnlInfoFEC";
+            // 
+            // pnlInfoDesAddr
+            // 
+            resources.ApplyResources(this.pnlInfoDesAddr, "pnlInfoDesAddr");
+            this.pnlInfoDesAddr.Name = "pnlInfoDesAddr";
+            // 
+            // pnlInfoSPSendTO
+            // 
+            resources.ApplyResources(this.pnlInfoSPSendTO, "pnlInfoSPSendTO");
+            this.pnlInfoSPSendTO.Name = "pnlInfoSPSendTO";
+            // 
+            // pnlInfoRcvTimeOou
+            // 
+            resources.ApplyResources(this.pnlInfoRcvTimeOou, "pnlInfoRcvTimeOou");
+            this.pnlInfoRcvTimeOou.Name = "pnlInfoRcvTimeOou";
+            // 
+            // panel17
+            // 
+            resources.ApplyResources(this.panel17, "panel17");
+            this.panel17.Controls.Add(this.pnlInfoFreeTime);
+            this.panel17.Name = "panel17";
+            // 
+            // pnlInfoFreeTime
+            // 
+            resources.ApplyResources(this.pnlInfoFreeTime, "pnlInfoFreeTime");
+            this.pnlInfoFreeTime.Name = "pnlInfoFreeTime";
+            // 
+            // pnlInfoWakeTime
+            // 
+            resources.ApplyResources(this.pnlInfoWakeTime, "pnlInfoWakeTime");
+            this.pnlInfoWakeTime.Name = "pnlInfoWakeTime";
+            // 
+            // label68
+            // 
+            resources.ApplyResources(this.label68, "label68");
+            this.label68.Name = "label68";
+            // 
+            // txtPPSpInterval
+            // 
+            resources.ApplyResources(this.txtPPSpInterval, "txtPPSpInterval");
+            this.txtPPSpInterval.Name = "txtPPSpInterval";
+            // 
+            // lblPPSpInterval
+            // 
+            resources.ApplyResources(this.lblPPSpInterval, "lblPPSpInterval");
+            this.lblPPSpInterval.Name = "lblPPSpInterval";
+            // 
+            // cmbPPFlowCon
+            // 
+            this.cmbPPFlowCon.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPFlowCon.FormattingEnabled = true;
+            this.cmbPPFlowCon.Items.AddRange(new object[] {
+            resources.GetString("cmbPPFlowCon.Items"),
+            resources.GetString("cmbPPFlowCon.Items1")});
+            resources.ApplyResources(this.cmbPPFlowCon, "cmbPPFlowCon");
+            this.cmbPPFlowCon.Name = "cmbPPFlowCon";
+            // 
+            // lblPPFlowCon
+            // 
+            resources.ApplyResources(this.lblPPFlowCon, "lblPPFlowCon");
+            this.lblPPFlowCon.Name = "lblPPFlowCon";
+            // 
+            // chbPPEcho
+            // 
+            resources.ApplyResources(this.chbPPEcho, "chbPPEcho");
+            this.chbPPEcho.Checked = true;
+            this.chbPPEcho.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chbPPEcho.Name = "chbPPEcho";
+            this.chbPPEcho.UseVisualStyleBackColor = true;
+            this.chbPPEcho.CheckedChanged += new System.EventHandler(this.chbPPEcho_CheckedChanged);
+            // 
+            // cmbPPStop
+            // 
+            this.cmbPPStop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPStop.FormattingEnabled = true;
+            this.cmbPPStop.Items.AddRange(new object[] {
+            resources.GetString("cmbPPStop.Items"),
+            resources.GetString("cmbPPStop.Items1")});
+            resources.ApplyResources(this.cmbPPStop, "cmbPPStop");
+            this.cmbPPStop.Name = "cmbPPStop";
+            // 
+            // cmbPPDate
+            // 
+            this.cmbPPDate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPDate.FormattingEnabled = true;
+            this.cmbPPDate.Items.AddRange(new object[] {
+            resources.GetString("cmbPPDate.Items"),
+            resources.GetString("cmbPPDate.Items1")});
+            resources.ApplyResources(this.cmbPPDate, "cmbPPDate");
+            this.cmbPPDate.Name = "cmbPPDate";
+            // 
+            // cmbPPCheck
+            // 
+            this.cmbPPCheck.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPCheck.FormattingEnabled = true;
+            this.cmbPPCheck.Items.AddRange(new object[] {
+            resources.GetString("cmbPPCheck.Items"),
+            resources.GetString("cmbPPCheck.Items1"),
+            resources.GetString("cmbPPCheck.Items2")});
+            resources.ApplyResources(this.cmbPPCheck, "cmbPPCheck");
+            this.cmbPPCheck.Name = "cmbPPCheck";
+            // 
+            // lblPPCDS
+            // 
+            resources.ApplyResources(this.lblPPCDS, "lblPPCDS");
+            this.lblPPCDS.Name = "lblPPCDS";
+            // 
+            // cmbPPBaudRate
+            // 
+            this.cmbPPBaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPBaudRate.FormattingEnabled = true;
+            this.cmbPPBaudRate.Items.AddRange(new object[] {
+            resources.GetString("cmbPPBaudRate.Items"),
+            resources.GetString("cmbPPBaudRate.Items1"),
+            resources.GetString("cmbPPBaudRate.Items2"),
+            resources.GetString("cmbPPBaudRate.Items3"),
+            resources.GetString("cmbPPBaudRate.Items4"),
+            resources.GetString("cmbPPBaudRate.Items5"),
+            resources.GetString("cmbPPBaudRate.Items6"),
+            resources.GetString("cmbPPBaudRate.Items7")});
+            resources.ApplyResources(this.cmbPPBaudRate, "cmbPPBaudRate");
+            this.cmbPPBaudRate.Name = "cmbPPBaudRate";
+            // 
+            // lblPPBaudRate
+            // 
+            resources.ApplyResources(this.lblPPBaudRate, "lblPPBaudRate");
+            this.lblPPBaudRate.Name = "lblPPBaudRate";
+            // 
+            // label73
+            // 
+            resources.ApplyResources(this.label73, "label73");
+            this.label73.Name = "label73";
+            // 
+            // label67
+            // 
+            resources.ApplyResources(this.label67, "label67");
+            this.label67.Name = "label67";
+            // 
+            // lblPPLBT
+            // 
+            resources.ApplyResources(this.lblPPLBT, "lblPPLBT");
+            this.lblPPLBT.Name = "lblPPLBT";
+            // 
+            // panel11
+            // 
+            this.panel11.Controls.Add(this.rdbtnPPLBTOpen);
+            this.panel11.Controls.Add(this.rdbtnPPLBTClose);
+            resources.ApplyResources(this.panel11, "panel11");
+            this.panel11.Name = "panel11";
+            // 
+            // rdbtnPPLBTOpen
+            // 
+            resources.ApplyResources(this.rdbtnPPLBTOpen, "rdbtnPPLBTOpen");
+            this.rdbtnPPLBTOpen.Name = "rdbtnPPLBTOpen";
+            this.rdbtnPPLBTOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnPPLBTClose
+            // 
+            resources.ApplyResources(this.rdbtnPPLBTClose, "rdbtnPPLBTClose");
+            this.rdbtnPPLBTClose.Checked = true;
+            this.rdbtnPPLBTClose.Name = "rdbtnPPLBTClose";
+            this.rdbtnPPLBTClose.TabStop = true;
+            this.rdbtnPPLBTClose.UseVisualStyleBackColor = true;
+            // 
+            // cmbPPForCoError
+            // 
+            this.cmbPPForCoError.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPForCoError.FormattingEnabled = true;
+            this.cmbPPForCoError.Items.AddRange(new object[] {
+            resources.GetString("cmbPPForCoError.Items"),
+            resources.GetString("cmbPPForCoError.Items1"),
+            resources.GetString("cmbPPForCoError.Items2")});
+            resources.ApplyResources(this.cmbPPForCoError, "cmbPPForCoError");
+            this.cmbPPForCoError.Name = "cmbPPForCoError";
+            // 
+            // lblPPForCoError
+            // 
+            resources.ApplyResources(this.lblPPForCoError, "lblPPForCoError");
+            this.lblPPForCoError.Name = "lblPPForCoError";
+            // 
+            // label63
+            // 
+            resources.ApplyResources(this.label63, "label63");
+            this.label63.Name = "label63";
+            // 
+            // txtPPDesAddr
+            // 
+            resources.ApplyResources(this.txtPPDesAddr, "txtPPDesAddr");
+            this.txtPPDesAddr.Name = "txtPPDesAddr";
+            // 
+            // lblPPDesAddr
+            // 
+            resources.ApplyResources(this.lblPPDesAddr, "lblPPDesAddr");
+            this.lblPPDesAddr.Name = "lblPPDesAddr";
+            // 
+            // cmbPPPower
+            // 
+            this.cmbPPPower.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPPower.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbPPPower, "cmbPPPower");
+            this.cmbPPPower.Name = "cmbPPPower";
+            // 
+            // lblPPPower
+            // 
+            resources.ApplyResources(this.lblPPPower, "lblPPPower");
+            this.lblPPPower.Name = "lblPPPower";
+            // 
+            // lblPPRcvCh
+            // 
+            resources.ApplyResources(this.lblPPRcvCh, "lblPPRcvCh");
+            this.lblPPRcvCh.Name = "lblPPRcvCh";
+            // 
+            // cmbPPRate
+            // 
+            this.cmbPPRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPPRate.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbPPRate, "cmbPPRate");
+            this.cmbPPRate.Name = "cmbPPRate";
+            // 
+            // lblPPRate
+            // 
+            resources.ApplyResources(this.lblPPRate, "lblPPRate");
+            this.lblPPRate.Name = "lblPPRate";
+            // 
+            // lblMasterSlave
+            // 
+            resources.ApplyResources(this.lblMasterSlave, "lblMasterSlave");
+            this.lblMasterSlave.Name = "lblMasterSlave";
+            // 
+            // panel10
+            // 
+            this.panel10.Controls.Add(this.rdbtnPPSlave);
+            this.panel10.Controls.Add(this.rdbtnPPMaster);
+            resources.ApplyResources(this.panel10, "panel10");
+            this.panel10.Name = "panel10";
+            // 
+            // rdbtnPPSlave
+            // 
+            resources.ApplyResources(this.rdbtnPPSlave, "rdbtnPPSlave");
+            this.rdbtnPPSlave.Name = "rdbtnPPSlave";
+            this.rdbtnPPSlave.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnPPMaster
+            // 
+            resources.ApplyResources(this.rdbtnPPMaster, "rdbtnPPMaster");
+            this.rdbtnPPMaster.Name = "rdbtnPPMaster";
+            this.rdbtnPPMaster.UseVisualStyleBackColor = true;
+            // 
+            // label2
+            // 
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            // 
+            // txtPPSendTimeout
+            // 
+            resources.ApplyResources(this.txtPPSendTimeout, "txtPPSendTimeout");
+            this.txtPPSendTimeout.Name = "txtPPSendTimeout";
+            // 
+            // lblPPSendTimeout
+            // 
+            resources.ApplyResources(this.lblPPSendTimeout, "lblPPSendTimeout");
+            this.lblPPSendTimeout.Name = "lblPPSendTimeout";
+            // 
+            // label48
+            // 
+            resources.ApplyResources(this.label48, "label48");
+            this.label48.Name = "label48";
+            // 
+            // txtPPWakeupTime
+            // 
+            resources.ApplyResources(this.txtPPWakeupTime, "txtPPWakeupTime");
+            this.txtPPWakeupTime.Name = "txtPPWakeupTime";
+            // 
+            // label49
+            // 
+            resources.ApplyResources(this.label49, "label49");
+            this.label49.Name = "label49";
+            // 
+            // txtPPRcvTimeOut
+            // 
+            resources.ApplyResources(this.txtPPRcvTimeOut, "txtPPRcvTimeOut");
+            this.txtPPRcvTimeOut.Name = "txtPPRcvTimeOut";
+            // 
+            // lblPPRcvTimeout
+            // 
+            resources.ApplyResources(this.lblPPRcvTimeout, "lblPPRcvTimeout");
+            this.lblPPRcvTimeout.Name = "lblPPRcvTimeout";
+            // 
+            // lblPPWakeupTime
+            // 
+            resources.ApplyResources(this.lblPPWakeupTime, "lblPPWakeupTime");
+            this.lblPPWakeupTime.Name = "lblPPWakeupTime";
+            // 
+            // label54
+            // 
+            resources.ApplyResources(this.label54, "label54");
+            this.label54.Name = "label54";
+            // 
+            // txtPPFreeTime
+            // 
+            resources.ApplyResources(this.txtPPFreeTime, "txtPPFreeTime");
+            this.txtPPFreeTime.Name = "txtPPFreeTime";
+            // 
+            // lblPPFreeTime
+            // 
+            resources.ApplyResources(this.lblPPFreeTime, "lblPPFreeTime");
+            this.lblPPFreeTime.Name = "lblPPFreeTime";
+            // 
+            // rdbtnPPLSR
+            // 
+            resources.ApplyResources(this.rdbtnPPLSR, "rdbtnPPLSR");
+            this.rdbtnPPLSR.Name = "rdbtnPPLSR";
+            this.rdbtnPPLSR.UseVisualStyleBackColor = true;
+            this.rdbtnPPLSR.CheckedChanged += new System.EventHandler(this.rdbtnPPRUN_CheckedChanged);
+            // 
+            // rdbtnPPLR
+            // 
+            resources.ApplyResources(this.rdbtnPPLR, "rdbtnPPLR");
+            this.rdbtnPPLR.Name = "rdbtnPPLR";
+            this.rdbtnPPLR.UseVisualStyleBackColor = true;
+            this.rdbtnPPLR.CheckedChanged += new System.EventHandler(this.rdbtnPPRUN_CheckedChanged);
+            // 
+            // rdbtnPPWU
+            // 
+            resources.ApplyResources(this.rdbtnPPWU, "rdbtnPPWU");
+            this.rdbtnPPWU.Name = "rdbtnPPWU";
+            this.rdbtnPPWU.UseVisualStyleBackColor = true;
+            this.rdbtnPPWU.CheckedChanged += new System.EventHandler(this.rdbtnPPRUN_CheckedChanged);
+            // 
+            // rdbtnPPRUN
+            // 
+            resources.ApplyResources(this.rdbtnPPRUN, "rdbtnPPRUN");
+            this.rdbtnPPRUN.Name = "rdbtnPPRUN";
+            this.rdbtnPPRUN.UseVisualStyleBackColor = true;
+            this.rdbtnPPRUN.CheckedChanged += new System.EventHandler(this.rdbtnPPRUN_CheckedChanged);
+            // 
+            // lblPPWorkMode
+            // 
+            resources.ApplyResources(this.lblPPWorkMode, "lblPPWorkMode");
+            this.lblPPWorkMode.Name = "lblPPWorkMode";
+            // 
+            // lblFun
+            // 
+            resources.ApplyResources(this.lblFun, "lblFun");
+            this.lblFun.Name = "lblFun";
+            // 
+            // label58
+            // 
+            resources.ApplyResources(this.label58, "label58");
+            this.label58.Name = "label58";
+            // 
+            // panel9
+            // 
+            this.panel9.Controls.Add(this.rdbtnPPMasterSlave);
+            this.panel9.Controls.Add(this.rdbtnPPTran);
+            this.panel9.Controls.Add(this.rdbtnPPFixPoint);
+            resources.ApplyResources(this.panel9, "panel9");
+            this.panel9.Name = "panel9";
+            // 
+            // rdbtnPPMasterSlave
+            // 
+            resources.ApplyResources(this.rdbtnPPMasterSlave, "rdbtnPPMasterSlave");
+            this.rdbtnPPMasterSlave.Name = "rdbtnPPMasterSlave";
+            this.rdbtnPPMasterSlave.UseVisualStyleBackColor = true;
+            this.rdbtnPPMasterSlave.CheckedChanged += new System.EventHandler(this.rdbtnPPMasterSlave_CheckedChanged);
+            // 
+            // rdbtnPPTran
+            // 
+            resources.ApplyResources(this.rdbtnPPTran, "rdbtnPPTran");
+            this.rdbtnPPTran.Name = "rdbtnPPTran";
+            this.rdbtnPPTran.UseVisualStyleBackColor = true;
+            this.rdbtnPPTran.CheckedChanged += new System.EventHandler(this.rdbtnPPMasterSlave_CheckedChanged);
+            // 
+            // rdbtnPPFixPoint
+            // 
+            resources.ApplyResources(this.rdbtnPPFixPoint, "rdbtnPPFixPoint");
+            this.rdbtnPPFixPoint.Name = "rdbtnPPFixPoint";
+            this.rdbtnPPFixPoint.UseVisualStyleBackColor = true;
+            this.rdbtnPPFixPoint.CheckedChanged += new System.EventHandler(this.rdbtnPPMasterSlave_CheckedChanged);
+            // 
+            // grpAdvanSet
+            // 
+            this.grpAdvanSet.BackColor = System.Drawing.SystemColors.MenuBar;
+            this.grpAdvanSet.Controls.Add(this.pnlDataReTran);
+            this.grpAdvanSet.Controls.Add(this.label47);
+            this.grpAdvanSet.Controls.Add(this.txtNoDataRestart);
+            this.grpAdvanSet.Controls.Add(this.cmbPdata);
+            this.grpAdvanSet.Controls.Add(this.txtLowData);
+            this.grpAdvanSet.Controls.Add(this.label66);
+            this.grpAdvanSet.Controls.Add(this.label65);
+            this.grpAdvanSet.Controls.Add(this.cmbAddData);
+            this.grpAdvanSet.Controls.Add(this.txtRelayRule2);
+            this.grpAdvanSet.Controls.Add(this.label64);
+            this.grpAdvanSet.Controls.Add(this.txtRelayRule1);
+            this.grpAdvanSet.Controls.Add(this.label61);
+            this.grpAdvanSet.Controls.Add(this.label59);
+            this.grpAdvanSet.Controls.Add(this.panel13);
+            this.grpAdvanSet.Controls.Add(this.label57);
+            this.grpAdvanSet.Controls.Add(this.cmbLoRaPack);
+            this.grpAdvanSet.Controls.Add(this.txtRelayGID);
+            this.grpAdvanSet.Controls.Add(this.label56);
+            this.grpAdvanSet.Controls.Add(this.label62);
+            this.grpAdvanSet.Controls.Add(this.panel16);
+            this.grpAdvanSet.Controls.Add(this.label60);
+            this.grpAdvanSet.Controls.Add(this.panel15);
+            this.grpAdvanSet.Controls.Add(this.label53);
+            this.grpAdvanSet.Controls.Add(this.panel12);
+            this.grpAdvanSet.Controls.Add(this.chbAdvSet);
+            this.grpAdvanSet.Controls.Add(this.label50);
+            this.grpAdvanSet.Controls.Add(this.lblResendNum);
+            this.grpAdvanSet.Controls.Add(this.label55);
+            this.grpAdvanSet.Controls.Add(this.txtPPSendCh);
+            this.grpAdvanSet.Controls.Add(this.cmbResendNum);
+            resources.ApplyResources(this.grpAdvanSet, "grpAdvanSet");
+            this.grpAdvanSet.Name = "grpAdvanSet";
+            this.grpAdvanSet.TabStop = false;
+            // 
+            // pnlDataReTran
+            // 
+            resources.ApplyResources(this.pnlDataReTran, "pnlDataReTran");
+            this.pnlDataReTran.Name = "pnlDataReTran";
+            // 
+            // label47
+            // 
+            resources.ApplyResources(this.label47, "label47");
+            this.label47.Name = "label47";
+            // 
+            // txtNoDataRestart
+            // 
+            resources.ApplyResources(this.txtNoDataRestart, "txtNoDataRestart");
+            this.txtNoDataRestart.Name = "txtNoDataRestart";
+            // 
+            // cmbPdata
+            // 
+            this.cmbPdata.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPdata.FormattingEnabled = true;
+            this.cmbPdata.Items.AddRange(new object[] {
+            resources.GetString("cmbPdata.Items"),
+            resources.GetString("cmbPdata.Items1")});
+            resources.ApplyResources(this.cmbPdata, "cmbPdata");
+            this.cmbPdata.Name = "cmbPdata";
+            // 
+            // txtLowData
+            // 
+            resources.ApplyResources(this.txtLowData, "txtLowData");
+            this.txtLowData.Name = "txtLowData";
+            // 
+            // label66
+            // 
+            resources.ApplyResources(this.label66, "label66");
+            this.label66.Name = "label66";
+            // 
+            // label65
+            // 
+            resources.ApplyResources(this.label65, "label65");
+            this.label65.Name = "label65";
+            // 
+            // cmbAddData
+            // 
+            this.cmbAddData.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAddData.FormattingEnabled = true;
+            this.cmbAddData.Items.AddRange(new object[] {
+            resources.GetString("cmbAddData.Items"),
+            resources.GetString("cmbAddData.Items1"),
+            resources.GetString("cmbAddData.Items2")});
+            resources.ApplyResources(this.cmbAddData, "cmbAddData");
+            this.cmbAddData.Name = "cmbAddData";
+            // 
+            // txtRelayRule2
+            // 
+            resources.ApplyResources(this.txtRelayRule2, "txtRelayRule2");
+            this.txtRelayRule2.Name = "txtRelayRule2";
+            // 
+            // label64
+            // 
+            resources.ApplyResources(this.label64, "label64");
+            this.label64.Name = "label64";
+            // 
+            // txtRelayRule1
+            // 
+            resources.ApplyResources(this.txtRelayRule1, "txtRelayRule1");
+            this.txtRelayRule1.Name = "txtRelayRule1";
+            // 
+            // label61
+            // 
+            resources.ApplyResources(this.label61, "label61");
+            this.label61.Name = "label61";
+            // 
+            // label59
+            // 
+            resources.ApplyResources(this.label59, "label59");
+            this.label59.Name = "label59";
+            // 
+            // panel13
+            // 
+            this.panel13.Controls.Add(this.rdbtnQuickLowOpen);
+            this.panel13.Controls.Add(this.rdbtnQuickLowClose);
+            resources.ApplyResources(this.panel13, "panel13");
+            this.panel13.Name = "panel13";
+            // 
+            // rdbtnQuickLowOpen
+            // 
+            resources.ApplyResources(this.rdbtnQuickLowOpen, "rdbtnQuickLowOpen");
+            this.rdbtnQuickLowOpen.Name = "rdbtnQuickLowOpen";
+            this.rdbtnQuickLowOpen.UseVisualStyleBackColor = true;
+            this.rdbtnQuickLowOpen.CheckedChanged += new System.EventHandler(this.rdbtnQuickLowClose_CheckedChanged);
+            // 
+            // rdbtnQuickLowClose
+            // 
+            resources.ApplyResources(this.rdbtnQuickLowClose, "rdbtnQuickLowClose");
+            this.rdbtnQuickLowClose.Name = "rdbtnQuickLowClose";
+            this.rdbtnQuickLowClose.UseVisualStyleBackColor = true;
+            this.rdbtnQuickLowClose.CheckedChanged += new System.EventHandler(this.rdbtnQuickLowClose_CheckedChanged);
+            // 
+            // label57
+            // 
+            resources.ApplyResources(this.label57, "label57");
+            this.label57.Name = "label57";
+            // 
+            // cmbLoRaPack
+            // 
+            this.cmbLoRaPack.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLoRaPack.FormattingEnabled = true;
+            this.cmbLoRaPack.Items.AddRange(new object[] {
+            resources.GetString("cmbLoRaPack.Items"),
+            resources.GetString("cmbLoRaPack.Items1"),
+            resources.GetString("cmbLoRaPack.Items2"),
+            resources.GetString("cmbLoRaPack.Items3")});
+            resources.ApplyResources(this.cmbLoRaPack, "cmbLoRaPack");
+            this.cmbLoRaPack.Name = "cmbLoRaPack";
+            // 
+            // txtRelayGID
+            // 
+            resources.ApplyResources(this.txtRelayGID, "txtRelayGID");
+            this.txtRelayGID.Name = "txtRelayGID";
+            // 
+            // label56
+            // 
+            resources.ApplyResources(this.label56, "label56");
+            this.label56.Name = "label56";
+            // 
+            // label62
+            // 
+            resources.ApplyResources(this.label62, "label62");
+            this.label62.Name = "label62";
+            // 
+            // panel16
+            // 
+            this.panel16.Controls.Add(this.rdbtnSendOkOpen);
+            this.panel16.Controls.Add(this.rdbtnSendOkClose);
+            resources.ApplyResources(this.panel16, "panel16");
+            this.panel16.Name = "panel16";
+            // 
+            // rdbtnSendOkOpen
+            // 
+            resources.ApplyResources(this.rdbtnSendOkOpen, "rdbtnSendOkOpen");
+            this.rdbtnSendOkOpen.Name = "rdbtnSendOkOpen";
+            this.rdbtnSendOkOpen.UseVisualStyleBackColor = true;
+            // 
+            // rdbtnSendOkClose
+            // 
+            resources.ApplyResources(this.rdbtnSendOkClose, "rdbtnSendOkClose");
+            this.rdbtnSendOkClose.Checked = true;
+            this.rdbtnSendOkClose.Name = "rdbtnSendOkClose";
+            this.rdbtnSendOkClose.TabStop = true;
+            this.rdbtnSendOkClose.UseVisualStyleBackColor = true;
+            // 
+            // label60
+            // 
+            resources.ApplyResources(this.label60, "label60");
+            this.label60.Name = "label60";
+            // 
+            // panel15
+            // 
+            this.panel15.Controls.Add(this.rdbtnRelayOpen);
+            this.panel15.Controls.Add(this.rdbtnRelayClose);
+            resources.ApplyResources(this.panel15, "panel15");
+            this.panel15.Name = "panel15";
+            // 
+            // rdbtnRelayOpen
+            // 
+            resources.ApplyResources(this.rdbtnRelayOpen, "rdbtnRelayOpen");
+            this.rdbtnRelayOpen.Name = "rdbtnRelayOpen";
+            this.rdbtnRelayOpen.UseVisualStyleBackColor = true;
+            this.rdbtnRelayOpen.CheckedChanged += new System.EventHandler(this.rdbtnRelayClose_CheckedChanged);
+            // 
+            // rdbtnRelayClose
+            // 
+            resources.ApplyResources(this.rdbtnRelayClose, "rdbtnRelayClose");
+            this.rdbtnRelayClose.Name = "rdbtnRelayClose";
+            this.rdbtnRelayClose.UseVisualStyleBackColor = true;
+            this.rdbtnRelayClose.CheckedChanged += new System.EventHandler(this.rdbtnRelayClose_CheckedChanged);
+            // 
+            // label53
+            // 
+            resources.ApplyResources(this.label53, "label53");
+            this.label53.Name = "label53";
+            // 
+            // panel12
+            // 
+            this.panel12.Controls.Add(this.rdbtnUpDownOpen);
+            this.panel12.Controls.Add(this.rdbtnUpDownClose);
+            resources.ApplyResources(this.panel12, "panel12");
+            this.panel12.Name = "panel12";
+            // 
+            // rdbtnUpDownOpen
+            // 
+            resources.ApplyResources(this.rdbtnUpDownOpen, "rdbtnUpDownOpen");
+            this.rdbtnUpDownOpen.Name = "rdbtnUpDownOpen";
+            this.rdbtnUpDownOpen.UseVisualStyleBackColor = true;
+            this.rdbtnUpDownOpen.CheckedChanged += new System.EventHandler(this.rdbtnUpDownClose_CheckedChanged);
+            // 
+            // rdbtnUpDownClose
+            // 
+            resources.ApplyResources(this.rdbtnUpDownClose, "rdbtnUpDownClose");
+            this.rdbtnUpDownClose.Name = "rdbtnUpDownClose";
+            this.rdbtnUpDownClose.UseVisualStyleBackColor = true;
+            this.rdbtnUpDownClose.CheckedChanged += new System.EventHandler(this.rdbtnUpDownClose_CheckedChanged);
+            // 
+            // chbAdvSet
+            // 
+            resources.ApplyResources(this.chbAdvSet, "chbAdvSet");
+            this.chbAdvSet.Checked = true;
+            this.chbAdvSet.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chbAdvSet.Name = "chbAdvSet";
+            this.chbAdvSet.UseVisualStyleBackColor = true;
+            this.chbAdvSet.CheckedChanged += new System.EventHandler(this.chbAdvSet_CheckedChanged);
+            // 
+            // label50
+            // 
+            resources.ApplyResources(this.label50, "label50");
+            this.label50.Name = "label50";
+            // 
+            // lblResendNum
+            // 
+            resources.ApplyResources(this.lblResendNum, "lblResendNum");
+            this.lblResendNum.Name = "lblResendNum";
+            // 
+            // label55
+            // 
+            resources.ApplyResources(this.label55, "label55");
+            this.label55.Name = "label55";
+            // 
+            // txtPPSendCh
+            // 
+            resources.ApplyResources(this.txtPPSendCh, "txtPPSendCh");
+            this.txtPPSendCh.Name = "txtPPSendCh";
+            // 
+            // cmbResendNum
+            // 
+            this.cmbResendNum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbResendNum.FormattingEnabled = true;
+            this.cmbResendNum.Items.AddRange(new object[] {
+            resources.GetString("cmbResendNum.Items"),
+            resources.GetString("cmbResendNum.Items1"),
+            resources.GetString("cmbResendNum.Items2"),
+            resources.GetString("cmbResendNum.Items3")});
+            resources.ApplyResources(this.cmbResendNum, "cmbResendNum");
+            this.cmbResendNum.Name = "cmbResendNum";
+            this.cmbResendNum.SelectedIndexChanged += new System.EventHandler(this.cmbResendNum_SelectedIndexChanged);
+            // 
+            // grpEnvTest
+            // 
+            this.grpEnvTest.Controls.Add(this.groupBox5);
+            this.grpEnvTest.Controls.Add(this.label71);
+            this.grpEnvTest.Controls.Add(this.txtSNR);
+            this.grpEnvTest.Controls.Add(this.label70);
+            this.grpEnvTest.Controls.Add(this.txtRssi);
+            this.grpEnvTest.Controls.Add(this.rdbtnSNR);
+            this.grpEnvTest.Controls.Add(this.rdbtnRssi);
+            this.grpEnvTest.Controls.Add(this.rdbtnRssiClose);
+            this.grpEnvTest.Controls.Add(this.label69);
+            this.grpEnvTest.Controls.Add(this.chbEnvTest);
+            resources.ApplyResources(this.grpEnvTest, "grpEnvTest");
+            this.grpEnvTest.Name = "grpEnvTest";
+            this.grpEnvTest.TabStop = false;
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.Controls.Add(this.lblRSSIInten);
+            resources.ApplyResources(this.groupBox5, "groupBox5");
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.TabStop = false;
+            // 
+            // lblRSSIInten
+            // 
+            resources.ApplyResources(this.lblRSSIInten, "lblRSSIInten");
+            this.lblRSSIInten.Name = "lblRSSIInten";
+            // 
+            // label71
+            // 
+            resources.ApplyResources(this.label71, "label71");
+            this.label71.Name = "label71";
+            // 
+            // txtSNR
+            // 
+            resources.ApplyResources(this.txtSNR, "txtSNR");
+            this.txtSNR.Name = "txtSNR";
+            this.txtSNR.ReadOnly = true;
+            // 
+            // label70
+            // 
+            resources.ApplyResources(this.label70, "label70");
+            this.label70.Name = "label70";
+            // 
+            // txtRssi
+            // 
+            resources.ApplyResources(this.txtRssi, "txtRssi");
+            this.txtRssi.Name = "txtRssi";
+            this.txtRssi.ReadOnly = true;
+            // 
+            // rdbtnSNR
+            // 
+            resources.ApplyResources(this.rdbtnSNR, "rdbtnSNR");
+            this.rdbtnSNR.Name = "rdbtnSNR";
+            this.rdbtnSNR.UseVisualStyleBackColor = true;
+            this.rdbtnSNR.CheckedChanged += new System.EventHandler(this.rdbtnRssi_CheckedChanged);
+            // 
+            // rdbtnRssi
+            // 
+            resources.ApplyResources(this.rdbtnRssi, "rdbtnRssi");
+            this.rdbtnRssi.Name = "rdbtnRssi";
+            this.rdbtnRssi.UseVisualStyleBackColor = true;
+            this.rdbtnRssi.CheckedChanged += new System.EventHandler(this.rdbtnRssi_CheckedChanged);
+            // 
+            // rdbtnRssiClose
+            // 
+            resources.ApplyResources(this.rdbtnRssiClose, "rdbtnRssiClose");
+            this.rdbtnRssiClose.Checked = true;
+            this.rdbtnRssiClose.Name = "rdbtnRssiClose";
+            this.rdbtnRssiClose.TabStop = true;
+            this.rdbtnRssiClose.UseVisualStyleBackColor = true;
+            this.rdbtnRssiClose.CheckedChanged += new System.EventHandler(this.rdbtnRssi_CheckedChanged);
+            // 
+            // label69
+            // 
+            resources.ApplyResources(this.label69, "label69");
+            this.label69.Name = "label69";
+            // 
+            // chbEnvTest
+            // 
+            resources.ApplyResources(this.chbEnvTest, "chbEnvTest");
+            this.chbEnvTest.Checked = true;
+            this.chbEnvTest.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chbEnvTest.Name = "chbEnvTest";
+            this.chbEnvTest.UseVisualStyleBackColor = true;
+            this.chbEnvTest.CheckedChanged += new System.EventHandler(this.chbEnvTest_CheckedChanged);
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.tabConn);
+            resources.ApplyResources(this.panel3, "panel3");
+            this.panel3.Name = "panel3";
+            // 
+            // tabConn
+            // 
+            resources.ApplyResources(this.tabConn, "tabConn");
+            this.tabConn.Controls.Add(this.tbPLoraConn);
+            this.tabConn.Name = "tabConn";
+            this.tabConn.SelectedIndex = 0;
+            // 
+            // panel1
+            // 
+            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            this.panel1.Controls.Add(this.panel3);
+            this.panel1.Controls.Add(this.groupBox1);
+            this.panel1.Name = "panel1";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.BackColor = System.Drawing.SystemColors.HighlightText;
+            this.groupBox1.Controls.Add(this.label108);
+            this.groupBox1.Controls.Add(this.txtFwVer);
+            this.groupBox1.Controls.Add(this.txtDeviceID);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.label1);
+            resources.ApplyResources(this.groupBox1, "groupBox1");
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.TabStop = false;
+            // 
+            // tmrSendTimer
+            // 
+            this.tmrSendTimer.Interval = 6000;
+            this.tmrSendTimer.Tick += new System.EventHandler(this.TmrSendTimer_Tick);
+            // 
+            // WH_L101_LPanel
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.panel1);
+            this.Name = "WH_L101_LPanel";
+            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.grpBasicParam.ResumeLayout(false);
+            this.grpBasicParam.PerformLayout();
+            this.tbPLoraConn.ResumeLayout(false);
+            this.panelLoraBasic.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.grp_workMode.ResumeLayout(false);
+            this.grp_workMode.PerformLayout();
+            this.grp_loraParams210.ResumeLayout(false);
+            this.grp_loraParams210.PerformLayout();
+            this.pMSmode.ResumeLayout(false);
+            this.pMSmode.PerformLayout();
+            this.grp_loraParams220.ResumeLayout(false);
+            this.grp_loraParams220.PerformLayout();
+            this.gp_BasicSet.ResumeLayout(false);
+            this.gp_BasicSet.PerformLayout();
+            this.panel4.ResumeLayout(false);
+            this.panel4.PerformLayout();
+            this.gp_P_loraParam.ResumeLayout(false);
+            this.gp_P_loraParam.PerformLayout();
+            this.panel5.ResumeLayout(false);
+            this.panel5.PerformLayout();
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            this.panel7.ResumeLayout(false);
+            this.panel7.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.panel8.ResumeLayout(false);
+            this.panel8.PerformLayout();
+            this.grpPPBasic.ResumeLayout(false);
+            this.grpPPBasic.PerformLayout();
+            this.panel17.ResumeLayout(false);
+            this.panel11.ResumeLayout(false);
+            this.panel11.PerformLayout();
+            this.panel10.ResumeLayout(false);
+            this.panel10.PerformLayout();
+            this.panel9.ResumeLayout(false);
+            this.panel9.PerformLayout();
+            this.grpAdvanSet.ResumeLayout(false);
+            this.grpAdvanSet.PerformLayout();
+            this.panel13.ResumeLayout(false);
+            this.panel13.PerformLayout();
+            this.panel16.ResumeLayout(false);
+            this.panel16.PerformLayout();
+            this.panel15.ResumeLayout(false);
+            this.panel15.PerformLayout();
+            this.panel12.ResumeLayout(false);
+            this.panel12.PerformLayout();
+            this.grpEnvTest.ResumeLayout(false);
+            this.grpEnvTest.PerformLayout();
+            this.groupBox5.ResumeLayout(false);
+            this.groupBox5.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            this.tabConn.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+    }
+}
