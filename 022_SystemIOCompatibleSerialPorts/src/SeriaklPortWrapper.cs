@@ -29,6 +29,28 @@ public class SeriaklPortWrapper(Ports.SerialPort serialPort) : IReader, IWriter 
         }
     }
 
+    public async Threading.Tasks.Task<IMemoryBuffer> ReadUntilAsync(IMemoryBuffer tail, Threading.CancellationToken cancellationToken)
+    {
+        var buffer = MemoryOwnerBuffer.Create(Math.Max(512, tail.Length));
+        var length = 0;
+        while (!cancellationToken.IsCancellationRequested)
+        {
+            if (buffer.Length - length < tail.Length)
+            {
+                var newBuffer = MemoryOwnerBuffer.Create(buffer.Length * 2);
+                buffer.Span.CopyTo(newBuffer.Span);
+                buffer.Dispose();
+                buffer = newBuffer;
+            }
+            using var readBuffer = buffer.Slice(length, 1);
+            await ReadExactlyAsync(readBuffer, cancellationToken);
+            length += readBuffer.Length;
+            if (length >= tail.Length && buffer.Span.Slice(length - tail.Length, tail.Length).SequenceEqual(tail.Span))
+                break;
+        }
+        return buffer.ChangeLength(length);
+    }
+
     public Threading.Tasks.Task FlushAsync(Threading.CancellationToken cancellationToken) {
         return serialPort.BaseStream.FlushAsync(cancellationToken);
     }

@@ -26,7 +26,7 @@ public static class ConvertExtensions
     /// Only the first character of the address is read, so an empty string throws
     /// IndexOutOfRangeException and an unknown prefix throws NotImplementedException.
     /// </summary>
-    public static int ConvertDataAddrToCode(string dataaddr)
+    public static int ConvertDataAddrToCode(this string dataaddr)
     {
         char firstaddr = dataaddr[0];
         switch (firstaddr)
@@ -48,7 +48,7 @@ public static class ConvertExtensions
     /// Drops the one-digit prefix and converts the one-based number to zero-based, e.g. "40001"
     /// gives 0 and "400010" gives 9.
     /// </summary>
-    public static int ConvertDataAddrToAddr(string dataaddr)
+    public static int ConvertDataAddrToAddr(this string dataaddr)
     {
         // Four digits after the prefix is the shortest form accepted; longer strings are allowed.
         if (dataaddr.Length < 5)
@@ -86,7 +86,7 @@ public static class ConvertExtensions
     /// <summary>
     /// Must mirror JsonToDataType; add any new code to both methods.
     /// </summary>
-    public static int DataTypeToInt(int datatype)
+    public static int DataTypeToInt(this int datatype)
     {
         switch (datatype)
         {
@@ -116,7 +116,7 @@ public static class ConvertExtensions
     /// <summary>
     /// Inverse of DataTypeToInt; codes 2 and 3 are not accepted here.
     /// </summary>
-    public static int JsonToDataType(int jsondatatype)
+    public static int JsonToDataType(this int jsondatatype)
     {
         switch (jsondatatype)
         {

@@ -58,6 +58,37 @@ namespace System.IO.Compatible.Memory
         }
 
         /// <summary>
+        /// 終端まで読み取る
+        /// </summary>
+        /// <param name="tail">終端</param>
+        /// <param name="cancellationToken">キャンセルトークン</param>
+        /// <returns>終端を含むバッファ</returns>
+        public async Task<IMemoryBuffer> ReadUntilAsync(IMemoryBuffer tail, CancellationToken cancellationToken)
+        {
+            var buffer = MemoryOwnerBuffer.Create(Math.Max(512, tail.Length));
+            var length = 0;
+            while (!cancellationToken.IsCancellationRequested)
+            {
+                if (buffer.Length - length < tail.Length)
+                {
+                    var newBuffer = MemoryOwnerBuffer.Create(buffer.Length * 2);
+                    buffer.Span.CopyTo(newBuffer.Span);
+                    buffer.Dispose();
+                    buffer = newBuffer;
+                }
+                using var readBuffer = buffer.Slice(length, 1);
+                await ReadExactlyAsync(readBuffer, cancellationToken)
+                    .ConfigureAwait(false);
+                length += readBuffer.Length;
+                if (length >= tail.Length && buffer.Span.Slice(length - tail.Length, tail.Length).SequenceEqual(tail.Span))
+                {
+                    break;
+                }
+            }
+            return buffer.ChangeLength(length);
+        }
+
+        /// <summary>
         /// 現在のポジションを取得する
         /// </summary>
         public long GetCurrentPostion()

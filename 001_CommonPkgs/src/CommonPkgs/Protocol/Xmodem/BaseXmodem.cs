@@ -25,6 +25,8 @@ public abstract class BaseXmodem<TContent, TCommunication>
         CRC16,
     }
 
+    protected const byte SOH = 0x01, STX = 0x02, EOT = 0x04, ACK = 0x06, NAK = 0x15, CAN = 0x18, CRC = (byte)'C';
+
     protected BaseXmodem(TContent content,
         TCommunication communication, int maxRetry,
         bool checksumReadTimeoutEnable,
@@ -63,10 +65,10 @@ public abstract class BaseXmodem<TContent, TCommunication>
         //send PKG
         var pkgNumber = 0;
         var totalSended = 0;
-        while (totalSended < _content.Length)
+        while (totalSended < _content.GetLength())
         {
             // The final block may be short, e.g. 300 bytes with size 128 gives 128, 128, then 44.
-            var needSend = (int)Math.Min(Size, _content.Length - totalSended);
+            var needSend = (int)Math.Min(Size, _content.GetLength() - totalSended);
 
             //STX/SOH + pkgNumber + ~pkgNumber + < CONTENT > + CHS1 + CHS2
             using var pkgMemory = CreateEmptyPackage(checksumType);
@@ -81,7 +83,7 @@ public abstract class BaseXmodem<TContent, TCommunication>
                 cts_r.CancelAfter(_contentReadTimeout);
                 // Each block seeks to its own offset, so reading never depends on where the
                 // content was left.
-                _content.Position = totalSended;
+                _content.Seek(totalSended, SeekOrigin.Begin);
                 await _content.ReadExactlyAsync(pkgMemory.Slice(3, needSend), cts_r.Token);
             }
 
@@ -112,7 +114,7 @@ public abstract class BaseXmodem<TContent, TCommunication>
             if (OnProgressChanged != null)
             {
                 //average
-                await OnProgressChanged((double)_content.Position / _content.Length);
+                await OnProgressChanged((double)_content.GetCurrentPostion() / _content.GetLength());
             }
         }
 
