@@ -15,10 +15,9 @@ namespace ContentCore.Abstracts
         void CloseConnector();
 
         /// <summary>
-        /// The timeout and repeat count are passed on every call. repeatTimes is a uint, so it can
-        /// never be negative.
+        /// repeatTimes (one send unless given) is a uint, so it can never be negative.
         /// </summary>
-        Task<byte[]> SendWaitRecv(byte[] buf, TimeSpan timeout, uint repeatTimes);
+        Task<byte[]> SendWaitRecv(byte[] buf, TimeSpan timeout, uint repeatTimes = 1);
 
         void SendCmd(byte[] buf);
     }

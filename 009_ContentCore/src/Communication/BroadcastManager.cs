@@ -64,12 +64,25 @@ namespace ContentCore.Communication
                     {
                         // Only addresses in the Preferred state are used; tentative, duplicate or
                         // deprecated ones are skipped.
-                        if (ip.DuplicateAddressDetectionState == DuplicateAddressDetectionState.Preferred)//有效的ip地址
+                        if (IsPreferred(ip))//有效的ip地址
                         { 
                             yield return (adapter, ip);
                         }
                     }
                 }
+            }
+        }
+
+        private static bool IsPreferred(UnicastIPAddressInformation ip)
+        {
+            try
+            {
+                return ip.DuplicateAddressDetectionState == DuplicateAddressDetectionState.Preferred;
+            }
+            catch (NotImplementedException)
+            {
+                // Mono on Linux does not report the state; the addresses it lists are in use.
+                return true;
             }
         }
     }

@@ -530,6 +530,7 @@ namespace ContentCore.Communication
 
                         // 标记最后一个ACK已接收 - 确保文件完全传输
                         lastAckReceived = true;
+                        OnTransferCompleted(new TransferCompletedEventArgs(true, "文件发送成功: " + fileNamestr));
                     }
                     else
                     {

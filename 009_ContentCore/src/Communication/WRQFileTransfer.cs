@@ -3,7 +3,6 @@ using ContentCore.Events;
 using ContentCore.Models;
 using ContentCore.Util;
 using Newtonsoft.Json;
-using Prism.Mvvm;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,0 +1,80 @@
+using System.Windows.Forms;
+using ContentCore.Models;
+
+namespace ContentCore
+{
+    /// <summary>
+    /// Base of every device panel. The program calls the jobs below; each panel overrides the
+    /// ones its device supports, the others do nothing.
+    /// </summary>
+    public class BaseContent : UserControl
+    {
+        /// <summary>
+        /// When set, a lone "a" from the device is not echoed back (manual sending).
+        /// </summary>
+        public static bool SendManua;
+
+        /// <summary>
+        /// While set, commands written are not traced.
+        /// </summary>
+        public static bool IsConfigStatus;
+
+        /// <summary>
+        /// A query or a set is running.
+        /// </summary>
+        public static bool queryFlag, setFlag;
+
+        public BaseContent()
+        {
+        }
+
+        public virtual void QueryParam()
+        {
+        }
+
+        public virtual void SetParam()
+        {
+        }
+
+        public virtual void OpenPort()
+        {
+        }
+
+        public virtual void ClosePort()
+        {
+        }
+
+        public virtual void SendFromUI(string msg, bool hex = false)
+        {
+        }
+
+        public virtual void ImportParams(string path)
+        {
+        }
+
+        public virtual void ExportParams(string path)
+        {
+        }
+
+        public virtual void RemoteSet()
+        {
+        }
+
+        public virtual bool OnWriteCommand(Cmd cmd)
+        {
+            return false;
+        }
+
+        public virtual void ConnectNet()
+        {
+        }
+
+        public virtual void CloseNet()
+        {
+        }
+
+        public virtual void ReportOpen()
+        {
+        }
+    }
+}
