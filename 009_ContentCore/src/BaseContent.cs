@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ContentCore.Models;
 
@@ -58,6 +59,14 @@ namespace ContentCore
 
         public virtual void RemoteSet()
         {
+        }
+
+        /// <summary>
+        /// Writes data and waits up to timeout ms for the device's reply to cmd (remote set).
+        /// </summary>
+        public virtual Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout = 5000)
+        {
+            return Task.FromResult(string.Empty);
         }
 
         public virtual bool OnWriteCommand(Cmd cmd)

@@ -244,5 +244,13 @@ namespace ContentCore.Models
         READCMD,
         SCANCMD,
         WRITECMD,
+        DEVCODE,
+        POW,
+        PWD,
+        ResendNum,
+        RELAYPULE,
+        SAVE,
+        INPUTPSW,
+        HELP,
     }
 }

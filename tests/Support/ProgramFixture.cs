@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using GalvoNex;
+using Xunit;
+
+// Panels share statics (CommandSender.Instance, the order queue): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests.Support
+{
+    /// <summary>
+    /// The device stand-in (stubs/run-device.sh) on a pty pair of its own; the program opens PcPort.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        private readonly Process process;
+        public string Dir { get; } = Path.Combine(Path.GetTempPath(), "gx-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        public string PcPort => Path.Combine(Dir, "pc");
+        public string LogPath => Path.Combine(Dir, "device.log");
+        public string FilesDir => Path.Combine(Dir, "files");
+
+        public static string Root
+        {
+            get
+            {
+                var dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "Embedded.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return dir;
+            }
+        }
+
+        public StandIn(string profile, params string[] options)
+        {
+            Directory.CreateDirectory(FilesDir);
+            var info = new ProcessStartInfo("bash", $"\"{Path.Combine(Root, "stubs", "run-device.sh")}\" {profile} {string.Join(" ", options)}") { UseShellExecute = false };
+            info.EnvironmentVariables["LD_PRELOAD"] = "";
+            info.EnvironmentVariables["DEVICE_PC_TTY"] = PcPort;
+            info.EnvironmentVariables["DEVICE_DEV_TTY"] = Path.Combine(Dir, "dev");
+            info.EnvironmentVariables["DEVICE_LOG"] = LogPath;
+            info.EnvironmentVariables["DEVICE_STATE"] = Path.Combine(Dir, "device.state");
+            info.EnvironmentVariables["DEVICE_FILES"] = FilesDir;
+            process = Process.Start(info);
+            Gui.WaitUntil(() => File.Exists(PcPort), 10000);
+            Thread.Sleep(300);
+        }
+
+        public string Log() => File.Exists(LogPath) ? File.ReadAllText(LogPath) : "";
+
+        /// <summary>The store as the device holds it now (NAME=value lines).</summary>
+        public Dictionary<string, string> State()
+        {
+            var path = Path.Combine(Dir, "device.state");
+            return File.Exists(path) ? File.ReadAllLines(path).Where(l => l.Contains('=')).ToDictionary(l => l.Substring(0, l.IndexOf('=')), l => l.Substring(l.IndexOf('=') + 1)) : new Dictionary<string, string>();
+        }
+
+        /// <summary>Waits until the device's log holds the text (CR/LF written as \r \n).</summary>
+        public bool Received(string text, int timeout = 10000) => Gui.WaitUntil(() => Log().Contains(text), timeout);
+
+        public void ClearLog() => File.Delete(LogPath);
+
+        public void Dispose()
+        {
+            try
+            {
+                Process.Start("kill", "-TERM " + process.Id).WaitForExit();
+                process.WaitForExit(5000);
+            }
+            catch (Exception) { }
+        }
+    }
+
+    /// <summary>
+    /// The program as a user starts it (Program.Start), running its own UI thread and message loop.
+    /// </summary>
+    public sealed class Gui : IDisposable
+    {
+        private readonly Thread ui;
+        public MainForm Form { get; private set; }
+
+        public Gui(string product)
+        {
+            var shown = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                Form = Program.Start();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(shown.Wait(60000), "main window did not show");
+            Ui(() => Form.SelectProduct(product));
+        }
+
+        public static bool WaitUntil(Func<bool> condition, int timeout = 10000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeout) return false;
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+
+        public T Ui<T>(Func<T> func) => (T)Form.Invoke(func);
+
+        public void Ui(Action action) => Form.Invoke(action);
+
+        /// <summary>A control of the main window or of the docked panel, by name.</summary>
+        public T Find<T>(string name) where T : Control => Ui(() => (T)Form.Controls.Find(name, true).First());
+
+        public string Text(string name) => Ui(() => Form.Controls.Find(name, true).First().Text);
+
+        public void SetText(string name, string text) => Ui(() => { Form.Controls.Find(name, true).First().Text = text; });
+
+        /// <summary>Clicks without waiting, as a modal dialog may open.</summary>
+        public void Click(string name) => Form.BeginInvoke(new Action(() => ((Button)Form.Controls.Find(name, true).First()).PerformClick()));
+
+        /// <summary>Waits for an open window of the given name or type name.</summary>
+        public Form Dialog(string name, int timeout = 10000)
+        {
+            Form found = null;
+            WaitUntil(() => (found = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && (f.Name == name || f.GetType().Name == name)))) != null, timeout);
+            return found;
+        }
+
+        /// <summary>Types the stand-in's port into the connection bar and clicks Open.</summary>
+        public void Open(StandIn device)
+        {
+            SetText("cmbPort", device.PcPort);
+            Click("btnOpen");
+            Assert.True(WaitUntil(() => Text("btnOpen") == "Close"), "port did not open");
+        }
+
+        public bool TraceHas(string text, int timeout = 10000) => WaitUntil(() => Ui(() => Form.TraceLines.Cast<object>().Any(l => l.ToString().Contains(text))), timeout);
+
+        public void Dispose()
+        {
+            try { Ui(() => Form.Close()); } catch (Exception) { }
+            ui.Join(10000);
+        }
+    }
+}
