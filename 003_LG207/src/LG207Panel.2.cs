@@ -2,11 +2,8 @@ using System;
 using Localization;
 using System.Linq;
 using System.Windows.Forms;
-using static ContentCore.Protocol.ExProtocol;
-using ContentCore.Protocol;
 using ContentCore.Util;
 using UserControls;
-using LG207.Properties;
 
 namespace LG207
 {
@@ -316,9 +313,9 @@ namespace LG207
 
                 txtLoraGateWayID.Text = ini.IniReadValue("LG207", "GWID");
 
-                int index = cmbPnum.FindString(ini.IniReadValue("LG207", "FEC"));
-                // This subtracts the +1 that export added, so a stored "1" goes back to index 0.
-                cmbFec210.SelectedIndex = index - 1;
+                int index = cmbFec210.FindString(ini.IniReadValue("LG207", "FEC"));
+                // The items are the 1-based values that export wrote, so a stored "1" finds index 0.
+                cmbFec210.SelectedIndex = index;
 
                 index = cmbPnum.FindString(ini.IniReadValue("LG207", "PNUM"));
                 cmbPnum.SelectedIndex = index;

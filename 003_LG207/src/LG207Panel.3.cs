@@ -24,7 +24,7 @@ namespace LG207
                     if(setFlag) SetErrParamNum++;
                     this.logger.Trace(obj, TraceType.Error);//TraceType.Error为接收到ERR的颜色字符
                 }
-                else this.logger.Trace(obj, TraceType.Received);
+                else this.logger.Trace(obj, TraceType.RX);
 
                 // During remote configuration the reply is only collected for the waiting sender
                 // and is never parsed or shown in the panel.
@@ -155,9 +155,10 @@ namespace LG207
 
             queryFlag =true;
 
-            oc.AddQuery(Cmd.rssi);
-            oc.AddQuery(Cmd.app_nwksKey);
-            oc.AddQuery(Cmd.acceptProposal);
+            oc.AddQuery(Cmd.E);
+            oc.AddQuery(Cmd.NID);
+            oc.AddQuery(Cmd.VER);
+            oc.AddQuery(Cmd.LORAPROT);
 
             // Send the first queued command immediately instead of waiting for the timer.
             TmrSendTimer_Tick(null, null);

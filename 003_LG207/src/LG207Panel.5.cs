@@ -8,7 +8,6 @@ using ContentCore.Models;
 using ContentCore.Util;
 using UserControls;
 using ContentCore.Events;
-using ContentCore.UserControls;
 
 namespace LG207
 {
@@ -34,17 +33,17 @@ namespace LG207
             orderObject od = OrderCmd.lisSendOrders[0];
             switch (od.ordertype)
             {
-                case orderType.query: // 查询参数
+                case orderType.QueryOrder: // 查询参数
                     od.orderstatus = oc.GetQueryOrder(sRcv, od.ordercmd.ToString());
                     publicFun.DelRN(od.ordercmd.ToString());
                     switch (od.orderstatus)
                     {
-                        case orderStatus.Complete://响应正常，完成命令
+                        case orderStatus.osSuccess://响应正常，完成命令
                             {
                                 // The AT_FDIOSLAVEALL reply holds several lines split on "\n", so
                                 // its line breaks are kept for the AT_FDIOSLAVEALL handler to
                                 // split. Every other reply has CR/LF stripped before parsing.
-                                if (od.ordercmd != Cmd.AT_FDIOSLAVEALL)
+                                if (od.ordercmd != Cmd.FDIOSLAVEALL)
                                 {
                                     sRcv = publicFun.DelRN(sRcv);
                                 }
@@ -65,7 +64,7 @@ namespace LG207
                                       // publicFun.lisqueryParams, keyed by command. A later save
                                       // looks the entry up there and overwrites it with the value
                                       // that was sent.
-                                      if (od.ordercmd != Cmd.AT_S)
+                                      if (od.ordercmd != Cmd.SAVE)
                                       {
                                           sParam = ParseQueryRcv(sRcv, "+" + od.ordercmd.ToString() + ":");
 
@@ -87,21 +86,21 @@ namespace LG207
                                           // meaning no parameter in the batch was rejected.
                                           if (SetErrParamNum == 0)
                                           {
-                                              logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Information);
+                                              logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                           }
                                       }
                                       switch (od.ordercmd)
                                       {
                                           #region BasePage
 
-                                          case Cmd.AT_E:
-                                              ShowCheckBox(chbE, sRcv, "+" + Cmd.AT_E.ToString() + ":");
+                                          case Cmd.E:
+                                              ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
                                               break;
-                                          case Cmd.AT_ID:
-                                              ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.AT_ID.ToString() + ":");
+                                          case Cmd.NID:
+                                              ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");
                                               break;
-                                          case Cmd.AT_VER:
-                                              ShowTextBox(txtFwVer, sRcv, "+" + Cmd.AT_VER.ToString() + ":");
+                                          case Cmd.VER:
+                                              ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER.ToString() + ":");
                                               break;
 
                                           #endregion
@@ -109,7 +108,7 @@ namespace LG207
                                           #region SPI3PublicParam
 
                                           //选择协议
-                                          case Cmd.AT_PT:
+                                          case Cmd.LORAPROT:
                                               {
                                                   // The protocol reply decides which follow-up queries
                                                   // are queued. A reply containing "LG210" selects
@@ -118,7 +117,7 @@ namespace LG207
                                                   // follow-up handler reads
                                                   // cmbProtolSelect.SelectedIndex, so the index must
                                                   // be set before those replies arrive.
-                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.AT_PT.ToString() + ":");
+                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.LORAPROT.ToString() + ":");
                                                 if (sMode.Contains("LG210"))
                                                    {
                                                        // This index is set before any follow-up reply is
@@ -127,25 +126,25 @@ namespace LG207
                                                        cmbProtolSelect.SelectedIndex = 0;
 
                                                     //切换协议查询下面參數
-                                                    oc.AddQuery(Cmd.AT_PACKLevel);
+                                                    oc.AddQuery(Cmd.PROTSEL);
                                                        // AT_PACKLevel is queued first in both lists. Its
                                                        // handler sets rdbtnVer1 or rdbtnVer2 and removes
                                                        // queries that do not apply to that version, so
                                                        // later handlers that check rdbtnVer1.Checked see
                                                        // the right version.
-                                                       oc.AddQuery(Cmd.AT_TRANS);
-                                                       oc.AddQuery(Cmd.AT_NET);
-                                                       oc.AddQuery(Cmd.AT_AF);
-                                                       oc.AddQuery(Cmd.AT_ADDR);
-                                                       oc.AddQuery(Cmd.AT_R1);
-                                                       oc.AddQuery(Cmd.AT_A1BDR);
-                                                       oc.AddQuery(Cmd.AT_A2BDR);
-                                                       oc.AddQuery(Cmd.AT_A1DR);
-                                                       oc.AddQuery(Cmd.AT_A2DR);
-                                                       oc.AddQuery(Cmd.AT_CCA);
-                                                       oc.AddQuery(Cmd.AT_EIRP);
-                                                       oc.AddQuery(Cmd.AT_RELAY);
-                                                       oc.AddQuery(Cmd.AT_DIOADDR);
+                                                       oc.AddQuery(Cmd.WMODE);
+                                                       oc.AddQuery(Cmd.GWID);
+                                                       oc.AddQuery(Cmd.FEC);
+                                                       oc.AddQuery(Cmd.PNUM);
+                                                       oc.AddQuery(Cmd.PWR);
+                                                       oc.AddQuery(Cmd.SPD1);
+                                                       oc.AddQuery(Cmd.SPD2);
+                                                       oc.AddQuery(Cmd.CH1);
+                                                       oc.AddQuery(Cmd.CH2);
+                                                       oc.AddQuery(Cmd.CAD);
+                                                       oc.AddQuery(Cmd.MCU);
+                                                       oc.AddQuery(Cmd.RELAYNET);
+                                                       oc.AddQuery(Cmd.DIOADDR);
 
                                                 }
                                                 else
@@ -153,55 +152,55 @@ namespace LG207
                                                        cmbProtolSelect.SelectedIndex = 1;
 
                                                     //切换协议查询下面參數
-                                                    oc.AddQuery(Cmd.AT_PACKLevel);
-                                                       oc.AddQuery(Cmd.AT_TRANS);
-                                                       oc.AddQuery(Cmd.AT_MODE);
-                                                       oc.AddQuery(Cmd.AT_S_STATUS);
-                                                       oc.AddQuery(Cmd.AT_RepeatNo);
-                                                       oc.AddQuery(Cmd.AT_RepeatInterval);
-                                                       oc.AddQuery(Cmd.AT_TSTP);
-                                                       oc.AddQuery(Cmd.AT_RSA);
-                                                       oc.AddQuery(Cmd.AT_SRVRDCH);
-                                                       oc.AddQuery(Cmd.AT_TDA);
-                                                       oc.AddQuery(Cmd.AT_BAUD);
-                                                       oc.AddQuery(Cmd.AT_TA);
-                                                       oc.AddQuery(Cmd.AT_R1);
-                                                       oc.AddQuery(Cmd.AT_AF);
-                                                       oc.AddQuery(Cmd.AT_LBT);
-                                                       oc.AddQuery(Cmd.AT_Resend);
-                                                       oc.AddQuery(Cmd.AT_SendOK);
-                                                       oc.AddQuery(Cmd.AT_RelayMOD);
-                                                       oc.AddQuery(Cmd.AT_RelayGID);
-                                                       oc.AddQuery(Cmd.AT_RelayTTL);
-                                                       oc.AddQuery(Cmd.AT_AddDataBits);
-                                                       oc.AddQuery(Cmd.AT_CAD);
-                                                       oc.AddQuery(Cmd.AT_NODATATO);
-                                                       oc.AddQuery(Cmd.AT_RSSIandSNR);
-                                                       oc.AddQuery(Cmd.AT_DIO);
-                                                       oc.AddQuery(Cmd.AT_DIOADDR);
-                                                       oc.AddQuery(Cmd.AT_GROUPID);
-                                                       oc.AddQuery(Cmd.AT_DIMODE);
-                                                       oc.AddQuery(Cmd.AT_DITIME);
-                                                       oc.AddQuery(Cmd.AT_ULCMD);
-                                                       oc.AddQuery(Cmd.AT_DOSAVE);
-                                                       oc.AddQuery(Cmd.AT_FDIOPEN);
-                                                       oc.AddQuery(Cmd.AT_FDIMODE);
-                                                       oc.AddQuery(Cmd.AT_FDIORULE);
-                                                       oc.AddQuery(Cmd.AT_FDIOSLAVEALL);
+                                                    oc.AddQuery(Cmd.PROTSEL);
+                                                       oc.AddQuery(Cmd.WMODE);
+                                                       oc.AddQuery(Cmd.TMODE);
+                                                       oc.AddQuery(Cmd.PMODE);
+                                                       oc.AddQuery(Cmd.RSNUM);
+                                                       oc.AddQuery(Cmd.SLOT);
+                                                       oc.AddQuery(Cmd.WTM);
+                                                       oc.AddQuery(Cmd.FDMODE);
+                                                       oc.AddQuery(Cmd.CH);
+                                                       oc.AddQuery(Cmd.TXCH);
+                                                       oc.AddQuery(Cmd.SPD);
+                                                       oc.AddQuery(Cmd.ADDR);
+                                                       oc.AddQuery(Cmd.PWR);
+                                                       oc.AddQuery(Cmd.FEC);
+                                                       oc.AddQuery(Cmd.LBT);
+                                                       oc.AddQuery(Cmd.RESEND);
+                                                       oc.AddQuery(Cmd.SENDOK);
+                                                       oc.AddQuery(Cmd.RELAY);
+                                                       oc.AddQuery(Cmd.RELAYGID);
+                                                       oc.AddQuery(Cmd.RELAYRULE);
+                                                       oc.AddQuery(Cmd.MTU);
+                                                       oc.AddQuery(Cmd.DATAMODE);
+                                                       oc.AddQuery(Cmd.RFTO);
+                                                       oc.AddQuery(Cmd.LORACSQ);
+                                                       oc.AddQuery(Cmd.DIO);
+                                                       oc.AddQuery(Cmd.DIOADDR);
+                                                       oc.AddQuery(Cmd.DIOGROUP);
+                                                       oc.AddQuery(Cmd.DIINVERT);
+                                                       oc.AddQuery(Cmd.DITIME);
+                                                       oc.AddQuery(Cmd.DIOUART);
+                                                       oc.AddQuery(Cmd.DOSAVE);
+                                                       oc.AddQuery(Cmd.FDIOPEN);
+                                                       oc.AddQuery(Cmd.FDIMODE);
+                                                       oc.AddQuery(Cmd.FDIORULE);
+                                                       oc.AddQuery(Cmd.FDIOSLAVEALL);
 
                                                 }
                                                    // AT_R2 and AT_M are queried for both protocols.
                                                    // They are added last, after the protocol-specific
                                                    // queries.
-                                                   oc.AddQuery(Cmd.AT_R2);
-                                                   oc.AddQuery(Cmd.AT_M);
+                                                   oc.AddQuery(Cmd.UARTFT);
+                                                   oc.AddQuery(Cmd.UART);
                                                    break;
                                               }
 
                                           //线路模式选择
-                                          case Cmd.AT_TRANS:
+                                          case Cmd.WMODE:
                                               {
-                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.AT_TRANS.ToString() + ":");
+                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.WMODE.ToString() + ":");
                                                 if (cmbProtolSelect.SelectedIndex == 0)
                                                    {
                                                        // For protocol index 0 a substring match is used.
@@ -238,14 +237,14 @@ namespace LG207
                                               }
 
                                           //组网ID
-                                          case Cmd.AT_NET:
-                                              ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.AT_NET.ToString() + ":");
+                                          case Cmd.GWID:
+                                              ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID.ToString() + ":");
                                               break;
 
                                           //空中速率
-                                          case Cmd.AT_AF:
+                                          case Cmd.FEC:
                                               {
-                                                  string sRate = ParseQueryRcv(sRcv, "+" + Cmd.AT_AF.ToString() + ":");
+                                                  string sRate = ParseQueryRcv(sRcv, "+" + Cmd.FEC.ToString() + ":");
                                                 if (cmbProtolSelect.SelectedIndex == 0)
                                                    {
                                                        // The reply is taken as a 1-based number, so "1"
@@ -277,55 +276,55 @@ namespace LG207
                                                   break;
                                               }
                                           //PAN ID
-                                          case Cmd.AT_ADDR:
-                                              ShowCombox(cmbPnum, sRcv, "+" + Cmd.AT_ADDR.ToString() + ":");
+                                          case Cmd.PNUM:
+                                              ShowCombox(cmbPnum, sRcv, "+" + Cmd.PNUM.ToString() + ":");
                                               break;
                                           //节点1波特率
-                                          case Cmd.AT_A1BDR:
+                                          case Cmd.SPD1:
                                               {
-                                                  ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.AT_A1BDR.ToString() + ":");
+                                                  ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1.ToString() + ":");
                                                    break;
                                               }
                                           //节点2波特率
-                                          case Cmd.AT_A2BDR:
+                                          case Cmd.SPD2:
                                               {
-                                                  ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.AT_A2BDR.ToString() + ":");
+                                                  ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2.ToString() + ":");
                                                    break;
                                               }
                                           //节点1空中速率
-                                          case Cmd.AT_A1DR:
+                                          case Cmd.CH1:
                                               {
-                                                  ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.AT_A1DR.ToString() + ":");
+                                                  ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.CH1.ToString() + ":");
                                                    break;
                                               }
                                           //节点2空中速率
-                                          case Cmd.AT_A2DR:
+                                          case Cmd.CH2:
                                               {
-                                                  ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.AT_A2DR.ToString() + ":");
+                                                  ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.CH2.ToString() + ":");
                                                    break;
                                               }
                                           //发射功率
-                                          case Cmd.AT_R1:
+                                          case Cmd.PWR:
                                               {
                                                   if (cmbProtolSelect.SelectedIndex == 0)
                                                    {
-                                                       ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.AT_R1.ToString() + ":");
+                                                       ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                    }
                                                    else
                                                    {
                                                        if (rdbtnVer1.Checked)
                                                        {
-                                                           ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.AT_R1.ToString() + ":");
+                                                           ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                        }
                                                        else
-                                                       { ShowCombox(cmbPPPower, sRcv, "+" + Cmd.AT_R1.ToString() + ":"); }
+                                                       { ShowCombox(cmbPPPower, sRcv, "+" + Cmd.PWR.ToString() + ":"); }
                                                   }
                                                   break;
                                               }
                                           //Lbt冲突检测
-                                          case Cmd.AT_CCA:
+                                          case Cmd.CAD:
                                               {
-                                                  string sCAD = ParseQueryRcv(sRcv, "+" + Cmd.AT_CCA.ToString() + ":");
+                                                  string sCAD = ParseQueryRcv(sRcv, "+" + Cmd.CAD.ToString() + ":");
                                                   // CCA is shown only for protocol index 0. Under
                                                   // index 1 the reply is parsed but ignored.
                                                   if (cmbProtolSelect.SelectedIndex == 0)
@@ -341,9 +340,9 @@ namespace LG207
                                                    break;
                                               }
                                           //中继降速功能
-                                          case Cmd.AT_RELAY:
+                                          case Cmd.RELAYNET:
                                               {
-                                                  string relaynet = ParseQueryRcv(sRcv, "+" + Cmd.AT_RELAY.ToString() + ":");
+                                                  string relaynet = ParseQueryRcv(sRcv, "+" + Cmd.RELAYNET.ToString() + ":");
                                                   string[] relaynetlist = relaynet.Split(new char[] { ',' });
                                                   // A "group,id" pair means relay is on (index 1) and
                                                   // fills both fields. Any other count, including a
@@ -362,28 +361,28 @@ namespace LG207
                                                   break;
                                               }
                                           //模块身份ID
-                                          case Cmd.AT_APPID:
+                                          case Cmd.AID:
                                               {
-                                                  ShowTextBox(txtAppId, sRcv, "+" + Cmd.AT_APPID.ToString() + ":");
+                                                  ShowTextBox(txtAppId, sRcv, "+" + Cmd.AID.ToString() + ":");
                                                    break;
                                               }
                                           //重发次数
-                                          case Cmd.AT_RepeatNo:
+                                          case Cmd.RSNUM:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RepeatNo.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.RSNUM.ToString() + ":");
                                                   txtRepeatNo.Text = sRcode;
                                                    break;
                                               }
                                           //重发间隔
-                                          case Cmd.AT_RepeatInterval:
+                                          case Cmd.SLOT:
                                               {
-                                                  ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.AT_RepeatInterval.ToString() + ":");
+                                                  ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.SLOT.ToString() + ":");
                                                    break;
                                               }
                                           //主从机
-                                          case Cmd.AT_MODE:
+                                          case Cmd.TMODE:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_MODE.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.TMODE.ToString() + ":");
                                                   if (rdbtnVer1.Checked)
                                                    {
                                                        if (sRcode == "0")
@@ -411,9 +410,9 @@ namespace LG207
                                                   break;
                                               }
                                           //唤醒状态
-                                          case Cmd.AT_S_STATUS:
+                                          case Cmd.PMODE:
                                               {
-                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.AT_S_STATUS.ToString() + ":");
+                                                  string sMode = ParseQueryRcv(sRcv, "+" + Cmd.PMODE.ToString() + ":");
                                                   if (sMode == "RUN")
                                                   {
                                                       if (rdbtnVer1.Checked)
@@ -431,80 +430,80 @@ namespace LG207
                                                   break;
                                               }
                                           //模块波特率
-                                          case Cmd.AT_BAUD:
+                                          case Cmd.SPD:
                                               {
                                                   if (cmbProtolSelect.SelectedIndex == 1)
                                                    {
                                                        if (rdbtnVer1.Checked)
                                                        {
-                                                           ShowCombox(cmbPtoPRate, sRcv, "+" + Cmd.AT_BAUD.ToString() + ":");
+                                                           ShowCombox(cmbPtoPRate, sRcv, "+" + Cmd.SPD.ToString() + ":");
                                                        }
                                                        else
                                                        {
-                                                           ShowCombox(cmbPPRate, sRcv, "+" + Cmd.AT_BAUD.ToString() + ":");
+                                                           ShowCombox(cmbPPRate, sRcv, "+" + Cmd.SPD.ToString() + ":");
                                                        }
                                                    }
                                                    break;
                                               }
                                           //接收及发送通道
-                                          case Cmd.AT_SRVRDCH:
+                                          case Cmd.CH:
                                               {
                                                   if (cmbProtolSelect.SelectedIndex == 1)
                                                    {
                                                        if (rdbtnVer1.Checked)
                                                        {
-                                                           ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.AT_SRVRDCH.ToString() + ":");
+                                                           ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                            // The send channel is filled from the same reply
                                                            // only when up/down linking is off. Otherwise AT_TDA
                                                            // supplies it.
                                                            if (rdbUpDownClose.Checked)
                                                            {
-                                                               ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.AT_SRVRDCH.ToString() + ":");
+                                                               ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                            }
                                                        }
                                                        else
                                                        {
-                                                           ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.AT_SRVRDCH.ToString() + ":");
+                                                           ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                        }
                                                    }
                                                    break;
                                               }
                                           //周期唤醒及唤醒自动进入数据接收模式
-                                          case Cmd.AT_TSTP:
+                                          case Cmd.WTM:
                                               {
                                                   if (cmbProtolSelect.SelectedIndex == 1)
                                                    {
                                                        if (rdbtnVer1.Checked)
                                                        {
-                                                           ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.AT_TSTP.ToString() + ":");
+                                                           ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                        }
                                                        else
                                                        {
-                                                           ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.AT_TSTP.ToString() + ":");
+                                                           ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                        }
                                                    }
                                                    break;
                                               }
-                                          case Cmd.AT_TTL: //中继TTL
+                                          case Cmd.RLYSDL: //中继TTL
                                             {
                                                   break;
                                               }
                                           //串口通信超时时间
-                                          case Cmd.AT_SCW:
+                                          case Cmd.RTO:
                                               {
-                                                  ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.AT_SCW.ToString() + ":");
+                                                  ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.RTO.ToString() + ":");
                                                    break;
                                               }
                                           //SPTO主从机同步超时时间
-                                          case Cmd.AT_SPTO:
+                                          case Cmd.ITM:
                                               {
-                                                  ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.AT_SPTO.ToString() + ":");
+                                                  ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.ITM.ToString() + ":");
                                                    break;
                                               }
                                           //协议版本
-                                          case Cmd.AT_PACKLevel:
+                                          case Cmd.PROTSEL:
                                               {
-                                                  string ver = ParseQueryRcv(sRcv, "+" + Cmd.AT_PACKLevel.ToString() + ":");
+                                                  string ver = ParseQueryRcv(sRcv, "+" + Cmd.PROTSEL.ToString() + ":");
                                                   // For protocol 1, version "0" removes the newer-only
                                                   // queries still pending, and version "1" removes the
                                                   // repeat queries. This works only because
@@ -516,33 +515,33 @@ namespace LG207
                                                        if (ver == "0")
                                                        {
                                                            rdbtnVer1.Checked = true;
-                                                           oc.RemoveQuery(Cmd.AT_Resend);
-                                                           oc.RemoveQuery(Cmd.AT_SendOK);
-                                                           oc.RemoveQuery(Cmd.AT_RelayMOD);
-                                                           oc.RemoveQuery(Cmd.AT_RelayGID);
-                                                           oc.RemoveQuery(Cmd.AT_RelayTTL);
-                                                           oc.RemoveQuery(Cmd.AT_AddDataBits);
-                                                           oc.RemoveQuery(Cmd.AT_CAD);
-                                                           oc.RemoveQuery(Cmd.AT_NODATATO);
-                                                           oc.RemoveQuery(Cmd.AT_RSSIandSNR);
-                                                           oc.RemoveQuery(Cmd.AT_DIO);
-                                                           oc.RemoveQuery(Cmd.AT_DIOADDR);
-                                                           oc.RemoveQuery(Cmd.AT_GROUPID);
-                                                           oc.RemoveQuery(Cmd.AT_DIMODE);
-                                                           oc.RemoveQuery(Cmd.AT_DITIME);
-                                                           oc.RemoveQuery(Cmd.AT_ULCMD);
-                                                           oc.RemoveQuery(Cmd.AT_DOSAVE);
-                                                           oc.RemoveQuery(Cmd.AT_FDIOPEN);
-                                                           oc.RemoveQuery(Cmd.AT_FDIMODE);
-                                                           oc.RemoveQuery(Cmd.AT_FDIORULE);
-                                                           oc.RemoveQuery(Cmd.AT_FDIOSLAVEALL);
+                                                           oc.RemoveQuery(Cmd.RESEND);
+                                                           oc.RemoveQuery(Cmd.SENDOK);
+                                                           oc.RemoveQuery(Cmd.RELAY);
+                                                           oc.RemoveQuery(Cmd.RELAYGID);
+                                                           oc.RemoveQuery(Cmd.RELAYRULE);
+                                                           oc.RemoveQuery(Cmd.MTU);
+                                                           oc.RemoveQuery(Cmd.DATAMODE);
+                                                           oc.RemoveQuery(Cmd.RFTO);
+                                                           oc.RemoveQuery(Cmd.LORACSQ);
+                                                           oc.RemoveQuery(Cmd.DIO);
+                                                           oc.RemoveQuery(Cmd.DIOADDR);
+                                                           oc.RemoveQuery(Cmd.DIOGROUP);
+                                                           oc.RemoveQuery(Cmd.DIINVERT);
+                                                           oc.RemoveQuery(Cmd.DITIME);
+                                                           oc.RemoveQuery(Cmd.DIOUART);
+                                                           oc.RemoveQuery(Cmd.DOSAVE);
+                                                           oc.RemoveQuery(Cmd.FDIOPEN);
+                                                           oc.RemoveQuery(Cmd.FDIMODE);
+                                                           oc.RemoveQuery(Cmd.FDIORULE);
+                                                           oc.RemoveQuery(Cmd.FDIOSLAVEALL);
                                                        }
                                                        else if (ver == "1")
                                                        {
                                                         //近场
                                                         rdbtnVer2.Checked = true;
-                                                           oc.RemoveQuery(Cmd.AT_RepeatNo);
-                                                           oc.RemoveQuery(Cmd.AT_RepeatInterval);
+                                                           oc.RemoveQuery(Cmd.RSNUM);
+                                                           oc.RemoveQuery(Cmd.SLOT);
                                                        }
                                                   }
                                                    else if (cmbProtolSelect.SelectedIndex == 0)
@@ -552,7 +551,7 @@ namespace LG207
                                                            rdbtnVer1.Checked = true;
                                                            // Protocol 0 version "0" skips AT_RELAY, which was
                                                            // queued for LG210 after AT_PACKLevel.
-                                                           oc.RemoveQuery(Cmd.AT_RELAY);
+                                                           oc.RemoveQuery(Cmd.RELAYNET);
                                                        }
                                                        else if (ver == "1")
                                                        {
@@ -563,18 +562,18 @@ namespace LG207
                                                    break;
                                               }
                                           //解锁区段起始地址
-                                          case Cmd.AT_TA:
+                                          case Cmd.ADDR:
                                               {
                                                   if (rdbtnVer1.Checked)
-                                                      ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.AT_TA.ToString() + ":");
+                                                      ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.ADDR.ToString() + ":");
                                                   else
-                                                      ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.AT_TA.ToString() + ":");
+                                                      ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.ADDR.ToString() + ":");
                                                   break;
                                               }
                                           //发送通道
-                                          case Cmd.AT_TDA:
+                                          case Cmd.TXCH:
                                               {
-                                                  string SRC = ParseQueryRcv(sRcv, "+" + Cmd.AT_TDA.ToString() + ":");
+                                                  string SRC = ParseQueryRcv(sRcv, "+" + Cmd.TXCH.ToString() + ":");
                                                   if (rdbtnVer1.Checked)
                                                   {
                                                       // FindString returns -1 when no item starts with the
@@ -584,9 +583,9 @@ namespace LG207
                                                   break;
                                               }
                                           //上下行关联
-                                          case Cmd.AT_RSA:
+                                          case Cmd.FDMODE:
                                               {
-                                                  string isCheck = ParseQueryRcv(sRcv, "+" + Cmd.AT_RSA.ToString() + ":");
+                                                  string isCheck = ParseQueryRcv(sRcv, "+" + Cmd.FDMODE.ToString() + ":");
                                                   if (rdbtnVer1.Checked)
                                                   {
                                                       if (isCheck == "ON")
@@ -600,9 +599,9 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_LBT:
+                                          case Cmd.LBT:
                                               {
-                                                  string isCheck = ParseQueryRcv(sRcv, "+" + Cmd.AT_LBT.ToString() + ":");
+                                                  string isCheck = ParseQueryRcv(sRcv, "+" + Cmd.LBT.ToString() + ":");
                                                   if(isCheck=="ON")
                                                   {
                                                       if (rdbtnVer1.Checked)
@@ -620,9 +619,9 @@ namespace LG207
                                                  
                                                   break;
                                               }
-                                          case Cmd.AT_Resend:
+                                          case Cmd.RESEND:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_Resend.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.RESEND.ToString() + ":");
                                                   // The reply number is used directly as a 0-based
                                                   // index, so "0" selects the first item. A value past
                                                   // the item count, or a non-numeric value, throws
@@ -631,9 +630,9 @@ namespace LG207
                                                   cmbResendNum.SelectedIndex = int.Parse(sRcode);
                                                   break;
                                               }
-                                          case Cmd.AT_SendOK:
+                                          case Cmd.SENDOK:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_SendOK.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.SENDOK.ToString() + ":");
                                                   // Only "0" counts as closed. Any other reply is
                                                   // shown as open.
                                                   if (sRcode == "0")
@@ -646,22 +645,22 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_RelayMOD:
+                                          case Cmd.RELAY:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RelayMOD.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.RELAY.ToString() + ":");
                                                   // The reply is used directly as a 0-based index,
                                                   // with the same throw risk on values out of range.
                                                   cmbRelayMode.SelectedIndex = int.Parse(sRcode);
                                                   break;
                                               }
-                                          case Cmd.AT_RelayGID: 
+                                          case Cmd.RELAYGID: 
                                               {
-                                                  ShowTextBox(txtRelayGID, sRcv, "+" + Cmd.AT_RelayGID.ToString() + ":");
+                                                  ShowTextBox(txtRelayGID, sRcv, "+" + Cmd.RELAYGID.ToString() + ":");
                                                   break;
                                               }
-                                          case Cmd.AT_RelayTTL:
+                                          case Cmd.RELAYRULE:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RelayTTL.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.RELAYRULE.ToString() + ":");
                                                   string[] QueryList = sRcode.Split(new char[] { ',' });
                                                   if (QueryList.Length == 2)
                                                   {
@@ -670,27 +669,27 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_AddDataBits:
+                                          case Cmd.MTU:
                                               {
-                                                  ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.AT_AddDataBits.ToString() + ":");
+                                                  ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.MTU.ToString() + ":");
                                                   break;
                                               }
-                                          case Cmd.AT_CAD:
+                                          case Cmd.DATAMODE:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_CAD.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.DATAMODE.ToString() + ":");
                                                   // The reply is used directly as a 0-based index into
                                                   // cmbAddData.
                                                   cmbAddData.SelectedIndex = int.Parse(sRcode);
                                                   break;
                                               }
-                                          case Cmd.AT_NODATATO:
+                                          case Cmd.RFTO:
                                               {
-                                                  ShowTextBox(txtNoDataRestart, sRcv, "+" + Cmd.AT_NODATATO.ToString() + ":");
+                                                  ShowTextBox(txtNoDataRestart, sRcv, "+" + Cmd.RFTO.ToString() + ":");
                                                   break;
                                               }
-                                          case Cmd.AT_RSSIandSNR:
+                                          case Cmd.LORACSQ:
                                               {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_RSSIandSNR.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.LORACSQ.ToString() + ":");
                                                   // "0" means off and "1" means RSSI. Any other value,
                                                   // including empty, falls through to SNR.
                                                   if (sRcode == "0")
@@ -707,9 +706,9 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_EIRP: //远场唤醒数据
+                                          case Cmd.MCU: //远场唤醒数据
                                             {
-                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.AT_EIRP.ToString() + ":");
+                                                  string sRcode = ParseQueryRcv(sRcv, "+" + Cmd.MCU.ToString() + ":");
                                                   string[] sHexWorkUp = sRcode.Split(new char[] { ',' });
                                                   // The expected reply is "data,style". With any other
                                                   // field count, neither control is changed.
@@ -720,24 +719,24 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_R2:
+                                          case Cmd.UARTFT:
                                               {
                                                   // R2 goes to the version-2 interval box only for
                                                   // protocol 1 version 2. Every other combination
                                                   // fills txtSPTimeout.
                                                   if (rdbtnVer2.Checked && cmbProtolSelect.SelectedIndex == 1)
                                                   {
-                                                      ShowTextBox(txtPPSpInterval, sRcv, "+" + Cmd.AT_R2.ToString() + ":");
+                                                      ShowTextBox(txtPPSpInterval, sRcv, "+" + Cmd.UARTFT.ToString() + ":");
                                                   }
                                                   else
                                                   {
-                                                      ShowTextBox(txtSPTimeout, sRcv, "+" + Cmd.AT_R2.ToString() + ":");
+                                                      ShowTextBox(txtSPTimeout, sRcv, "+" + Cmd.UARTFT.ToString() + ":");
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_M:
+                                          case Cmd.UART:
                                               {
-                                                  string Uart = ParseQueryRcv(sRcv, "+" + Cmd.AT_M.ToString() + ":");
+                                                  string Uart = ParseQueryRcv(sRcv, "+" + Cmd.UART.ToString() + ":");
                                                   string[] UartList = Uart.Split(new char[] { ',' });
                                                   if (cmbProtolSelect.SelectedIndex == 1)
                                                    {
@@ -812,9 +811,9 @@ namespace LG207
                                                    }
                                                   break;
                                               }
-                                          case Cmd.AT_DIO: //是否打开联动模式 IslinkageOn
+                                          case Cmd.DIO: //是否打开联动模式 IslinkageOn
                                             {
-                                                  string jd = ParseQueryRcv(sRcv, "+" + Cmd.AT_DIO.ToString() + ":");
+                                                  string jd = ParseQueryRcv(sRcv, "+" + Cmd.DIO.ToString() + ":");
                                                   // IslinkageOn is set here, and the AT_FDIOPEN
                                                   // handler reads it later. This relies on AT_DIO
                                                   // being queued and answered before AT_FDIOPEN.
@@ -828,43 +827,43 @@ namespace LG207
                                                   { IslinkageOn = true; cmbDIO.SelectedIndex = 1; }
                                                   break;
                                               }
-                                          case Cmd.AT_DIOADDR:
+                                          case Cmd.DIOADDR:
                                               {
-                                                  ShowTextBox(txtDIOADDR, sRcv, "+" + Cmd.AT_DIOADDR.ToString() + ":");
-                                                  ShowTextBox(txtDIOADDR210, sRcv, "+" + Cmd.AT_DIOADDR.ToString() + ":");
+                                                  ShowTextBox(txtDIOADDR, sRcv, "+" + Cmd.DIOADDR.ToString() + ":");
+                                                  ShowTextBox(txtDIOADDR210, sRcv, "+" + Cmd.DIOADDR.ToString() + ":");
                                                   break;
                                               }
-                                          case Cmd.AT_GROUPID://联动
+                                          case Cmd.DIOGROUP://联动
                                             {
-                                                  ShowTextBox(txtDIOGROUP, sRcv, "+" + Cmd.AT_GROUPID.ToString() + ":");
+                                                  ShowTextBox(txtDIOGROUP, sRcv, "+" + Cmd.DIOGROUP.ToString() + ":");
                                                   break;
                                               }
-                                          case Cmd.AT_DIMODE:
+                                          case Cmd.DIINVERT:
                                               {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_DIMODE.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.DIINVERT.ToString() + ":");
                                                   if (ab == "OFF")
                                                       cmbDIINVERT.SelectedIndex = 0;
                                                   else if (ab == "ON")
                                                       cmbDIINVERT.SelectedIndex = 1;
                                                   break;
                                               }
-                                          case Cmd.AT_DITIME: //di检测计数
+                                          case Cmd.DITIME: //di检测计数
                                             {
-                                                  ShowTextBox(txtDITIME, sRcv, "+" + Cmd.AT_DITIME.ToString() + ":");
+                                                  ShowTextBox(txtDITIME, sRcv, "+" + Cmd.DITIME.ToString() + ":");
                                                   break;
                                               }
-                                          case Cmd.AT_ULCMD://不是多个设备内部联动
+                                          case Cmd.DIOUART://不是多个设备内部联动
                                             {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_ULCMD.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.DIOUART.ToString() + ":");
                                                   if (ab == "OFF")
                                                       cmbDIOUART.SelectedIndex = 0;
                                                   else if (ab == "ON")
                                                       cmbDIOUART.SelectedIndex = 1;
                                                   break;
                                               }
-                                          case Cmd.AT_DOSAVE:
+                                          case Cmd.DOSAVE:
                                               {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_DOSAVE.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.DOSAVE.ToString() + ":");
                                                   if (ab == "KEEP")
                                                       cmbDOSAVE.SelectedIndex = 0;
                                                   else if (ab == "CLOSE")
@@ -874,9 +873,9 @@ namespace LG207
                                                   break;
                                               }
                                           //如果全局连动是关闭或者不联动，那么此时应该无法设置从设备的DO
-                                            case Cmd.AT_FDIOPEN:
+                                            case Cmd.FDIOPEN:
                                               {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIOPEN.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.FDIOPEN.ToString() + ":");
                                                   // When linkage is off, the slave DO setting is
                                                   // forced to index 0 whatever the module reports.
                                                   if(!IslinkageOn)
@@ -890,9 +889,9 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_FDIMODE:
+                                          case Cmd.FDIMODE:
                                               {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIMODE.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.FDIMODE.ToString() + ":");
                                                   if (ab == "SWITCH")
                                                       cmbFDIMODE.SelectedIndex = 0;
                                                   else if (ab == "COUNT")
@@ -901,9 +900,9 @@ namespace LG207
                                                       cmbFDIMODE.SelectedIndex = 2;
                                                   break;
                                               }
-                                          case Cmd.AT_FDIORULE:
+                                          case Cmd.FDIORULE:
                                               {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIORULE.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.FDIORULE.ToString() + ":");
                                                   string[] cd = ab.Split(new char[] { ',' });
                                                   // The FDIORULE reply also sets cmbFDIMODE,
                                                   // overriding what the AT_FDIMODE reply selected. Its
@@ -937,9 +936,9 @@ namespace LG207
                                                   }
                                                   break;
                                               }
-                                          case Cmd.AT_FDIOSLAVEALL:
+                                          case Cmd.FDIOSLAVEALL:
                                               {
-                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.AT_FDIOSLAVEALL.ToString() + ":");
+                                                  string ab = ParseQueryRcv(sRcv, "+" + Cmd.FDIOSLAVEALL.ToString() + ":");
                                                   // CR/LF pairs are dropped, then the text is split on
                                                   // bare "\n", dropping empties. The reply must yield
                                                   // exactly eight lines, or no slave box changes. In
@@ -976,20 +975,20 @@ namespace LG207
                                   }));
                                 break;
                             }
-                        case orderStatus.Send://正在发送
+                        case orderStatus.osWaitResult://正在发送
                             break;
-                        case orderStatus.SendTimeOut://发送超时
+                        case orderStatus.osFailure://发送超时
                             // A timeout drops every pending order, so the rest of the batch is
                             // abandoned rather than retried.
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.ErrParam://参数错误
+                        case orderStatus.osERR2://参数错误
                             // A rejected parameter is dropped, and sending continues with the next
                             // order.
                             OrderCmd.lisSendOrders.Remove(od);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.BadPwd://密码错误
+                        case orderStatus.osERR0://密码错误
                             {
                                 // On a bad password, a password command is put in front of the
                                 // failed one, and the failed one is reset to ReadySend so it is
@@ -998,22 +997,22 @@ namespace LG207
                                 // is inserted. Cancelling the dialog clears the whole queue.
                                 if (MyMessageBox.ShowPasswordDialog(this, out string strPassword))
                                 {
-                                    od.orderstatus = orderStatus.ReadySend;
-                                    if (od.ordercmd != Cmd.AT_PASSWORD)
+                                    od.orderstatus = orderStatus.osUnExcuted;
+                                    if (od.ordercmd != Cmd.PASSLOGIN)
                                     {
                                         orderObject orderC = new orderObject
                                         {
-                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword),
-                                            orderstatus = orderStatus.ReadySend,
-                                            ordertype = orderType.query,
+                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword),
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
-                                            ordercmd = Cmd.AT_PASSWORD,
+                                            ordercmd = Cmd.PASSLOGIN,
                                         };
                                         OrderCmd.lisSendOrders.Insert(0, orderC);
                                     }
                                     else
                                     {
-                                        od.SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword);
+                                        od.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword);
                                     }
 
                                     TmrSendTimer_Tick(null, null);
@@ -1028,12 +1027,12 @@ namespace LG207
                             break;
                     }
                     break;
-                case orderType.save://保存参数
+                case orderType.SaveOrder://保存参数
                     od.orderstatus = oc.GetSaveOrder(sRcv, od.ordercmd.ToString());
                     publicFun.DelRN(od.ordercmd.ToString());
                     switch (od.orderstatus)
                     {
-                        case orderStatus.Complete://响应正常，完成命令
+                        case orderStatus.osSuccess://响应正常，完成命令
                             QueryParam newparam = publicFun.lisqueryParams.Find((tx) =>
                             {
                                 return tx.cmd == od.ordercmd;
@@ -1048,38 +1047,38 @@ namespace LG207
                             OrderCmd.lisSendOrders.Remove(od);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.Send://正在发送
+                        case orderStatus.osWaitResult://正在发送
                             break;
-                        case orderStatus.SendTimeOut://发送超时
+                        case orderStatus.osFailure://发送超时
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.ErrParam://参数错误
+                        case orderStatus.osERR2://参数错误
                             OrderCmd.lisSendOrders.Remove(od);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.BadPwd://密码错误
+                        case orderStatus.osERR0://密码错误
                             {
                                 // This is the same bad-password recovery as for queries: a
                                 // password order goes in front and the save is retried, and
                                 // cancelling clears the queue.
                                 if (MyMessageBox.ShowPasswordDialog(this, out string strPassword))
                                 {
-                                    od.orderstatus = orderStatus.ReadySend;
-                                    if (od.ordercmd != Cmd.AT_PASSWORD)
+                                    od.orderstatus = orderStatus.osUnExcuted;
+                                    if (od.ordercmd != Cmd.PASSLOGIN)
                                     {
                                         orderObject orderC = new orderObject
                                         {
-                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword),
-                                            orderstatus = orderStatus.ReadySend,
-                                            ordertype = orderType.query,
+                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword),
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
-                                            ordercmd = Cmd.AT_PASSWORD,
+                                            ordercmd = Cmd.PASSLOGIN,
                                         };
                                         OrderCmd.lisSendOrders.Insert(0, orderC);
                                     }
                                     else
                                     {
-                                        od.SentText = string.Format("AT+{0}={1}\r\n", Cmd.AT_PASSWORD, strPassword);
+                                        od.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword);
                                     }
 
                                     TmrSendTimer_Tick(null, null);

@@ -1,7 +1,6 @@
 using ContentCore;
 using ContentCore.Abstracts;
 using ContentCore.Communication;
-using ContentCore.Crosslinkages;
 using ContentCore.Events;
 using ContentCore.Models;
 using UserControls;
@@ -25,6 +24,7 @@ namespace LG207
         private int SetErrParamNum = 0;
 
         private Boolean IslinkageOn = false;
+        public static bool queryFlag, setFlag;
 
         private IContainer components;
         private Label label20;
@@ -459,7 +459,7 @@ namespace LG207
             {
                 // With the port closed nothing is written; the attempt is only logged as a
                 // closed-port trace.
-                logger.Trace(string.Empty, TraceType.PortNotOpen);
+                logger.Trace(string.Empty, TraceType.SPNotOpen);
             }
         }
         public void UIinit()

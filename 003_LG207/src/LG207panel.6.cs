@@ -55,33 +55,33 @@ namespace LG207
 
                 switch (orderObj.orderstatus)
                 {
-                    case orderStatus.LoadOrder:
+                    case orderStatus.osUnExcuted:
                         // This starts the resend count for the new head order. orderSendNum is
                         // shared, so only one order can be in progress at a time.
                         orderSendNum = 0;
-                        orderObj.orderstatus = orderStatus.SendingOrder;
+                        orderObj.orderstatus = orderStatus.osWaitResult;
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(orderObj.SentText);
                         break;
 
-                    // Success clears the whole queue, unlike Failed, which removes only the head
-                    // order and lets the next order load on the following tick.
-                    case orderStatus.Success:
+                    // A failed order clears the whole queue, unlike a successful one, which removes
+                    // only the head order and lets the next order load on the following tick.
+                    case orderStatus.osFailure:
 
                         OrderCmd.lisSendOrders.Clear();
                         break;
 
-                    case orderStatus.Failed:
+                    case orderStatus.osSuccess:
                         OrderCmd.lisSendOrders.Remove(orderObj);
                         break;
 
                     // This branch resends the head order up to SentNum more times, once per tick.
-                    // For example, with SentNum = 3 there is one write from LoadOrder plus three
-                    // resends, and the order turns SendFailed on the fifth tick.
-                    case orderStatus.SendingOrder:
+                    // For example, with SentNum = 3 there is one write from osUnExcuted plus three
+                    // resends, and the order turns osRequestTimeout on the fifth tick.
+                    case orderStatus.osWaitResult:
                         if (orderSendNum >= orderObj.SentNum)
                         {
-                            orderObj.orderstatus = orderStatus.SendFailed;
+                            orderObj.orderstatus = orderStatus.osRequestTimeout;
                         }
                         else
                         {
@@ -94,7 +94,7 @@ namespace LG207
                     // A timeout drops every queued order, not just this one, so no later setting
                     // is sent after one fails. The sent text is logged with CR/LF removed so it
                     // stays on one line.
-                    case orderStatus.SendFailed:
+                    case orderStatus.osRequestTimeout:
 
                         OrderCmd.lisSendOrders.Clear();
 
@@ -208,7 +208,7 @@ namespace LG207
             }
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PortCloseAlarm);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbE.Checked == true)
@@ -422,7 +422,7 @@ namespace LG207
                 }
                 if (!CommandSender.Instance.IsOpen)
                 {
-                    logger.Trace("", TraceType.PortCloseAlarm);
+                    logger.Trace("", TraceType.SPNotOpen);
                     return;
                 }
                 if (cmbProtolSelect.SelectedIndex == 0)
@@ -449,12 +449,6 @@ namespace LG207
                 txtWakeupInterval.Enabled = false;
             }
         }
-        public string WRITEstr = "";
-        /// <summary>
-        /// This orderCmd instance is separate from the static OrderCmd.lisSendOrders queue that the
-        /// timer drains.
-        /// </summary>
-        OrderCmd orderCmd = new OrderCmd();
         /// <summary>
         /// These branches only react when version 1 becomes checked. Unchecking is handled by
         /// rdbtnVer2's handler.
@@ -545,7 +539,7 @@ namespace LG207
             }
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PortCloseAlarm);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbPPEcho.Checked == true)
@@ -664,7 +658,7 @@ namespace LG207
         /// path or timeout + 1000 ms has passed. For example, a timeout of 2000 waits about 3000 ms
         /// at most. On timeout it returns the empty string that it set at the start.
         /// </summary>
-        public async Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout)
+        public override async Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout = 5000)
         {
             try
             {
@@ -881,7 +875,7 @@ namespace LG207
         {
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("串口未打开", TraceType.PortCloseAlarm);
+                logger.Trace("串口未打开", TraceType.SPNotOpen);
                 return;
             }
 

@@ -46,9 +46,9 @@ namespace LG207_H
                     return;
                 }
                 // The ID text is only checked for being empty and is sent as typed.
-                oc.AddSave(Cmd.SetDevId, txtDeviceID.Text);
+                oc.AddSave(Cmd.NID, txtDeviceID.Text);
                 //登录设备类型
-                oc.AddSave(Cmd.SetSlType, "LG210");
+                oc.AddSave(Cmd.LORAPROT, "LG210");
                 //版本号
                 string strdata0;
                 // Only Ver1 maps to "0". Any other state, including neither button checked, sends
@@ -57,12 +57,12 @@ namespace LG207_H
                     strdata0 = "0";
                 else
                     strdata0 = "1";
-                oc.AddSave(Cmd.SetVtype, strdata0);
+                oc.AddSave(Cmd.PROTSEL, strdata0);
                 //工作方式
                 if (rdBtnTc.Checked)
-                    oc.AddSave(Cmd.SetWMode, "TRANS"); //透传
+                    oc.AddSave(Cmd.WMODE, "TRANS"); //透传
                 else if (rdBtnZw.Checked)
-                    oc.AddSave(Cmd.SetWMode, "NET"); //组网
+                    oc.AddSave(Cmd.WMODE, "NET"); //组网
                 else
                 {
                     logger.Trace("Working mode is not selected", TraceType.Error);
@@ -77,7 +77,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetGW, txtLoraGateWayID.Text);
+                oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text);
                 //是否启用FEC纠错
                 if (cmbFec210.Text == "")
                 {
@@ -94,7 +94,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.LOR, cmbPnum.Text);
+                oc.AddSave(Cmd.PNUM, cmbPnum.Text);
 
                 // This check runs before the empty checks for the rates and frequencies. If both
                 // rate boxes and both frequency boxes are blank, this error is reported instead of
@@ -115,7 +115,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetLBR1, cmbChannl1Rate.Text);
+                oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
 
                 //2通道速率
                 if (cmbChannl2Rate.Text == "")
@@ -126,7 +126,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetLBR2, cmbChannl2Rate.Text);
+                oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
                 //1通道频率
                 if (txtChannel1Rate.Text == "")
                 {
@@ -136,7 +136,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetFfreq1, txtChannel1Rate.Text);
+                oc.AddSave(Cmd.CH1, txtChannel1Rate.Text);
 
 
                 //2通道频率
@@ -148,7 +148,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetFfreq2, txtChannel2Rate.Text);
+                oc.AddSave(Cmd.CH2, txtChannel2Rate.Text);
 
                 //通信功率
                 if (cmbTranPower1.Text == "")
@@ -159,7 +159,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SEL, cmbTranPower1.Text);
+                oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
 
 
                 //CAD
@@ -183,7 +183,7 @@ namespace LG207_H
                 }
                 // Sent as "data,style". Wake data "A1" with style text "S" becomes "A1,S". The
                 // style box is not checked, so an empty style gives "A1,".
-                oc.AddSave(Cmd.DATA, string.Format("{0},{1}", txt210WakeUpData.Text, cmb210WakeUpStyle.Text));
+                oc.AddSave(Cmd.MCU, string.Format("{0},{1}", txt210WakeUpData.Text, cmb210WakeUpStyle.Text));
 
                 //串口超时间隔
                 if (txtSPTimeout.Text == "")
@@ -194,11 +194,11 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetFbtt, txtSPTimeout.Text);
+                oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
                 //串口参数
                 string strStxParam = cmbBaudRate.Text + ","
                                      + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
-                oc.AddSave(Cmd.SetSTXParam, strStxParam);
+                oc.AddSave(Cmd.UART, strStxParam);
                 //DIO地址
                 if (txtDIOADDR210.Text == "")
                 {
@@ -208,7 +208,7 @@ namespace LG207_H
                         OrderCmd.lisSendOrders.Clear();
                     return;
                 }
-                oc.AddSave(Cmd.SetADDR, txtDIOADDR210.Text);
+                oc.AddSave(Cmd.DIOADDR, txtDIOADDR210.Text);
 
                 // Relay network settings are sent only for version 2 with the LG210 advanced
                 // options enabled.
@@ -229,14 +229,14 @@ namespace LG207_H
             else if (cmbProtolSelect.SelectedIndex == 1)//TLT16
             {
                 // The TLT16 path never sends a device ID. The slave type is fixed to "NODE" here.
-                oc.AddSave(Cmd.SetSlType, "NODE");
+                oc.AddSave(Cmd.LORAPROT, "NODE");
                 //版本号
                 string strdata0;
                 if (rdbtnVer1.Checked)
                     strdata0 = "0";
                 else
                     strdata0 = "1";
-                oc.AddSave(Cmd.SetVtype, strdata0);
+                oc.AddSave(Cmd.PROTSEL, strdata0);
                 // Ver1 (version value "0") uses the TRANS/FP/MS mode set with its own sleep and
                 // relay fields. Otherwise the point-to-point controls are used.
                 if (rdbtnVer1.Checked)
@@ -245,17 +245,17 @@ namespace LG207_H
                     if (rdbtnPtoPTran.Checked)
                     {
                         strData = "TRANS";
-                        oc.AddSave(Cmd.SetWMode, strData);
+                        oc.AddSave(Cmd.WMODE, strData);
                     }
                     else if (rdBtnDd.Checked)
                     {
                         strData = "FP";
-                        oc.AddSave(Cmd.SetWMode, strData);
+                        oc.AddSave(Cmd.WMODE, strData);
                     }
                     else if (rdbMS.Checked)
                     {
                         strData = "MS";
-                        oc.AddSave(Cmd.SetWMode, strData);
+                        oc.AddSave(Cmd.WMODE, strData);
                         //主从中继次数
                         if (txtRepeatNo.Text == "")
                         {
@@ -265,7 +265,7 @@ namespace LG207_H
                         }
                         // Repeat count and interval are only needed in master/slave mode, so they
                         // are queued inside that branch.
-                        oc.AddSave(Cmd.SetSRN, txtRepeatNo.Text);
+                        oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
                         //主从中继间隔
                         if (txtRepeatInterval.Text == "")
                         {
@@ -273,7 +273,7 @@ namespace LG207_H
                             txtRepeatInterval.Focus();
                             return;
                         }
-                        oc.AddSave(Cmd.SetSRI, txtRepeatInterval.Text);
+                        oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
                         string strMS = "";
                         // "1" marks this node as master and "0" as slave. With neither checked,
                         // the check below stops the set.
@@ -286,7 +286,7 @@ namespace LG207_H
                             logger.Trace("Master/Slave mode is not selected", TraceType.Error);
                             return;
                         }
-                        oc.AddSave(Cmd.SetSMS, strMS);
+                        oc.AddSave(Cmd.TMODE, strMS);
                     }
                     //检查工作方式是否选择
                     if (strData == "")
@@ -302,12 +302,12 @@ namespace LG207_H
                     if (rdbtnSleepRun.Checked)//不配置时间，常运行
                     {
                         strdata2 = "RUN";
-                        oc.AddSave(Cmd.SetLSLT, strdata2);
+                        oc.AddSave(Cmd.PMODE, strdata2);
                     }
                     else if (rdbtnSleepWu.Checked)//有间隔常唤醒
                     {
                         strdata2 = "WU";
-                        oc.AddSave(Cmd.SetLSLT, strdata2);
+                        oc.AddSave(Cmd.PMODE, strdata2);
                         //唤醒间隔
                         if (txtWakeupInterval.Text == "")
                         {
@@ -317,7 +317,7 @@ namespace LG207_H
                                 OrderCmd.lisSendOrders.Clear();
                             return;
                         }
-                        oc.AddSave(Cmd.SetSLPI, txtWakeupInterval.Text);
+                        oc.AddSave(Cmd.WTM, txtWakeupInterval.Text);
                     }
                     // strdata2 is still empty only when neither sleep option is checked.
                     if (strdata2 == "")
@@ -332,7 +332,7 @@ namespace LG207_H
                         if (rdbUpDownOpen.Checked)
                         {
                             strReleyEnabe = "ON";
-                            oc.AddSave(Cmd.SetLRE, strReleyEnabe);
+                            oc.AddSave(Cmd.FDMODE, strReleyEnabe);
                             // A send channel is only required when relaying is on.
                             if (cmbSendChannel.Text == "")
                             {
@@ -342,12 +342,12 @@ namespace LG207_H
                             }
                             // Only the text before the first '(' is sent. "5(abc)" sends "5", and
                             // text without '(' is sent whole.
-                            oc.AddSave(Cmd.SetLSRC, cmbSendChannel.Text.Split('(')[0]);
+                            oc.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
                         }
                         else if (rdbUpDownClose.Checked)
                         {
                             strReleyEnabe = "OFF";
-                            oc.AddSave(Cmd.SetLRE, strReleyEnabe);
+                            oc.AddSave(Cmd.FDMODE, strReleyEnabe);
                         }
                     }
 
@@ -361,7 +361,7 @@ namespace LG207_H
                         return;
                     }
                     // Same split as the send channel: the channel number before '(' is sent.
-                    oc.AddSave(Cmd.RXCH, cmbRcvChannel.Text.Split('(')[0]);
+                    oc.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
                     //通信速率
                     if (cmbPtoPRate.Text == "")
                     {
@@ -371,7 +371,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SetAR, cmbPtoPRate.Text);
+                    oc.AddSave(Cmd.SPD, cmbPtoPRate.Text);
 
                     //通信功率
                     if (cmbPtoPPwr.Text == "")
@@ -382,7 +382,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SEL, cmbPtoPPwr.Text);
+                    oc.AddSave(Cmd.PWR, cmbPtoPPwr.Text);
 
                     //FEC
                     string strFEC = "";
@@ -421,7 +421,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SetTA, txtTaAddress.Text);
+                    oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
                     //串口超时时间
                     if (txtSPTimeout.Text == "")
                     {
@@ -431,11 +431,11 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SetFbtt, txtSPTimeout.Text);
+                    oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
                     //串口参数
                     string strdata8 = cmbBaudRate.Text + ","
                                         + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
-                    oc.AddSave(Cmd.SetSTXParam, strdata8);
+                    oc.AddSave(Cmd.UART, strdata8);
                 }
                 else//透传点点方式
                 {
@@ -445,17 +445,17 @@ namespace LG207_H
                     if (rdbtnPPTran.Checked)
                     {
                         str = "TRANS";
-                        oc.AddSave(Cmd.SetWMode, str);
+                        oc.AddSave(Cmd.WMODE, str);
                     }
                     else if (rdbtnPPFixPoint.Checked)
                     {
                         str = "FP";
-                        oc.AddSave(Cmd.SetWMode, str);
+                        oc.AddSave(Cmd.WMODE, str);
                     }
                     else if (rdbtnPPMasterSlave.Checked)
                     {
                         str = "MS";
-                        oc.AddSave(Cmd.SetWMode, str);
+                        oc.AddSave(Cmd.WMODE, str);
                     }
 
                     //主/从节点类型
@@ -466,16 +466,16 @@ namespace LG207_H
                         if (rdbtnPPMaster.Checked)
                         {
                             str1 = "1";
-                            oc.AddSave(Cmd.SetSMS, str1);
+                            oc.AddSave(Cmd.TMODE, str1);
                         }
                         else
                         {
                             str1 = "0";
-                            oc.AddSave(Cmd.SetSMS, str1);
+                            oc.AddSave(Cmd.TMODE, str1);
                         }
                     }
                     //中继方式
-                    oc.AddSave(Cmd.SetRelayMode, cmbRelayMode.SelectedIndex.ToString());
+                    oc.AddSave(Cmd.RELAY, cmbRelayMode.SelectedIndex.ToString());
 
                     //TLT16正常通信检查休眠配置信息
                     if (cmbRelayMode.SelectedIndex == 0)
@@ -487,12 +487,12 @@ namespace LG207_H
                         if (rdbtnPPRUN.Checked)//不配置时间，常运行
                         {
                             str2 = "RUN";
-                            oc.AddSave(Cmd.SetLSLT, str2);
+                            oc.AddSave(Cmd.PMODE, str2);
                         }
                         else if (rdbtnPPWU.Checked)//有间隔常唤醒
                         {
                             str2 = "WU";
-                            oc.AddSave(Cmd.SetLSLT, str2);
+                            oc.AddSave(Cmd.PMODE, str2);
                         }
                         if (rdbtnPPWU.Checked)
                         {
@@ -505,7 +505,7 @@ namespace LG207_H
                                     OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
-                            oc.AddSave(Cmd.SetSLPI, txtPPWakeupTime.Text);
+                            oc.AddSave(Cmd.WTM, txtPPWakeupTime.Text);
                         }
                     }
 
@@ -518,7 +518,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SetAR, cmbPPRate.Text);
+                    oc.AddSave(Cmd.SPD, cmbPPRate.Text);
                     //接收信道
                     if (cmbPPRcbCH.Text == "")
                     {
@@ -529,7 +529,7 @@ namespace LG207_H
                         return;
                     }
                     // The channel number before '(' is sent, as in the other channel boxes.
-                    oc.AddSave(Cmd.RXCH, cmbPPRcbCH.Text.Split('(')[0]);
+                    oc.AddSave(Cmd.CH, cmbPPRcbCH.Text.Split('(')[0]);
                     //通信功率
                     if (cmbPPPower.Text == "")
                     {
@@ -539,7 +539,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SEL, cmbPPPower.Text);
+                    oc.AddSave(Cmd.PWR, cmbPPPower.Text);
                     //TA地址
                     if (txtPPDesAddr.Text == "")
                     {
@@ -549,7 +549,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SetTA, txtPPDesAddr.Text);
+                    oc.AddSave(Cmd.ADDR, txtPPDesAddr.Text);
                     //FEC
                     oc.AddSave(Cmd.FEC, cmbPPForCoError.Text);
                     //LBT
@@ -574,17 +574,17 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                         return;
                     }
-                    oc.AddSave(Cmd.SetFbtt, txtPPSpInterval.Text);
+                    oc.AddSave(Cmd.UARTFT, txtPPSpInterval.Text);
                     //串口参数
                     string str4 = cmbPPBaudRate.Text + "," + cmbPPDate.Text + "," + cmbPPStop.Text + "," + cmbPPCheck.Text + "," + cmbPPFlowCon.Text;
-                    oc.AddSave(Cmd.SetSTXParam, str4);
+                    oc.AddSave(Cmd.UART, str4);
 
                     //TLT8高级信息存在
                     if (chbAdvSet.Checked && rdbtnRssiClose.Checked)
                     {
                         // Resend count, LoRa packet and address-data settings are sent as indexes
                         // or raw text without range checks.
-                        oc.AddSave(Cmd.SetResendNum, cmbResendNum.SelectedIndex.ToString());
+                        oc.AddSave(Cmd.RESEND, cmbResendNum.SelectedIndex.ToString());
 
                         string ch;
                         // Only the "open" button sends "1". Everything else, including no
@@ -594,9 +594,9 @@ namespace LG207_H
                         else
                             ch = "0";
 
-                        oc.AddSave(Cmd.SetEnSndOk, ch);
-                        oc.AddSave(Cmd.SetLpt, cmbLoRaPack.Text);
-                        oc.AddSave(Cmd.SetAddrData, cmbAddData.SelectedIndex.ToString());
+                        oc.AddSave(Cmd.SENDOK, ch);
+                        oc.AddSave(Cmd.MTU, cmbLoRaPack.Text);
+                        oc.AddSave(Cmd.DATAMODE, cmbAddData.SelectedIndex.ToString());
                         if (txtNoDataRestart.Text == "")
                         {
                             logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("NoDataTimeoutRestart") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
@@ -605,9 +605,9 @@ namespace LG207_H
                                 OrderCmd.lisSendOrders.Clear();
                             return;
                         }
-                        oc.AddSave(Cmd.SetNoRdTo, txtNoDataRestart.Text);
+                        oc.AddSave(Cmd.RFTO, txtNoDataRestart.Text);
                         //中继方式
-                        oc.AddSave(Cmd.SetRelayMode, cmbRelayMode.SelectedIndex.ToString());
+                        oc.AddSave(Cmd.RELAY, cmbRelayMode.SelectedIndex.ToString());
                         //当重传次数是0 且中继方式不等于0 是配置中继信息
                         if (cmbResendNum.SelectedIndex == 0 && cmbRelayMode.SelectedIndex > 0)
                         {
@@ -619,7 +619,7 @@ namespace LG207_H
                                     OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
-                            oc.AddSave(Cmd.SetLGID, txtRelayGID.Text);
+                            oc.AddSave(Cmd.RELAYGID, txtRelayGID.Text);
                             // Both rule boxes must be filled before their values are compared.
                             if (txtRelayRule1.Text == "" || txtRelayRule2.Text == "")
                             {
@@ -643,7 +643,7 @@ namespace LG207_H
                             }
                             // The two rules are joined as "rule1,rule2", for example "3,5".
                             string strlist = String.Format("{0},{1}", txtRelayRule1.Text, txtRelayRule2.Text);
-                            oc.AddSave(Cmd.SetLRID, strlist);
+                            oc.AddSave(Cmd.RELAYRULE, strlist);
                         }
                     }
                     //环境测试
@@ -657,7 +657,7 @@ namespace LG207_H
                             ch1 = "1";
                         else
                             ch1 = "2";
-                        oc.AddSave(Cmd.SetFRssi, ch1);
+                        oc.AddSave(Cmd.LORACSQ, ch1);
                     }
 
                     //IO模块信息
@@ -667,11 +667,11 @@ namespace LG207_H
                         // Other indexes queue nothing more for DIO.
                         if (cmbDIO.SelectedIndex == 0)
                         {
-                            oc.AddSave(Cmd.SetDioM, "OFF");
+                            oc.AddSave(Cmd.DIO, "OFF");
                         }
                         else if (cmbDIO.SelectedIndex == 1)
                         {
-                            oc.AddSave(Cmd.SetDioM, "NOFOLLOW");
+                            oc.AddSave(Cmd.DIO, "NOFOLLOW");
                             //目标地址
                             if (txtDIOADDR.Text == "")
                             {
@@ -681,7 +681,7 @@ namespace LG207_H
                                     OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
-                            oc.AddSave(Cmd.SetADDR, txtDIOADDR.Text);
+                            oc.AddSave(Cmd.DIOADDR, txtDIOADDR.Text);
                             //DIO传送组号
                             if (txtDIOGROUP.Text == "")
                             {
@@ -691,15 +691,15 @@ namespace LG207_H
                                     OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
-                            oc.AddSave(Cmd.SetGROUP, txtDIOGROUP.Text);
+                            oc.AddSave(Cmd.DIOGROUP, txtDIOGROUP.Text);
                             //DIO传送输入反转
                             if (cmbDIINVERT.SelectedIndex == 0)
                             {
-                                oc.AddSave(Cmd.SetNREVERSE, "OFF");
+                                oc.AddSave(Cmd.DIINVERT, "OFF");
                             }
                             else
                             {
-                                oc.AddSave(Cmd.SetNREVERSE, "ON");
+                                oc.AddSave(Cmd.DIINVERT, "ON");
                             }
                             //DIO传送间隔时间
                             if (txtDITIME.Text == "")
@@ -710,7 +710,7 @@ namespace LG207_H
                                     OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
-                            oc.AddSave(Cmd.SetTIME, txtDITIME.Text);
+                            oc.AddSave(Cmd.DITIME, txtDITIME.Text);
                             // Index 0 configures UART output and the fault behaviour. Indexes 1
                             // and 2 send the FOLLOW mode and choose the local mode instead.
                             if (cmbFDIOPEN.SelectedIndex == 0)//本地打开
@@ -718,55 +718,55 @@ namespace LG207_H
                                 //DIO启动UART串口输出       URTEN
                                 if (cmbDIOUART.SelectedIndex == 0)
                                 {
-                                    oc.AddSave(Cmd.SetURTEN, "OFF");
+                                    oc.AddSave(Cmd.DIOUART, "OFF");
                                 }
                                 else
                                 {
-                                    oc.AddSave(Cmd.SetURTEN, "ON");
+                                    oc.AddSave(Cmd.DIOUART, "ON");
                                 }
                                 //故障处理方式   SAVE
                                 if (cmbDOSAVE.SelectedIndex == 0)
                                 {
-                                    oc.AddSave(Cmd.SetSAVE, "KEEP");
+                                    oc.AddSave(Cmd.DOSAVE, "KEEP");
                                 }
                                 else if (cmbDOSAVE.SelectedIndex == 1)
                                 {
-                                    oc.AddSave(Cmd.SetSAVE, "CLOSE");
+                                    oc.AddSave(Cmd.DOSAVE, "CLOSE");
                                 }
                                 else
                                 {
-                                    oc.AddSave(Cmd.SetSAVE, "OPEN");
+                                    oc.AddSave(Cmd.DOSAVE, "OPEN");
                                 }
                             }
                             else if (cmbFDIOPEN.SelectedIndex == 1)//引脚控制
                             {
                                 // This FOLLOW is queued after the NOFOLLOW sent above, so both go
                                 // out in that order.
-                                oc.AddSave(Cmd.SetDioM, "FOLLOW");//DIO模块工作模式  跟随本地打开
-                                oc.AddSave(Cmd.SetFMODE, "OFF");//本地关闭
+                                oc.AddSave(Cmd.DIO, "FOLLOW");//DIO模块工作模式  跟随本地打开
+                                oc.AddSave(Cmd.FDIOPEN, "OFF");//本地关闭
                             }
                             else
                             {
-                                oc.AddSave(Cmd.SetDioM, "FOLLOW");//DIO模块工作模式  跟随本地打开
-                                oc.AddSave(Cmd.SetFMODE, "ON");//本地打开
+                                oc.AddSave(Cmd.DIO, "FOLLOW");//DIO模块工作模式  跟随本地打开
+                                oc.AddSave(Cmd.FDIOPEN, "ON");//本地打开
                             }
                             //本地工作模式F_DMODE
                             if (cmbFDIMODE.SelectedIndex == 0)
                             {//控制系统的远程开关
-                                oc.AddSave(Cmd.SetREMOTEMODE, "SWITCH");
+                                oc.AddSave(Cmd.FDIMODE, "SWITCH");
                                 //F_DORULE
                                 if (cmbFDIORULEopenclose.SelectedIndex == 0)
                                 {
-                                    oc.AddSave(Cmd.SetFRULE, "SWITCH,FORWARD");
+                                    oc.AddSave(Cmd.FDIORULE, "SWITCH,FORWARD");
                                 }
                                 else
                                 {
-                                    oc.AddSave(Cmd.SetFRULE, "SWITCH,INVERT");
+                                    oc.AddSave(Cmd.FDIORULE, "SWITCH,INVERT");
                                 }
                             }
                             else if (cmbFDIMODE.SelectedIndex == 1)
                             {//本地开关起到计数器作用
-                                oc.AddSave(Cmd.SetREMOTEMODE, "COUNT");
+                                oc.AddSave(Cmd.FDIMODE, "COUNT");
                                 string strOver;
                                 // Only index 0 maps to CLOSE. Any other index maps to OPEN. The
                                 // same holds for the below-count action.
@@ -790,23 +790,23 @@ namespace LG207_H
                                 // The format is "COUNT,over action,over value,below
                                 // action,status", for example "COUNT,CLOSE,10,OPEN,1". The two
                                 // text boxes are sent without checks.
-                                oc.AddSave(Cmd.SetFRULE, string.Format("COUNT,{0},{1},{2},{3}", strOver, txtFDIORULEcountovervalue.Text, strnoover, txtFDIORULEcountstatus.Text));
+                                oc.AddSave(Cmd.FDIORULE, string.Format("COUNT,{0},{1},{2},{3}", strOver, txtFDIORULEcountovervalue.Text, strnoover, txtFDIORULEcountstatus.Text));
                             }
                             else
                             {//本地开关起到按键作用
-                                oc.AddSave(Cmd.SetREMOTEMODE, "KEY");
+                                oc.AddSave(Cmd.FDIMODE, "KEY");
                                 //F_DORULE
                                 if (cmbFDIORULEkey.SelectedIndex == 0)
                                 {//开
-                                    oc.AddSave(Cmd.SetFRULE, "KEY,OPEN");
+                                    oc.AddSave(Cmd.FDIORULE, "KEY,OPEN");
                                 }
                                 else if (cmbFDIORULEkey.SelectedIndex == 1)
                                 {//关
-                                    oc.AddSave(Cmd.SetFRULE, "KEY,CLOSE");
+                                    oc.AddSave(Cmd.FDIORULE, "KEY,CLOSE");
                                 }
                                 else
                                 {//翻转
-                                    oc.AddSave(Cmd.SetFRULE, "KEY,FLIP");
+                                    oc.AddSave(Cmd.FDIORULE, "KEY,FLIP");
                                 }
                             }
                             // Each checked slot queues its own F_SDIOALL command as "slot,value".
@@ -817,35 +817,35 @@ namespace LG207_H
                                 //F_SDIOALL
                                 if (chbFDIOSLAVEALL1.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("1,{0}", txtFDIOSLAVEALL1.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("1,{0}", txtFDIOSLAVEALL1.Text));
                                 }
                                 if (chbFDIOSLAVEALL2.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("2,{0}", txtFDIOSLAVEALL2.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("2,{0}", txtFDIOSLAVEALL2.Text));
                                 }
                                 if (chbFDIOSLAVEALL3.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("3,{0}", txtFDIOSLAVEALL3.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("3,{0}", txtFDIOSLAVEALL3.Text));
                                 }
                                 if (chbFDIOSLAVEALL4.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("4,{0}", txtFDIOSLAVEALL4.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("4,{0}", txtFDIOSLAVEALL4.Text));
                                 }
                                 if (chbFDIOSLAVEALL5.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("5,{0}", txtFDIOSLAVEALL5.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("5,{0}", txtFDIOSLAVEALL5.Text));
                                 }
                                 if (chbFDIOSLAVEALL6.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("6,{0}", txtFDIOSLAVEALL6.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("6,{0}", txtFDIOSLAVEALL6.Text));
                                 }
                                 if (chbFDIOSLAVEALL7.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("7,{0}", txtFDIOSLAVEALL7.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("7,{0}", txtFDIOSLAVEALL7.Text));
                                 }
                                 if (chbFDIOSLAVEALL8.Checked)
                                 {
-                                    oc.AddSave(Cmd.SetFSDIOALL, string.Format("8,{0}", txtFDIOSLAVEALL8.Text));
+                                    oc.AddSave(Cmd.FDIOSLAVEALL, string.Format("8,{0}", txtFDIOSLAVEALL8.Text));
                                 }
                             }
                         }
@@ -861,7 +861,7 @@ namespace LG207_H
                 setFlag = true;
                 // The full-parameter query is queued after all set commands, so the values read
                 // back reflect the new settings.
-                oc.AddQuery(Cmd.GetAllPara);
+                oc.AddQuery(Cmd.SAVE);
                 // The timer handler is called directly so the first command goes out now, not on
                 // the next timer tick.
                 TmrSendTimer_Tick(null, null);

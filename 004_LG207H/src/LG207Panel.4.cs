@@ -36,11 +36,11 @@ namespace LG207_H
                 // searched for in replies, so changing a Cmd value changes both.
                 curOrderObject = new orderObject
                 {
-                    SentText = string.Format("AT+{0}=a\r\n", Cmd.加密),
-                    orderstatus = orderStatus.新发送,
-                    ordertype = orderType.查询,
+                    SentText = string.Format("AT+{0}=a\r\n", Cmd.PASSLOGIN),
+                    orderstatus = orderStatus.osUnExcuted,
+                    ordertype = orderType.QueryOrder,
                     SentNum = 3,
-                    ordercmd = Cmd.加密
+                    ordercmd = Cmd.PASSLOGIN
                 };
                 OrderCmd.lisSendOrders.Insert(0, curOrderObject);
                 TmrSendTimer_Tick(null, null);
@@ -56,7 +56,7 @@ namespace LG207_H
             curOrderObject = OrderCmd.lisSendOrders[0];
             switch (curOrderObject.ordertype)
             {
-                case orderType.查询:
+                case orderType.QueryOrder:
 
                     // GetQueryOrder classifies the reply for this command name into one of the
                     // statuses handled below.
@@ -68,15 +68,15 @@ namespace LG207_H
                         // These statuses mean the reply has not settled the order yet. It stays at
                         // the head and nothing is re-sent from here, so the next reply is tried
                         // against it again.
-                        case orderStatus.清除回话:
-                        case orderStatus.等待响应:
-                        case orderStatus.已发送:
+                        case orderStatus.osOther:
+                        case orderStatus.osWaitResult:
+                        case orderStatus.osRequestTimeout:
                             break;
-                        case orderStatus.返回成功:
+                        case orderStatus.osSuccess:
                             // The 从机DO配置 reply spans eight lines that its own case below splits,
                             // so its line breaks must survive. Every other reply has them stripped
                             // here before its field is taken out.
-                            if (curOrderObject.ordercmd != Cmd.从机DO配置)
+                            if (curOrderObject.ordercmd != Cmd.FDIOSLAVEALL)
                             {
                                sRcv = publicFun.DelRN(sRcv);
                             }
@@ -94,7 +94,7 @@ namespace LG207_H
                                     string param;
                                     // 恢复配置 has no value to cache. Its success is only logged, and
                                     // only when SetErrParamNum is zero.
-                                    if (curOrderObject.ordercmd != Cmd.恢复配置)
+                                    if (curOrderObject.ordercmd != Cmd.SAVE)
                                     {
                                         param = ParseQueryRcv(sRcv, "+" + curOrderObject.ordercmd + ":");
                                         QueryParam queryParam = new QueryParam
@@ -131,22 +131,22 @@ namespace LG207_H
                                     // at the end.
                                     switch (curOrderObject.ordercmd)
                                     {
-                                        case Cmd.透明传输:
-                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.透明传输 + ":");
+                                        case Cmd.E:
+                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");
                                             break;
-                                        case Cmd.模块ID:
-                                            ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.模块ID + ":");
+                                        case Cmd.NID:
+                                            ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID + ":");
                                             break;
-                                        case Cmd.模块版本:
-                                            ShowTextBox(txtFwVer, sRcv, "+" + Cmd.模块版本 + ":");
+                                        case Cmd.VER:
+                                            ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER + ":");
                                             break;
-                                        case Cmd.产品型号:
+                                        case Cmd.LORAPROT:
                                             // The model decides the protocol combo, and the combo
                                             // decides which panel later replies fill. Index 0 is
                                             // for a model containing "LG210" and index 1 for
                                             // anything else. Each branch queues the queries its
                                             // panel reads.
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.产品型号 + ":");
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.LORAPROT + ":");
                                             if (param.Contains("LG210"))
                                             {
                                                 this.cmbProtolSelect.SelectedIndex = 0;
@@ -156,125 +156,125 @@ namespace LG207_H
                                                 // cases branch on. It also removes the queries that
                                                 // do not apply to the reported version, which only
                                                 // matters while those are still pending.
-                                                this.oc.AddQuery(Cmd.协议版本);
+                                                this.oc.AddQuery(Cmd.PROTSEL);
 
-                                                this.oc.AddQuery(Cmd.数传模式);
+                                                this.oc.AddQuery(Cmd.WMODE);
 
-                                                this.oc.AddQuery(Cmd.设备地址);
+                                                this.oc.AddQuery(Cmd.GWID);
 
-                                                this.oc.AddQuery(Cmd.FEC校验);
+                                                this.oc.AddQuery(Cmd.FEC);
 
-                                                this.oc.AddQuery(Cmd.本机网络ID);
+                                                this.oc.AddQuery(Cmd.PNUM);
 
-                                                this.oc.AddQuery(Cmd.发射功率);
+                                                this.oc.AddQuery(Cmd.PWR);
 
-                                                this.oc.AddQuery(Cmd.信道1开关);
+                                                this.oc.AddQuery(Cmd.SPD1);
 
-                                                this.oc.AddQuery(Cmd.信道2开关);
+                                                this.oc.AddQuery(Cmd.SPD2);
 
-                                                this.oc.AddQuery(Cmd.信道1速率);
+                                                this.oc.AddQuery(Cmd.CH1);
 
-                                                this.oc.AddQuery(Cmd.信道2速率);
+                                                this.oc.AddQuery(Cmd.CH2);
 
-                                                this.oc.AddQuery(Cmd.CAD唤醒);
+                                                this.oc.AddQuery(Cmd.CAD);
 
-                                                this.oc.AddQuery(Cmd.唤醒数据);
+                                                this.oc.AddQuery(Cmd.MCU);
 
-                                                this.oc.AddQuery(Cmd._220路由);
+                                                this.oc.AddQuery(Cmd.RELAYNET);
 
-                                                this.oc.AddQuery(Cmd.follow码接收地址);
+                                                this.oc.AddQuery(Cmd.DIOADDR);
                                             }
                                             else
                                             {
                                                 this.cmbProtolSelect.SelectedIndex = 1;
 
-                                                this.oc.AddQuery(Cmd.协议版本);
+                                                this.oc.AddQuery(Cmd.PROTSEL);
 
-                                                this.oc.AddQuery(Cmd.数传模式);
+                                                this.oc.AddQuery(Cmd.WMODE);
 
-                                                this.oc.AddQuery(Cmd.工作模式);
+                                                this.oc.AddQuery(Cmd.TMODE);
 
-                                                this.oc.AddQuery(Cmd.工作状态);
+                                                this.oc.AddQuery(Cmd.PMODE);
 
-                                                this.oc.AddQuery(Cmd.重发次数);
+                                                this.oc.AddQuery(Cmd.RSNUM);
 
-                                                this.oc.AddQuery(Cmd.重发间隔);
+                                                this.oc.AddQuery(Cmd.SLOT);
 
-                                                this.oc.AddQuery(Cmd.主从侦听频率);
+                                                this.oc.AddQuery(Cmd.WTM);
 
                                                 // 目的网络ID is queued before 本机信道 because the 本机信道 case
                                                 // reads rdbUpDownClose, which this reply sets.
-                                                this.oc.AddQuery(Cmd.目的网络ID);
+                                                this.oc.AddQuery(Cmd.FDMODE);
 
-                                                this.oc.AddQuery(Cmd.本机信道);
+                                                this.oc.AddQuery(Cmd.CH);
 
-                                                this.oc.AddQuery(Cmd.无线速率);
+                                                this.oc.AddQuery(Cmd.TXCH);
 
-                                                this.oc.AddQuery(Cmd.侦听频率);
+                                                this.oc.AddQuery(Cmd.SPD);
 
-                                                this.oc.AddQuery(Cmd.目的ID地址);
+                                                this.oc.AddQuery(Cmd.ADDR);
 
-                                                this.oc.AddQuery(Cmd.发射功率);
+                                                this.oc.AddQuery(Cmd.PWR);
 
-                                                this.oc.AddQuery(Cmd.FEC校验);
+                                                this.oc.AddQuery(Cmd.FEC);
 
-                                                this.oc.AddQuery(Cmd.发送前是否检测信道占用状态);
+                                                this.oc.AddQuery(Cmd.LBT);
 
-                                                this.oc.AddQuery(Cmd.重传次数);
+                                                this.oc.AddQuery(Cmd.RESEND);
 
-                                                this.oc.AddQuery(Cmd.SendOk指示);
+                                                this.oc.AddQuery(Cmd.SENDOK);
 
-                                                this.oc.AddQuery(Cmd.中继网络模式);
+                                                this.oc.AddQuery(Cmd.RELAY);
 
-                                                this.oc.AddQuery(Cmd.群组路由);
+                                                this.oc.AddQuery(Cmd.RELAYGID);
 
-                                                this.oc.AddQuery(Cmd.ID路由);
+                                                this.oc.AddQuery(Cmd.RELAYRULE);
 
-                                                this.oc.AddQuery(Cmd.分包发送设置);
+                                                this.oc.AddQuery(Cmd.MTU);
 
-                                                this.oc.AddQuery(Cmd.发送无数据间隔);
+                                                this.oc.AddQuery(Cmd.DATAMODE);
 
-                                                this.oc.AddQuery(Cmd.心跳链路时间);
+                                                this.oc.AddQuery(Cmd.RFTO);
 
-                                                this.oc.AddQuery(Cmd.RSSIorSNR);
+                                                this.oc.AddQuery(Cmd.LORACSQ);
 
                                                 // uart功能 is queued before 从机DO默认标志位 because its case
                                                 // sets IslinkageOn, which that later case reads.
-                                                this.oc.AddQuery(Cmd.uart功能);
+                                                this.oc.AddQuery(Cmd.DIO);
 
-                                                this.oc.AddQuery(Cmd.follow码接收地址);
+                                                this.oc.AddQuery(Cmd.DIOADDR);
 
-                                                this.oc.AddQuery(Cmd.follow码接收组ID);
+                                                this.oc.AddQuery(Cmd.DIOGROUP);
 
-                                                this.oc.AddQuery(Cmd.DI电平解析配置);
+                                                this.oc.AddQuery(Cmd.DIINVERT);
 
-                                                this.oc.AddQuery(Cmd.DI模式判定时间);
+                                                this.oc.AddQuery(Cmd.DITIME);
 
-                                                this.oc.AddQuery(Cmd.UART主动输出);
+                                                this.oc.AddQuery(Cmd.DIOUART);
 
-                                                this.oc.AddQuery(Cmd.DO默认保持);
+                                                this.oc.AddQuery(Cmd.DOSAVE);
 
-                                                this.oc.AddQuery(Cmd.从机DO默认标志位);
+                                                this.oc.AddQuery(Cmd.FDIOPEN);
 
-                                                this.oc.AddQuery(Cmd.从机DI类型);
+                                                this.oc.AddQuery(Cmd.FDIMODE);
 
                                                 // 从机DI选项 comes after 从机DI类型 and sets cmbFDIMODE
                                                 // again. For KEY, SWITCH and COUNT options, its
                                                 // value is the one left on screen.
-                                                this.oc.AddQuery(Cmd.从机DI选项);
+                                                this.oc.AddQuery(Cmd.FDIORULE);
 
-                                                this.oc.AddQuery(Cmd.从机DO配置);
+                                                this.oc.AddQuery(Cmd.FDIOSLAVEALL);
                                             }
 
                                             // Both model paths end with these two queries, so
                                             // their cases read whichever version the earlier 协议版本
                                             // reply set.
-                                            this.oc.AddQuery(Cmd.SP接收TO);
+                                            this.oc.AddQuery(Cmd.UARTFT);
 
-                                            this.oc.AddQuery(Cmd.串口传输配置);
+                                            this.oc.AddQuery(Cmd.UART);
                                             break;
-                                        case Cmd.数传模式:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.数传模式 + ":");
+                                        case Cmd.WMODE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.WMODE + ":");
                                             // LG210 and version 2 use Contains, while version 1
                                             // needs an exact match. With Contains, TRANS is tested
                                             // first, so a reply holding both TRANS and NET selects
@@ -323,11 +323,11 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.设备地址:
-                                            ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.设备地址 + ":");
+                                        case Cmd.GWID:
+                                            ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID + ":");
                                             break;
-                                        case Cmd.FEC校验:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FEC校验 + ":");
+                                        case Cmd.FEC:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FEC + ":");
                                             // For the LG210 panel the reply is a 1-based number:
                                             // "1" selects index 0 and "3" selects index 2. The
                                             // other panel gets, under the same command, either
@@ -362,40 +362,40 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.本机网络ID:
-                                            ShowCombox(cmbPnum, sRcv, "+" + Cmd.本机网络ID + ":");
+                                        case Cmd.PNUM:
+                                            ShowCombox(cmbPnum, sRcv, "+" + Cmd.PNUM + ":");
                                             break;
-                                        case Cmd.信道1开关:
-                                            ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.信道1开关 + ":");
+                                        case Cmd.SPD1:
+                                            ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1 + ":");
                                             break;
-                                        case Cmd.信道2开关:
-                                            ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.信道2开关 + ":");
+                                        case Cmd.SPD2:
+                                            ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2 + ":");
                                             break;
-                                        case Cmd.信道1速率:
-                                            ShowTextBox(this.txtChannel1Rate, sRcv, "+" + Cmd.信道1速率 + ":");
+                                        case Cmd.CH1:
+                                            ShowTextBox(this.txtChannel1Rate, sRcv, "+" + Cmd.CH1 + ":");
                                             break;
-                                        case Cmd.信道2速率:
-                                            ShowTextBox(this.txtChannel2Rate, sRcv, "+" + Cmd.信道2速率 + ":");
+                                        case Cmd.CH2:
+                                            ShowTextBox(this.txtChannel2Rate, sRcv, "+" + Cmd.CH2 + ":");
                                             break;
-                                        case Cmd.发射功率:
+                                        case Cmd.PWR:
                                             if (this.cmbProtolSelect.SelectedIndex == 0)
                                             {
-                                                ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.发射功率 + ":");
+                                                ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWR + ":");
                                             }
                                             else
                                             {
                                                 if (this.rdbtnVer1.Checked)
                                                 {
-                                                    ShowCombox(this.cmbPtoPPwr, sRcv, "+" + Cmd.发射功率 + ":");
+                                                    ShowCombox(this.cmbPtoPPwr, sRcv, "+" + Cmd.PWR + ":");
                                                 }
                                                 else
                                                 {
-                                                    ShowCombox(this.cmbPPPower, sRcv, "+" + Cmd.发射功率 + ":");
+                                                    ShowCombox(this.cmbPPPower, sRcv, "+" + Cmd.PWR + ":");
                                                 }
                                             }
                                             break;
-                                        case Cmd.CAD唤醒:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.CAD唤醒 + ":");
+                                        case Cmd.CAD:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.CAD + ":");
                                             if (this.cmbProtolSelect.SelectedIndex == 0)
                                             {
                                                 if (param.Contains("OFF"))
@@ -408,8 +408,8 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd._220路由:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd._220路由 + ":");
+                                        case Cmd.RELAYNET:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.RELAYNET + ":");
                                             // Exactly two comma fields mean a route is set. For
                                             // example, "3,17" gives group "3", id "17" and relay
                                             // index 1. Any other count selects index 0 and leaves
@@ -427,18 +427,18 @@ namespace LG207_H
                                             }
                                             
                                             break;
-                                        case Cmd.设备SN号:
-                                            ShowTextBox(txtAppId, sRcv, "+" + Cmd.设备SN号 + ":");
+                                        case Cmd.AID:
+                                            ShowTextBox(txtAppId, sRcv, "+" + Cmd.AID + ":");
                                             break;
-                                        case Cmd.重发次数:
-                                            text = ParseQueryRcv(sRcv, "+" + Cmd.重发次数 + ":");
+                                        case Cmd.RSNUM:
+                                            text = ParseQueryRcv(sRcv, "+" + Cmd.RSNUM + ":");
                                             this.txtRepeatNo.Text = text;
                                             break;
-                                        case Cmd.重发间隔:
-                                            ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.重发间隔 + ":");
+                                        case Cmd.SLOT:
+                                            ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.SLOT + ":");
                                             break;
-                                        case Cmd.工作模式:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.工作模式 + ":");
+                                        case Cmd.TMODE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.TMODE + ":");
                                             // Version 1 maps only "0" and "1". Version 2 treats
                                             // every value other than "0" as master.
                                             if (this.rdbtnVer1.Checked)
@@ -464,8 +464,8 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.工作状态:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.工作状态 + ":");
+                                        case Cmd.PMODE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.PMODE + ":");
                                             // Only RUN and WU change a radio button.
                                             if (param == "RUN")
                                             {
@@ -490,27 +490,27 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.侦听频率:
+                                        case Cmd.SPD:
                                             {
                                                 if (this.cmbProtolSelect.SelectedIndex == 1)
                                                 {
                                                     if (this.rdbtnVer1.Checked)
                                                     {
-                                                        ShowCombox(this.cmbPtoPRate, sRcv, "+" + Cmd.侦听频率 + ":");
+                                                        ShowCombox(this.cmbPtoPRate, sRcv, "+" + Cmd.SPD + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowCombox(this.cmbPPRate, sRcv, "+" + Cmd.侦听频率 + ":");
+                                                        ShowCombox(this.cmbPPRate, sRcv, "+" + Cmd.SPD + ":");
                                                     }
                                                 }
                                             }
                                             break;
-                                        case Cmd.本机信道:
+                                        case Cmd.CH:
                                             if (this.cmbProtolSelect.SelectedIndex == 1)
                                             {
                                                 if (this.rdbtnVer1.Checked)
                                                 {
-                                                    ShowCombox(this.cmbRcvChannel, sRcv, "+" + Cmd.本机信道 + ":");
+                                                    ShowCombox(this.cmbRcvChannel, sRcv, "+" + Cmd.CH + ":");
 
                                                     // With rdbUpDownClose checked, the same channel is
                                                     // shown as the send channel too. 无线速率 is queued
@@ -518,37 +518,37 @@ namespace LG207_H
                                                     // version 1 its reply is the one left there.
                                                     if (this.rdbUpDownClose.Checked)
                                                     {
-                                                        ShowCombox(this.cmbSendChannel, sRcv, "+" + Cmd.本机信道 + ":");
+                                                        ShowCombox(this.cmbSendChannel, sRcv, "+" + Cmd.CH + ":");
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.本机信道 + ":");
+                                                    ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.CH + ":");
                                                 }
 
                                             }
                                             break;
-                                        case Cmd.主从侦听频率:
+                                        case Cmd.WTM:
                                             if (this.cmbProtolSelect.SelectedIndex == 1)
                                             {
                                                 if (this.rdbtnVer1.Checked)
                                                 {
-                                                    ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.主从侦听频率 + ":");
+                                                    ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.WTM + ":");
                                                 }
                                                 else
                                                 {
-                                                    ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.主从侦听频率 + ":");
+                                                    ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.WTM + ":");
                                                 }
                                             }
                                             break;
-                                        case Cmd._220发送TO:
-                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd._220发送TO + ":");
+                                        case Cmd.RTO:
+                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.RTO + ":");
                                             break;
-                                        case Cmd._220SP等待时间:
-                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd._220SP等待时间 + ":");
+                                        case Cmd.ITM:
+                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.ITM + ":");
                                             break;
-                                        case Cmd.协议版本:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.协议版本 + ":");
+                                        case Cmd.PROTSEL:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.PROTSEL + ":");
                                             // On this panel, version "0" drops the queries that
                                             // only version 2 adds, and "1" drops the two resend
                                             // queries version 2 does not use. Any other value sets
@@ -558,33 +558,33 @@ namespace LG207_H
                                                 if (param == "0")
                                                 {
                                                     this.rdbtnVer1.Checked = true;
-                                                    this.oc.RemoveQuery(Cmd.重传次数);
-                                                    this.oc.RemoveQuery(Cmd.SendOk指示);
-                                                    this.oc.RemoveQuery(Cmd.中继网络模式);
-                                                    this.oc.RemoveQuery(Cmd.群组路由);
-                                                    this.oc.RemoveQuery(Cmd.ID路由);
-                                                    this.oc.RemoveQuery(Cmd.分包发送设置);
-                                                    this.oc.RemoveQuery(Cmd.发送无数据间隔);
-                                                    this.oc.RemoveQuery(Cmd.心跳链路时间);
-                                                    this.oc.RemoveQuery(Cmd.RSSIorSNR);
-                                                    this.oc.RemoveQuery(Cmd.uart功能);
-                                                    this.oc.RemoveQuery(Cmd.follow码接收地址);
-                                                    this.oc.RemoveQuery(Cmd.follow码接收组ID);
-                                                    this.oc.RemoveQuery(Cmd.DI电平解析配置);
-                                                    this.oc.RemoveQuery(Cmd.DI模式判定时间);
-                                                    this.oc.RemoveQuery(Cmd.UART主动输出);
-                                                    this.oc.RemoveQuery(Cmd.DO默认保持);
-                                                    this.oc.RemoveQuery(Cmd.从机DO默认标志位);
-                                                    this.oc.RemoveQuery(Cmd.从机DI类型);
-                                                    this.oc.RemoveQuery(Cmd.从机DI选项);
-                                                    this.oc.RemoveQuery(Cmd.从机DO配置);
+                                                    this.oc.RemoveQuery(Cmd.RESEND);
+                                                    this.oc.RemoveQuery(Cmd.SENDOK);
+                                                    this.oc.RemoveQuery(Cmd.RELAY);
+                                                    this.oc.RemoveQuery(Cmd.RELAYGID);
+                                                    this.oc.RemoveQuery(Cmd.RELAYRULE);
+                                                    this.oc.RemoveQuery(Cmd.MTU);
+                                                    this.oc.RemoveQuery(Cmd.DATAMODE);
+                                                    this.oc.RemoveQuery(Cmd.RFTO);
+                                                    this.oc.RemoveQuery(Cmd.LORACSQ);
+                                                    this.oc.RemoveQuery(Cmd.DIO);
+                                                    this.oc.RemoveQuery(Cmd.DIOADDR);
+                                                    this.oc.RemoveQuery(Cmd.DIOGROUP);
+                                                    this.oc.RemoveQuery(Cmd.DIINVERT);
+                                                    this.oc.RemoveQuery(Cmd.DITIME);
+                                                    this.oc.RemoveQuery(Cmd.DIOUART);
+                                                    this.oc.RemoveQuery(Cmd.DOSAVE);
+                                                    this.oc.RemoveQuery(Cmd.FDIOPEN);
+                                                    this.oc.RemoveQuery(Cmd.FDIMODE);
+                                                    this.oc.RemoveQuery(Cmd.FDIORULE);
+                                                    this.oc.RemoveQuery(Cmd.FDIOSLAVEALL);
                                                 }
                                                 else if (param == "1")
                                                 {
                                                     this.rdbtnVer2.Checked = true;
 
-                                                    this.oc.RemoveQuery(Cmd.重发次数);
-                                                    this.oc.RemoveQuery(Cmd.重发间隔);
+                                                    this.oc.RemoveQuery(Cmd.RSNUM);
+                                                    this.oc.RemoveQuery(Cmd.SLOT);
                                                 }
                                             }
                                             else if(this.cmbProtolSelect.SelectedIndex == 0)
@@ -594,7 +594,7 @@ namespace LG207_H
                                                 if (param == "0")
                                                 {
                                                     this.rdbtnVer1.Checked = true;
-                                                    this.oc.RemoveQuery(Cmd._220路由);
+                                                    this.oc.RemoveQuery(Cmd.RELAYNET);
                                                 }
                                                 else if(param == "1")
                                                 {
@@ -602,18 +602,18 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.目的ID地址:
+                                        case Cmd.ADDR:
                                             if (this.rdbtnVer1.Checked)
                                             {
-                                                ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.目的ID地址 + ":");
+                                                ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.ADDR + ":");
                                             }
                                             else
                                             {
-                                                ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.目的ID地址 + ":");
+                                                ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.ADDR + ":");
                                             }
                                             break;
-                                        case Cmd.无线速率:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.无线速率 + ":");
+                                        case Cmd.TXCH:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.TXCH + ":");
                                             if (this.rdbtnVer1.Checked)
                                             {
                                                 // FindString picks the first item starting with the
@@ -622,8 +622,8 @@ namespace LG207_H
                                                 this.cmbSendChannel.SelectedIndex = this.cmbSendChannel.FindString(param);
                                             }
                                             break;
-                                        case Cmd.目的网络ID:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.目的网络ID + ":");
+                                        case Cmd.FDMODE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FDMODE + ":");
                                             if (this.rdbtnVer1.Checked)
                                             {
                                                 if (param == "ON")
@@ -636,8 +636,8 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.发送前是否检测信道占用状态:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.发送前是否检测信道占用状态 + ":");
+                                        case Cmd.LBT:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.LBT + ":");
                                             if (param == "ON")
                                             {
                                                 if (this.rdbtnVer1.Checked)
@@ -661,15 +661,15 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.重传次数:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.重传次数 + ":");
+                                        case Cmd.RESEND:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.RESEND + ":");
                                             // The reply is used directly as a 0-based index, so
                                             // "0" selects the first item. A value outside the list
                                             // makes the SelectedIndex setter throw.
                                             this.cmbResendNum.SelectedIndex = int.Parse(param);
                                             break;
-                                        case Cmd.SendOk指示:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.SendOk指示 + ":");
+                                        case Cmd.SENDOK:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.SENDOK + ":");
                                             // Only "0" means off. Any other value shows on.
                                             if (param == "0")
                                             {
@@ -680,17 +680,17 @@ namespace LG207_H
                                                 rdbtnSendOkOpen.Checked = true;
                                             }
                                             break;
-                                        case Cmd.中继网络模式:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.中继网络模式 + ":");
+                                        case Cmd.RELAY:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.RELAY + ":");
                                             // Same 0-based rule as 重传次数.
                                             this.cmbRelayMode.SelectedIndex = int.Parse(param);
 
                                             break;
-                                        case Cmd.群组路由:
-                                            ShowTextBox(this.txtRelayGID, sRcv, "+" + Cmd.群组路由 + ":");
+                                        case Cmd.RELAYGID:
+                                            ShowTextBox(this.txtRelayGID, sRcv, "+" + Cmd.RELAYGID + ":");
                                             break;
-                                        case Cmd.ID路由:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.ID路由 + ":");
+                                        case Cmd.RELAYRULE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.RELAYRULE + ":");
                                             // Exactly two comma fields fill both rule boxes.
                                             // Otherwise both keep their values.
                                             strs = param.Split(new char[] { ',' });
@@ -700,20 +700,20 @@ namespace LG207_H
                                                 txtRelayRule2.Text = strs[1];
                                             }
                                             break;
-                                        case Cmd.分包发送设置:
-                                            ShowCombox(this.cmbLoRaPack, sRcv, "+" + Cmd.分包发送设置 + ":");
+                                        case Cmd.MTU:
+                                            ShowCombox(this.cmbLoRaPack, sRcv, "+" + Cmd.MTU + ":");
 
                                             break;
-                                        case Cmd.发送无数据间隔:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.发送无数据间隔 + ":");
+                                        case Cmd.DATAMODE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DATAMODE + ":");
                                             // Same 0-based rule as 重传次数.
                                             this.cmbAddData.SelectedIndex = int.Parse(param);
                                             break;
-                                        case Cmd.心跳链路时间:
-                                            ShowTextBox(this.txtNoDataRestart, sRcv, "+" + Cmd.心跳链路时间 + ":");
+                                        case Cmd.RFTO:
+                                            ShowTextBox(this.txtNoDataRestart, sRcv, "+" + Cmd.RFTO + ":");
                                             break;
-                                        case Cmd.RSSIorSNR:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.RSSIorSNR + ":");
+                                        case Cmd.LORACSQ:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.LORACSQ + ":");
                                             // "0" means off and "1" means RSSI. Anything else
                                             // shows SNR.
                                             if (param == "0")
@@ -729,8 +729,8 @@ namespace LG207_H
                                                 this.rdbtnSNR.Checked = true;
                                             }
                                             break;
-                                        case Cmd.唤醒数据:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.唤醒数据 + ":");
+                                        case Cmd.MCU:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.MCU + ":");
                                             strSends = param.Split(new char[] { ',' });
                                             // The reply is expected as "data,style", and the style
                                             // is matched by prefix with FindString. Any other
@@ -741,21 +741,21 @@ namespace LG207_H
                                                 this.cmb210WakeUpStyle.SelectedIndex = this.cmb210WakeUpStyle.FindString(strSends[1]);
                                             }
                                             break;
-                                        case Cmd.SP接收TO:
+                                        case Cmd.UARTFT:
                                             // Only the version 2 panel of the non-LG210 protocol
                                             // has its own box. Every other case, LG210 included,
                                             // uses txtSPTimeout.
                                             if (rdbtnVer2.Checked && this.cmbProtolSelect.SelectedIndex == 1)
                                             {
-                                                ShowTextBox(this.txtPPSpInterval, sRcv, "+" + Cmd.SP接收TO + ":");
+                                                ShowTextBox(this.txtPPSpInterval, sRcv, "+" + Cmd.UARTFT + ":");
                                             }
                                             else
                                             {
-                                                 ShowTextBox(this.txtSPTimeout, sRcv, "+" + Cmd.SP接收TO + ":");
+                                                 ShowTextBox(this.txtSPTimeout, sRcv, "+" + Cmd.UARTFT + ":");
                                             }
                                             break;
-                                        case Cmd.串口传输配置:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.串口传输配置 + ":");
+                                        case Cmd.UART:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.UART + ":");
                                             // The fields are baud rate, data bits, stop bits,
                                             // parity and an optional flow field. Four fields leave
                                             // the flow combo unchanged. With five, "485" is looked
@@ -843,8 +843,8 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.uart功能:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.uart功能 + ":");
+                                        case Cmd.DIO:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DIO + ":");
                                             // FOLLOW is the only value that sets IslinkageOn.
                                             // NOFOLLOW and FOLLOW both select index 1. An unknown
                                             // value leaves both as they were.
@@ -864,15 +864,15 @@ namespace LG207_H
                                                 this.cmbDIO.SelectedIndex = 1;
                                             }
                                             break;
-                                        case Cmd.follow码接收地址:
-                                            ShowTextBox(this.txtDIOADDR, sRcv, "+" + Cmd.follow码接收地址 + ":");
-                                            ShowTextBox(this.txtDIOADDR210, sRcv, "+" + Cmd.follow码接收地址 + ":");
+                                        case Cmd.DIOADDR:
+                                            ShowTextBox(this.txtDIOADDR, sRcv, "+" + Cmd.DIOADDR + ":");
+                                            ShowTextBox(this.txtDIOADDR210, sRcv, "+" + Cmd.DIOADDR + ":");
                                             break;
-                                        case Cmd.follow码接收组ID:
-                                            ShowTextBox(this.txtDIOGROUP, sRcv, "+" + Cmd.follow码接收组ID + ":");
+                                        case Cmd.DIOGROUP:
+                                            ShowTextBox(this.txtDIOGROUP, sRcv, "+" + Cmd.DIOGROUP + ":");
                                             break;
-                                        case Cmd.DI电平解析配置:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DI电平解析配置 + ":");
+                                        case Cmd.DIINVERT:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DIINVERT + ":");
                                             // Only OFF and ON change the combo. Any other value
                                             // leaves it as it was.
                                             if (param == "OFF")
@@ -884,11 +884,11 @@ namespace LG207_H
                                                 this.cmbDIINVERT.SelectedIndex = 1;
                                             }
                                             break;
-                                        case Cmd.DI模式判定时间:
-                                            ShowTextBox(this.txtDITIME, sRcv, "+" + Cmd.DI模式判定时间 + ":");
+                                        case Cmd.DITIME:
+                                            ShowTextBox(this.txtDITIME, sRcv, "+" + Cmd.DITIME + ":");
                                             break;
-                                        case Cmd.UART主动输出:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.UART主动输出 + ":");
+                                        case Cmd.DIOUART:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DIOUART + ":");
                                             if (param == "OFF")
                                             {
                                                 this.cmbDIOUART.SelectedIndex = 0;
@@ -898,8 +898,8 @@ namespace LG207_H
                                                 this.cmbDIOUART.SelectedIndex = 1;
                                             }
                                             break;
-                                        case Cmd.DO默认保持:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DO默认保持 + ":");
+                                        case Cmd.DOSAVE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.DOSAVE + ":");
                                             // KEEP maps to 0 and CLOSE to 1. Every other value
                                             // shows index 2.
                                             if (param == "KEEP")
@@ -915,8 +915,8 @@ namespace LG207_H
                                                 this.cmbDOSAVE.SelectedIndex = 2;
                                             }
                                             break;
-                                        case Cmd.从机DO默认标志位:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.从机DO默认标志位 + ":");
+                                        case Cmd.FDIOPEN:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FDIOPEN + ":");
                                             // With linkage off, the reply is ignored and index 0
                                             // is shown. With linkage on, only OFF and ON change
                                             // the combo.
@@ -933,8 +933,8 @@ namespace LG207_H
                                                 this.cmbFDIOPEN.SelectedIndex = 2;
                                             }
                                             break;
-                                        case Cmd.从机DI类型:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.从机DI类型 + ":");
+                                        case Cmd.FDIMODE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FDIMODE + ":");
                                             // SWITCH maps to 0, COUNT to 1, and anything else to
                                             // 2.
                                             if (param == "SWITCH")
@@ -950,8 +950,8 @@ namespace LG207_H
                                                 this.cmbFDIMODE.SelectedIndex = 2;
                                             }
                                             break;
-                                        case Cmd.从机DI选项:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.从机DI选项 + ":");
+                                        case Cmd.FDIORULE:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FDIORULE + ":");
                                             strs = param.Split(new char[] { ',' });
                                             // Two fields are either "KEY,<rule>" or
                                             // "SWITCH,<rule>". Five fields are "COUNT,<over
@@ -1020,8 +1020,8 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.从机DO配置: //从机DO配置查询8个端口的配置
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.从机DO配置 + ":");
+                                        case Cmd.FDIOSLAVEALL: //从机DO配置查询8个端口的配置
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.FDIOSLAVEALL + ":");
                                             // After "\r\n" pairs are removed, the text is split on
                                             // bare "\n". Exactly eight non-empty lines are needed,
                                             // one per port, or nothing is shown.
@@ -1046,8 +1046,8 @@ namespace LG207_H
                                                 }
                                             }
                                             break;
-                                        case Cmd.关机保存:
-                                            param = ParseQueryRcv(sRcv, "+" + Cmd.关机保存 + ":");
+                                        case Cmd.PASSTIME:
+                                            param = ParseQueryRcv(sRcv, "+" + Cmd.PASSTIME + ":");
                                             param = param.Replace("\r\n", "");
                                             // The reply is 1-based: "1" selects index 0.
                                             this.combLockTime.SelectedIndex = int.Parse(param) - 1;
@@ -1063,7 +1063,7 @@ namespace LG207_H
                                 }));
                             }
                             return ;
-                        case orderStatus.发送失败:
+                        case orderStatus.osFailure:
                             // A failed send clears every pending order, not just this one. The
                             // timer is not kicked, so nothing further is sent from here.
                             OrderCmd.lisSendOrders.Clear();
@@ -1073,27 +1073,27 @@ namespace LG207_H
                         // put at the head. This order is reset to 新发送 and follows it in the queue.
                         // If the order is itself the encryption one, its text is rewritten with
                         // the password instead. Cancelling the dialog clears the whole queue.
-                        case orderStatus.需要密码:
+                        case orderStatus.osERR0:
                             string editedText;
                             if (MyMessageBox.ShowPasswordDialog(this, out editedText))
                             {
-                                curOrderObject.orderstatus = orderStatus.新发送;
-                                if (curOrderObject.ordercmd != Cmd.加密)
+                                curOrderObject.orderstatus = orderStatus.osUnExcuted;
+                                if (curOrderObject.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject curtem = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.加密, editedText),
-                                        orderstatus = orderStatus.新发送,
-                                        ordertype = orderType.查询,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, editedText),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.加密
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
-                                    curOrderObject.orderstatus = orderStatus.新发送;
+                                    curOrderObject.orderstatus = orderStatus.osUnExcuted;
                                     OrderCmd.lisSendOrders.Insert(0, curtem);
                                 }
                                 else
                                 {
-                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n",Cmd.加密, editedText);
+                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n",Cmd.PASSLOGIN, editedText);
                                 }
                                 TmrSendTimer_Tick(null, null);
                                 return;
@@ -1102,7 +1102,7 @@ namespace LG207_H
                             return;
                         // This status drops the order without touching the panel or the cache,
                         // then kicks the timer for the next order.
-                        case orderStatus.忽略权限:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             break;
@@ -1111,7 +1111,7 @@ namespace LG207_H
                             return ;
                     }
                     break;
-                case orderType.设置:
+                case orderType.SaveOrder:
                     // Settings are judged with GetSaveOrder, not GetQueryOrder, and fill no
                     // controls.
                     curOrderObject.orderstatus = this.oc.GetSaveOrder(sRcv, curOrderObject.ordercmd.ToString());
@@ -1119,11 +1119,11 @@ namespace LG207_H
                     publicFun.DelRN(curOrderObject.ordercmd.ToString());
                     switch (curOrderObject.orderstatus)
                     {
-                        case orderStatus.清除回话:
-                        case orderStatus.等待响应:
-                        case orderStatus.已发送:
+                        case orderStatus.osOther:
+                        case orderStatus.osWaitResult:
+                        case orderStatus.osRequestTimeout:
                             break;
-                        case orderStatus.返回成功:
+                        case orderStatus.osSuccess:
 
                             // On success, the cached query value is brought in line with what was
                             // sent: the "AT+<cmd>=" prefix and "\r\n" are stripped from SentText,
@@ -1143,33 +1143,33 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             return ;
-                        case orderStatus.发送失败:
+                        case orderStatus.osFailure:
                             // Same as for queries: the whole queue is cleared.
                             OrderCmd.lisSendOrders.Clear();
                             return ;
                         // Same password handling as for queries. The encryption order inserted
                         // here is typed as a query, so its reply goes through the query branch.
-                        case orderStatus.需要密码:
+                        case orderStatus.osERR0:
                             string text2;
                             if (MyMessageBox.ShowPasswordDialog(this, out text2))
                             {
-                                curOrderObject.orderstatus = orderStatus.新发送;
-                                if (curOrderObject.ordercmd != Cmd.加密)
+                                curOrderObject.orderstatus = orderStatus.osUnExcuted;
+                                if (curOrderObject.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject curtem = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.加密, text2),
-                                        orderstatus = orderStatus.新发送,
-                                        ordertype = orderType.查询,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, text2),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.加密
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
-                                    curOrderObject.orderstatus = orderStatus.新发送;
+                                    curOrderObject.orderstatus = orderStatus.osUnExcuted;
                                     OrderCmd.lisSendOrders.Insert(0, curtem);
                                 }
                                 else
                                 {
-                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.加密, text2);
+                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, text2);
                                 }
                                 TmrSendTimer_Tick(null, null);
                                 return;
@@ -1177,7 +1177,7 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Clear();
                             return ;
                         // Same as for queries: the order is dropped and the next one is sent.
-                        case orderStatus.忽略权限:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             return ;
@@ -1185,17 +1185,17 @@ namespace LG207_H
                             return ;
                     }
                     break;
-                case orderType.操作:
+                case orderType.CommandOrder:
                     // Operations are judged with GetSaveOrder and cached exactly like settings.
                     curOrderObject.orderstatus = this.oc.GetSaveOrder(sRcv, curOrderObject.ordercmd.ToString());
                     publicFun.DelRN(curOrderObject.ordercmd.ToString());
                     switch (curOrderObject.orderstatus)
                     {
-                        case orderStatus.清除回话:
-                        case orderStatus.等待响应:
-                        case orderStatus.已发送:
+                        case orderStatus.osOther:
+                        case orderStatus.osWaitResult:
+                        case orderStatus.osRequestTimeout:
                             break;
-                        case orderStatus.返回成功:
+                        case orderStatus.osSuccess:
                             QueryParam queryParamResult = publicFun.lisqueryParams.Find(
                                     delegate (QueryParam tx)
                                     {
@@ -1209,40 +1209,40 @@ namespace LG207_H
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             return ;
-                        case orderStatus.发送失败:
+                        case orderStatus.osFailure:
                             // Same as for queries: the whole queue is cleared.
                             OrderCmd.lisSendOrders.Clear();
                             return ;
                         // Same password handling as for queries, including the query-typed
                         // encryption order.
-                        case orderStatus.需要密码:
+                        case orderStatus.osERR0:
                             string text3;
                             if (MyMessageBox.ShowPasswordDialog(this, out text3))
                             {
-                                curOrderObject.orderstatus = orderStatus.新发送;
-                                if (curOrderObject.ordercmd != Cmd.加密)
+                                curOrderObject.orderstatus = orderStatus.osUnExcuted;
+                                if (curOrderObject.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject curtem = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.加密, text3),
-                                        orderstatus = orderStatus.新发送,
-                                        ordertype = orderType.查询,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, text3),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.加密
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
-                                    curOrderObject.orderstatus = orderStatus.新发送;
+                                    curOrderObject.orderstatus = orderStatus.osUnExcuted;
                                     OrderCmd.lisSendOrders.Insert(0, curtem);
                                 }
                                 else
                                 {
-                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.加密, text3);
+                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, text3);
                                 }
                                 TmrSendTimer_Tick(null, null);
                                 return;
                             }
                             OrderCmd.lisSendOrders.Clear();
                             return ;
-                        case orderStatus.忽略权限:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             return ;

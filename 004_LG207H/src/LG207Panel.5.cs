@@ -46,35 +46,35 @@ namespace LG207_H
                 orderObject r = OrderCmd.lisSendOrders[0];
                 switch (r.orderstatus)
                 {
-                    case orderStatus.noSended:
+                    case orderStatus.osUnExcuted:
                         {
                             // orderSendNum counts resends of the head order and restarts at zero
                             // each time a new order is first written.
                             orderSendNum = 0;
-                            r.orderstatus = orderStatus.sending;
+                            r.orderstatus = orderStatus.osWaitResult;
                             Thread.Sleep(100);
                             CommandSender.Instance.Write(r.SentText, false, false);
                         }
                         break;
-                    case orderStatus.Success:
+                    case orderStatus.osFailure:
                         {
                             // Success ends the whole batch, so every order still queued behind
                             // this one is discarded.
                             OrderCmd.lisSendOrders.Clear();
                         }
                         break;
-                    case orderStatus.Fail:
+                    case orderStatus.osSuccess:
                         {
                             // Fail removes only this order, so the next tick starts on the
                             // following one.
                             OrderCmd.lisSendOrders.Remove(r);
                         }
                         break;
-                    case orderStatus.sending:
+                    case orderStatus.osWaitResult:
                         {
                             // Write orders are dropped one tick after being sent, without waiting
                             // for a reply. Only read orders are retried.
-                            if (r.ordertype == orderType.writeOrder)
+                            if (r.ordertype == orderType.CommandOrder)
                             {
                                 OrderCmd.lisSendOrders.Remove(r);
                             }
@@ -93,7 +93,7 @@ namespace LG207_H
 
                                 else
                                 {
-                                    r.orderstatus = orderStatus.timeOut;
+                                    r.orderstatus = orderStatus.osRequestTimeout;
                                 }
                       
                                
@@ -101,7 +101,7 @@ namespace LG207_H
                             }
                         }
                         break;
-                    case orderStatus.timeOut:
+                    case orderStatus.osRequestTimeout:
                         // A timeout also abandons the rest of the queue.
                         OrderCmd.lisSendOrders.Clear();
                         // CR and LF are stripped so the command stays on one log line.
@@ -226,7 +226,7 @@ namespace LG207_H
             }
             else if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.SerialNotOpen);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
 
@@ -458,7 +458,7 @@ namespace LG207_H
                     }
                     if (!CommandSender.Instance.IsOpen)
                     {
-                        logger.Trace("", TraceType.SerialNotOpen);
+                        logger.Trace("", TraceType.SPNotOpen);
                         return;
                     }
                
@@ -578,7 +578,7 @@ namespace LG207_H
             }
             else if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.SerialNotOpen);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
 
@@ -914,7 +914,7 @@ namespace LG207_H
 
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("串口未打开", TraceType.SerialNotOpen);
+                logger.Trace("串口未打开", TraceType.SPNotOpen);
                 return;
             }
             string cmdType;

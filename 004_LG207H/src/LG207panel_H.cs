@@ -37,7 +37,7 @@ namespace LG207_H
                 }
                 else
                 {
-                    logger.Trace(obj, TraceType.Recv);
+                    logger.Trace(obj, TraceType.RX);
                 }
 
                 if (IsRemoteSet)
@@ -154,10 +154,10 @@ namespace LG207_H
             if (ContentCore.Util.publicFun.lisqueryParams.Count > 0)
                 ContentCore.Util.publicFun.lisqueryParams.Clear();
             queryFlag = true;
-            oc.AddQuery(ContentCore.Models.Cmd.RFCTFO);
-            oc.AddQuery(ContentCore.Models.Cmd.STIM);
-            oc.AddQuery(ContentCore.Models.Cmd.LOOK);
-            oc.AddQuery(ContentCore.Models.Cmd.REGE);
+            oc.AddQuery(ContentCore.Models.Cmd.E);
+            oc.AddQuery(ContentCore.Models.Cmd.NID);
+            oc.AddQuery(ContentCore.Models.Cmd.VER);
+            oc.AddQuery(ContentCore.Models.Cmd.LORAPROT);
             // Runs the send-timer handler once, so the first command goes out without waiting for
             // a tick.
             TmrSendTimer_Tick(null, null);

@@ -216,7 +216,7 @@ namespace App.Bootstrap
             }
             else
             {
-                logger.Trace("", TraceType.PortIsClose);
+                logger.Trace("", TraceType.SPNotOpen);
             }
         }
 
@@ -420,7 +420,7 @@ namespace App.Bootstrap
                 logger.Trace(obj, TraceType.Error);
             }
             else
-                logger.Trace(obj, TraceType.OtherError);
+                logger.Trace(obj, TraceType.RX);
             // A bare "a" line is answered with "a" unless SendManua is set. In that case the flag
             // is cleared instead, so a manually sent "a" is not echoed back.
             if (obj == "a")
@@ -684,14 +684,14 @@ namespace App.Bootstrap
             orderObject oo = OrderCmd.lisSendOrders[0];
             switch (oo.ordertype)
             {
-                case orderType.QUERY:
+                case orderType.QueryOrder:
                     {
                         #region 
                         oo.orderstatus = oc.GetQueryOrder(sRcv, oo.ordercmd.ToString());
                         publicFun.DelRN(oo.ordercmd.ToString());
                         switch (oo.orderstatus)
                         {
-                            case orderStatus.COMPLETE:
+                            case orderStatus.osSuccess:
                                 {
                                     #region
                                     sRcv = publicFun.DelRN(sRcv);
@@ -862,14 +862,14 @@ namespace App.Bootstrap
                                     #endregion
                                     break;
                                 }
-                            case orderStatus.ERROR:
+                            case orderStatus.osFailure:
                                 {
                                     // An error answer drops every remaining command. The next
                                     // timer tick sees an empty queue and ends the session.
                                     OrderCmd.lisSendOrders.Clear();
                                     break;
                                 }
-                            case orderStatus.NEEDPASS:
+                            case orderStatus.osERR0:
                                 {
                                     // A password prompt is answered by inserting an INPUTPSW
                                     // command at the head of the queue, with 3 resends allowed.
@@ -879,14 +879,14 @@ namespace App.Bootstrap
                                     // with the new password instead of stacking another one.
                                     if (MyMessageBox.ShowPasswordDialog(this, out string psw))
                                     {
-                                        oo.orderstatus = orderStatus.WAITSEND;
+                                        oo.orderstatus = orderStatus.osUnExcuted;
                                         if (oo.ordercmd != Cmd.INPUTPSW)
                                         {
                                             orderObject passwoo = new orderObject
                                             {
                                                 SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, psw),
-                                                orderstatus = orderStatus.WAITSEND,
-                                                ordertype = orderType.QUERY,
+                                                orderstatus = orderStatus.osUnExcuted,
+                                                ordertype = orderType.QueryOrder,
                                                 SentNum = 3,
                                                 ordercmd = Cmd.INPUTPSW
                                             };
@@ -905,7 +905,7 @@ namespace App.Bootstrap
                                     }
                                     break;
                                 }
-                            case orderStatus.SKIP:
+                            case orderStatus.osERR2:
                                 {
                                     OrderCmd.lisSendOrders.Remove(oo);//移除掉
                                     TmrSendTimer_Tick(null, null);//一条命令完成立马发送另外一条命令
@@ -915,7 +915,7 @@ namespace App.Bootstrap
                         #endregion
                         break;
                     }
-                case orderType.SAVE:
+                case orderType.SaveOrder:
                     {
                         orderSetProcess(oo, sRcv);
                         break;
@@ -934,7 +934,7 @@ namespace App.Bootstrap
             publicFun.DelRN(o.ordercmd.ToString());
             switch (o.orderstatus)
             {
-                case orderStatus.COMPLETE:
+                case orderStatus.osSuccess:
                     {
                         #region
                         QueryParam qp = publicFun.lisqueryParams.Find(tx => tx.cmd == o.ordercmd);
@@ -949,23 +949,23 @@ namespace App.Bootstrap
                         #endregion
                         break;
                     }
-                case orderStatus.ERROR:
+                case orderStatus.osFailure:
                     {
                         OrderCmd.lisSendOrders.Clear();
                         break;
                     }
-                case orderStatus.NEEDPASS:
+                case orderStatus.osERR0:
                     {
                         if (MyMessageBox.ShowPasswordDialog(this, out string psw))
                         {
-                            o.orderstatus = orderStatus.WAITSEND;
+                            o.orderstatus = orderStatus.osUnExcuted;
                             if (o.ordercmd != Cmd.INPUTPSW)
                             {
                                 orderObject passwoo = new orderObject
                                 {
                                     SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, psw),
-                                    orderstatus = orderStatus.WAITSEND,
-                                    ordertype = orderType.QUERY,
+                                    orderstatus = orderStatus.osUnExcuted,
+                                    ordertype = orderType.QueryOrder,
                                     SentNum = 3,
                                     ordercmd = Cmd.INPUTPSW
                                 };
@@ -983,7 +983,7 @@ namespace App.Bootstrap
                         }
                         break;
                     }
-                case orderStatus.SKIP:
+                case orderStatus.osERR2:
                     {
                         OrderCmd.lisSendOrders.Remove(o);
                         TmrSendTimer_Tick(null, null);
@@ -1017,7 +1017,7 @@ namespace App.Bootstrap
                     //如果有失败的设置项
                     if (SetErrParamNum > 0)
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Warnning);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Warning);
                     }
                     // Left at -1 so that stray ERR lines received outside a session do not bring
                     // it back to 0. Only QueryParam and SetParam reset it to 0.
@@ -1030,21 +1030,21 @@ namespace App.Bootstrap
                     orderObject o = OrderCmd.lisSendOrders[0];
                     switch (o.orderstatus)
                     {
-                        case orderStatus.WAITSEND:
+                        case orderStatus.osUnExcuted:
                             {
                                 orderSendNum = 0;//将发送次数优先进行清零
-                                o.orderstatus = orderStatus.SENDING;//改变命令的状态
+                                o.orderstatus = orderStatus.osWaitResult;//改变命令的状态
                                 //每个命令发送后延时一定时间，使命令发完整
                                 System.Threading.Thread.Sleep(100);  //增加时间
                                 CommandSender.Instance.Write(o.SentText);  //发送命令
                                 break;
                             }
-                        case orderStatus.ERROR:
+                        case orderStatus.osFailure:
                             {
                                 OrderCmd.lisSendOrders.Clear();
                                 break;
                             }
-                        case orderStatus.COMPLETE:
+                        case orderStatus.osSuccess:
                             {
                                 OrderCmd.lisSendOrders.Remove(o);
                                 break;
@@ -1053,11 +1053,11 @@ namespace App.Bootstrap
                         // until orderSendNum reaches SentNum. The next tick then marks it TIMEOUT,
                         // and the tick after that logs it and clears the queue. With SentNum 3,
                         // that is one first write plus 3 resends.
-                        case orderStatus.SENDING:
+                        case orderStatus.osWaitResult:
                             {
                                 if (orderSendNum >= o.SentNum)
                                 {
-                                    o.orderstatus = orderStatus.TIMEOUT;
+                                    o.orderstatus = orderStatus.osRequestTimeout;
                                 }
                                 else
                                 {
@@ -1068,7 +1068,7 @@ namespace App.Bootstrap
                                 }
                                 break;
                             }
-                        case orderStatus.TIMEOUT:
+                        case orderStatus.osRequestTimeout:
                             {
                                 OrderCmd.lisSendOrders.Clear();
                                 logger.Trace(o.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
@@ -1190,7 +1190,7 @@ namespace App.Bootstrap
 
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PortIsClose);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             // Always true at this point, given the check above.
@@ -1205,7 +1205,7 @@ namespace App.Bootstrap
 
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PortIsClose);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (CommandSender.Instance.IsOpen)
@@ -1222,7 +1222,7 @@ namespace App.Bootstrap
 
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PortIsClose);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbE.Checked == true)
@@ -1266,7 +1266,7 @@ namespace App.Bootstrap
             if (queryFlag) return;
             string write_YN = OperateIniFile.ReadInIPara("LG101LPH10", "dontModify");
             // Set before the dialog opens. It is a shared static value.
-            publicFun.produModel = "L101-L-P-H10";
+            publicFun.produModel = "LG101LPH10";
             // The dialog shows when no choice has been stored or when "don't modify" is stored as
             // false.
             if (write_YN == "")
@@ -1316,6 +1316,7 @@ namespace App.Bootstrap
         #region 界面布局
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L101_L_P_H10Panel));
             this.panelLoraBasic = new System.Windows.Forms.FlowLayoutPanel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -1391,8 +1392,8 @@ namespace App.Bootstrap
             this.txtDeviceID = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.tmrSendTimer = new System.Windows.Forms.Timer();
-            this.toolTip1 = new System.Windows.Forms.ToolTip();
+            this.tmrSendTimer = new System.Windows.Forms.Timer(this.components);
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.panelLoraBasic.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.panel2.SuspendLayout();

@@ -137,7 +137,7 @@ namespace DR124
                 CommandSender.Instance.Write(msg, hex);
                 return;
             }
-            logger.Trace("", TraceType.PROTOC_OPEN_FAIL);
+            logger.Trace("", TraceType.SPNotOpen);
         }
 
         /// <summary>
@@ -832,11 +832,11 @@ namespace DR124
                     {
                         SetErrParamNum++;
                     }
-                    logger.Trace(obj, TraceType.ERROR);
+                    logger.Trace(obj, TraceType.Error);
                 }
                 else
                 {
-                    logger.Trace(obj, TraceType.CONTENT);
+                    logger.Trace(obj, TraceType.RX);
                 }
 
                 // During a remote-dialog exchange, the normal queue parser is bypassed entirely.
@@ -1061,7 +1061,7 @@ namespace DR124
             // 发射功率设置
             if (cmbPPPower.Text == "")
             {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.PROMPT);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                 cmbPPPower.Focus();
                 if (OrderCmd.lisSendOrders.Count > 0)
                     OrderCmd.lisSendOrders.Clear();
@@ -1089,7 +1089,7 @@ namespace DR124
             {
                 if (txtPPDesAddr.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.PROMPT);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txtPPDesAddr.Focus();
                     if (OrderCmd.lisSendOrders.Count > 0)
                         OrderCmd.lisSendOrders.Clear();
@@ -1114,7 +1114,7 @@ namespace DR124
             // 数据重传机制
             if (txtPPSpInterval.Text == "")
             {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.PROMPT);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                 txtPPSpInterval.Focus();
                 if (OrderCmd.lisSendOrders.Count > 0)
                     OrderCmd.lisSendOrders.Clear();
@@ -1158,7 +1158,7 @@ namespace DR124
                 oc.AddSave(Cmd.DMOD, cmbAddData.SelectedIndex.ToString());
                 if (txtNoDataRestart.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("NoDataTimeoutRestart") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.PROMPT);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("NoDataTimeoutRestart") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txtNoDataRestart.Focus();
                     if (OrderCmd.lisSendOrders.Count > 0)
                         OrderCmd.lisSendOrders.Clear();
@@ -1178,7 +1178,7 @@ namespace DR124
                 {
                     if (txtRelayGID.Text == "")
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("RelayGroupNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.PROMPT);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("RelayGroupNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                         txtRelayGID.Focus();
                         if (OrderCmd.lisSendOrders.Count > 0)
                             OrderCmd.lisSendOrders.Clear();
@@ -1191,7 +1191,7 @@ namespace DR124
                         {
                             if (txtRelayRule1.Text == "" || txtRelayRule2.Text == "")
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr("RelayRules") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.PROMPT);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr("RelayRules") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                                 txtRelayRule1.Focus();
                                 if (OrderCmd.lisSendOrders.Count > 0)
                                     OrderCmd.lisSendOrders.Clear();
@@ -1199,7 +1199,7 @@ namespace DR124
                             }
                             else if (txtRelayRule1.Text == txtRelayRule2.Text)
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr("Info_RelayRulesNo"), TraceType.PROMPT);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr("Info_RelayRulesNo"), TraceType.Info);
                                 if (OrderCmd.lisSendOrders.Count > 0)
                                     OrderCmd.lisSendOrders.Clear();
                                 return;
@@ -1256,7 +1256,7 @@ namespace DR124
             orderObject currortOrder = OrderCmd.lisSendOrders[0];
             switch (currortOrder.ordertype)
             {
-                case orderType.query:// 查询参数
+                case orderType.QueryOrder:// 查询参数
                     // GetQueryOrder decides success, error, password error or unsupported from the
                     // reply text and the command name. The resulting status is stored on the entry
                     // so the timer sees it too.
@@ -1264,7 +1264,7 @@ namespace DR124
                     publicFun.DelRN(currortOrder.ordercmd.ToString());
                     switch (currortOrder.orderstatus)
                     {
-                        case orderStatus.succeed:
+                        case orderStatus.osSuccess:
                             sRcv = publicFun.DelRN(sRcv);
 
                             // The UI update, the removal of the entry and the send of the next
@@ -1290,7 +1290,7 @@ namespace DR124
                                     else
                                     {
                                         if (SetErrParamNum == 0)
-                                            logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.PROMPT);
+                                            logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                     }
 
                                     switch (currortOrder.ordercmd)
@@ -1500,7 +1500,7 @@ namespace DR124
                             break;
                         // A device error aborts the whole run. The next timer tick sees the empty
                         // queue and resets the flags.
-                        case orderStatus.error:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
                         // For a password rejection, the user is asked for the password. A PWD
@@ -1509,17 +1509,17 @@ namespace DR124
                         // original command is sent again from the start. If the rejected command
                         // was PWD itself, only its text is replaced with the new password.
                         // Cancelling the dialog drops the run.
-                        case orderStatus.pwderror:
+                        case orderStatus.osERR0:
                             string pwd;
                             if (MyMessageBox.ShowPasswordDialog(this, out pwd))
                             {
-                                currortOrder.orderstatus = orderStatus.waiting;
+                                currortOrder.orderstatus = orderStatus.osUnExcuted;
                                 if (currortOrder.ordercmd != Cmd.PWD)
                                 {
                                     // The inserted PWD entry is typed as a query. Its reply is
                                     // judged by GetQueryOrder, and its success goes through the
                                     // query path.
-                                    orderObject inserOrder = new orderObject { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PWD, pwd), orderstatus = orderStatus.waiting, ordertype = orderType.query, SentNum = 3, ordercmd = Cmd.PWD };
+                                    orderObject inserOrder = new orderObject { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PWD, pwd), orderstatus = orderStatus.osUnExcuted, ordertype = orderType.QueryOrder, SentNum = 3, ordercmd = Cmd.PWD };
                                     OrderCmd.lisSendOrders.Insert(0, inserOrder);
                                 }
                                 else
@@ -1535,7 +1535,7 @@ namespace DR124
                             break;
                         // A command the device does not support is skipped. The rest of the run
                         // continues.
-                        case orderStatus.unsupported:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(currortOrder);
                             TmrSendTimer_Tick(null, null);
                             break;
@@ -1543,14 +1543,14 @@ namespace DR124
                             break;
                     }
                     break;
-                case orderType.set:// 设置参数
+                case orderType.SaveOrder:// 设置参数
                     // Set replies are judged with GetSaveOrder. The error, password and
                     // unsupported paths behave exactly like the query ones.
                     currortOrder.orderstatus = oc.GetSaveOrder(sRcv, currortOrder.ordercmd.ToString());
                     publicFun.DelRN(currortOrder.ordercmd.ToString());
                     switch (currortOrder.orderstatus)
                     {
-                        case orderStatus.succeed:
+                        case orderStatus.osSuccess:
                             QueryParam qb = publicFun.lisqueryParams.Find((tx) => { return tx.cmd == currortOrder.ordercmd; });
                             if (qb != null)
                             {
@@ -1564,17 +1564,17 @@ namespace DR124
                             OrderCmd.lisSendOrders.Remove(currortOrder);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.error:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.pwderror:
+                        case orderStatus.osERR0:
                             string pwd;
                             if (MyMessageBox.ShowPasswordDialog(this, out pwd))
                             {
-                                currortOrder.orderstatus = orderStatus.waiting;
+                                currortOrder.orderstatus = orderStatus.osUnExcuted;
                                 if (currortOrder.ordercmd != Cmd.PWD)
                                 {
-                                    orderObject inserOrder = new orderObject { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PWD, pwd), orderstatus = orderStatus.waiting, ordertype = orderType.query, SentNum = 3, ordercmd = Cmd.PWD };
+                                    orderObject inserOrder = new orderObject { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PWD, pwd), orderstatus = orderStatus.osUnExcuted, ordertype = orderType.QueryOrder, SentNum = 3, ordercmd = Cmd.PWD };
                                     OrderCmd.lisSendOrders.Insert(0, inserOrder);
                                 }
                                 else
@@ -1588,7 +1588,7 @@ namespace DR124
                                 OrderCmd.lisSendOrders.Clear();
                             }
                             break;
-                        case orderStatus.unsupported:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(currortOrder);
                             TmrSendTimer_Tick(null, null);
                             break;
@@ -1623,7 +1623,7 @@ namespace DR124
                 {
                     if (SetErrParamNum > 0)
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.WARN);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Warning);
                     }
                     SetErrParamNum = -1;
                     queryFlag = false;
@@ -1636,28 +1636,28 @@ namespace DR124
                 {
                     // This is the first transmission of the entry. Resetting orderSendNum here
                     // makes the retry count per command, not per run.
-                    case orderStatus.waiting:
+                    case orderStatus.osUnExcuted:
                         orderSendNum = 0;
-                        currortOrder.orderstatus = orderStatus.sending;
+                        currortOrder.orderstatus = orderStatus.osWaitResult;
                         // This short pause runs on whatever thread called the tick. When the timer
                         // drives it, that is the UI thread, which blocks for 100 ms.
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(currortOrder.SentText);
                         break;
-                    case orderStatus.error:
+                    case orderStatus.osFailure:
                         OrderCmd.lisSendOrders.Clear();
                         break;
-                    case orderStatus.succeed:
+                    case orderStatus.osSuccess:
                         OrderCmd.lisSendOrders.Remove(currortOrder);
                         break;
                     // No reply arrived within one timer interval. The command is resent until
                     // orderSendNum reaches SentNum. With SentNum 3, that is the first send plus
                     // three resends, about 4 × 6 s. The next tick then marks the entry noresponse
                     // instead of writing again.
-                    case orderStatus.sending:
+                    case orderStatus.osWaitResult:
                         if (orderSendNum >= currortOrder.SentNum)
                         {
-                            currortOrder.orderstatus = orderStatus.noresponse;
+                            currortOrder.orderstatus = orderStatus.osRequestTimeout;
                         }
                         else
                         {
@@ -1669,9 +1669,9 @@ namespace DR124
                     // The timeout is logged with CR and LF stripped from the sent text. The whole
                     // queue is cleared, so the remaining commands of the run are dropped, not
                     // skipped.
-                    case orderStatus.noresponse:
+                    case orderStatus.osRequestTimeout:
                         OrderCmd.lisSendOrders.Clear();
-                        logger.Trace(currortOrder.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.ERROR);
+                        logger.Trace(currortOrder.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
                         break;
                     default:
                         break;
@@ -1679,7 +1679,7 @@ namespace DR124
             }
             catch (Exception ex)
             {
-                logger.Trace(ex.Message, TraceType.ERROR);
+                logger.Trace(ex.Message, TraceType.Error);
             }
             finally
             {
@@ -1798,7 +1798,7 @@ namespace DR124
             }
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PROTOC_OPEN_FAIL);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             // The echo setting is sent immediately whenever the box changes. This includes changes
@@ -1922,7 +1922,7 @@ namespace DR124
         {
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("串口未打开", TraceType.PROTOC_OPEN_FAIL);
+                logger.Trace("串口未打开", TraceType.SPNotOpen);
                 return;
             }
 

@@ -307,7 +307,7 @@ namespace DR124
 
 
 
-                xm = new Xmodem1K<FileWrapper, SeriaklPortWrapper>(xmFile, spr, 1024, 3, false, 3000, 1000, 1000, 1000, 1000, 1000);
+                xm = new Xmodem1K<FileWrapper, SeriaklPortWrapper>(xmFile, spr, 1024, 3, true, 3000, 1000, 1000, 1000, 1000, 1000);
                 xm.OnProgressChanged += UploadProgress;
 
                 //更新UI（界面在异步操作过程中可能已经关闭）

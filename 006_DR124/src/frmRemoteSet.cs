@@ -99,10 +99,10 @@ namespace DR124
             {
                 IsBusy = true;
                 btnRead.Enabled = false;
-                string sParam = Contactcmdstring(Cmd.READ, string.Format("{0},{1},{2},{3}", txtDevID.Text, cmbCH.Text, cmbRate.Text, "#VER#UART#RF#POWER#WMOD#ADDR#LBT#"));
+                string sParam = Contactcmdstring(Cmd.READCMD, string.Format("{0},{1},{2},{3}", txtDevID.Text, cmbCH.Text, cmbRate.Text, "#VER#UART#RF#POWER#WMOD#ADDR#LBT#"));
                 // The exchange runs off the UI thread. ParseResult touches controls, so it runs
                 // after the await, back on the form's thread.
-                var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.READ, sParam, 5000));
+                var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.READCMD, sParam, 5000));
                 ParseResult(result);
             }
             catch
@@ -123,11 +123,11 @@ namespace DR124
                 IsBusy = true;
                 // Rows are cleared first, so the list shows only this scan's results.
                 btnSearch.Enabled = false; dtSCANInfo.Rows.Clear();
-                string sParam = Contactcmdstring(Cmd.SCANDEV, string.Format("{0},{1},{2}", cmbCH.Text, cmbRate.Text, txtTimeOutTime.Text));
+                string sParam = Contactcmdstring(Cmd.SCANCMD, string.Format("{0},{1},{2}", cmbCH.Text, cmbRate.Text, txtTimeOutTime.Text));
                 // The timeout box holds seconds, so "5" waits 5000 ms. The same text is also sent
                 // to the module. Non-numeric text throws before anything is sent, and the catch
                 // swallows it.
-                var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.SCANDEV, sParam, int.Parse(txtTimeOutTime.Text) * 1000));
+                var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.SCANCMD, sParam, int.Parse(txtTimeOutTime.Text) * 1000));
                 ParseResult(result);
             }
             catch
@@ -281,8 +281,8 @@ namespace DR124
                     nid = dgvSCANList.CurrentRow.Cells[1].Value.ToString();
                     ch = dgvSCANList.CurrentRow.Cells[2].Value.ToString();
                     spd = dgvSCANList.CurrentRow.Cells[3].Value.ToString();
-                    string sParam = Contactcmdstring(Cmd.READ, string.Format("{0},{1},{2},{3}", nid, ch, spd, "#VER#UART#RF#POWER#WMOD#ADDR#LBT#"));
-                    var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.READ, sParam, 5000));
+                    string sParam = Contactcmdstring(Cmd.READCMD, string.Format("{0},{1},{2},{3}", nid, ch, spd, "#VER#UART#RF#POWER#WMOD#ADDR#LBT#"));
+                    var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.READCMD, sParam, 5000));
                     ParseResult(result);
                 }
             }
@@ -334,17 +334,17 @@ namespace DR124
                     nid = txtDevID.Text; ch = cmbCH.Text; spd = cmbRate.Text;
                 }
                 //写入参数
-                string sParam = Contactcmdstring(Cmd.WRITE, 
+                string sParam = Contactcmdstring(Cmd.WRITECMD, 
                     string.Format("{0},{1},{2},#UART={3}#RF={4}#POWER={5}#WMOD={6}#ADDR={7}#LBT={8}#", 
                     nid, ch, spd, uart, rf, cmbPPPower.Text, wmod, txtPPDesAddr.Text, lbt));
-                var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.WRITE, sParam, 5000));
+                var result = await Task.Run(() => dr124.SendDataAndReceive(Cmd.WRITECMD, sParam, 5000));
                 // The restart is sent only after the write is acknowledged. It is another WRITE
                 // whose payload is just "#Z#", with a shorter 2000 ms wait.
                 if (result.Contains("OK"))
                 {
                     //参数设置成功后重启
-                    sParam = Contactcmdstring(Cmd.WRITE, string.Format("{0},{1},{2},#Z#", nid, ch, spd));
-                    var result1 = await Task.Run(() => dr124.SendDataAndReceive(Cmd.WRITE, sParam, 2000));
+                    sParam = Contactcmdstring(Cmd.WRITECMD, string.Format("{0},{1},{2},#Z#", nid, ch, spd));
+                    var result1 = await Task.Run(() => dr124.SendDataAndReceive(Cmd.WRITECMD, sParam, 2000));
                     if (result1.Contains("OK")) { MessageBox.Show("参数设置成功"); }
                     else { MessageBox.Show("重启失败，请重新保存参数"); }
                 }

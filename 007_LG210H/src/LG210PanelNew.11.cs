@@ -17,7 +17,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace LG210
+namespace LG210_H
 {
     public partial class LG210PanelNew : BaseContent
     {
@@ -33,14 +33,14 @@ namespace LG210
                 Match match = regex.Match(this.txtMqttPublishTopic1.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtMqttID_Validating(object sender, CancelEventArgs e)
@@ -51,14 +51,14 @@ namespace LG210
                 Match match = regex.Match(this.txtMqttID.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_CLIENT_ID")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_CLIENT_ID")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_CLIENT_ID")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_CLIENT_ID")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtAliArea_Validating(object sender, CancelEventArgs e)
@@ -69,14 +69,14 @@ namespace LG210
                 Match match = regex.Match(this.txtAliArea.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_AREA")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_AREA")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_AREA")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_AREA")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtAliSubTopic_Validating(object sender, CancelEventArgs e)
@@ -87,14 +87,14 @@ namespace LG210
                 Match match = regex.Match(this.txtAliSubTopic1.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_SUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_SUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_SUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_SUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtAliProductKey_Validating(object sender, CancelEventArgs e)
@@ -105,14 +105,14 @@ namespace LG210
                 Match match = regex.Match(this.txtAliProductKey.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PRODUCT_KEY")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PRODUCT_KEY")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PRODUCT_KEY")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PRODUCT_KEY")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtAliPubTopic_Validating(object sender, CancelEventArgs e)
@@ -123,14 +123,14 @@ namespace LG210
                 Match match = regex.Match(this.txtAliPubTopic1.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_PUBTOPIC")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtAliDevName_Validating(object sender, CancelEventArgs e)
@@ -141,14 +141,14 @@ namespace LG210
                 Match match = regex.Match(this.txtAliDevName.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_NAME")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_NAME")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_NAME")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_NAME")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtDevPwd_Validating(object sender, CancelEventArgs e)
@@ -159,14 +159,14 @@ namespace LG210
                 Match match = regex.Match(this.txtDevPwd.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_PASSWORD")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_PASSWORD")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_PASSWORD")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_DEVICE_PASSWORD")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtMqttHost_Validating(object sender, CancelEventArgs e)
@@ -177,14 +177,14 @@ namespace LG210
                 Match match = regex.Match(this.txtMqttHost.Text);
                 if (match.Success == true)
                 {
-                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_MQTT_HOST")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                    logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_MQTT_HOST")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
                 }
             }
             catch (SEHException)
             { }
             catch
             {
-                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_MQTT_HOST")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.EXCEPTION);
+                logger.Trace($"{LanguageManager.Instance.getLocaltionStr("SERVER_SET_ALI_MQTT_HOST")}{LanguageManager.Instance.getLocaltionStr("MSG_NUM_lET")}", TraceType.Error);
             }
         }
         private void txtMQTTREBOOT_Validating(object sender, CancelEventArgs e)
@@ -199,7 +199,7 @@ namespace LG210
                 // the field and that default.
                 if (value < 20 || value > 60000)
                 {
-                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "20~60000", LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_REBOOT"), 180), TraceType.EXCEPTION);
+                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "20~60000", LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_REBOOT"), 180), TraceType.Error);
                     txtMQTTREBOOT.Text = 180.ToString();
                 }
             }
@@ -207,7 +207,7 @@ namespace LG210
             { }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "20~60000", LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_REBOOT"), 180), TraceType.EXCEPTION);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "20~60000", LanguageManager.Instance.getLocaltionStr("SERVER_SET_MQTT_REBOOT"), 180), TraceType.Error);
                 txtMQTTREBOOT.Text = 180.ToString();
             }
         }
@@ -265,19 +265,19 @@ namespace LG210
                 return false;
             }
             string readData = Encoding.UTF8.GetString(data, 0, data.Length);
-            logger.Trace(readData, TraceType.COM);
+            logger.Trace(readData, TraceType.RX);
             // Replace removes every occurrence of the marker, so only the JSON body between the
             // markers reaches the deserializer.
             var ack = JsonConvert.DeserializeObject<ACKCmd>(readData.Replace("FENRINIX1566", ""));
             // Only Err == 0 counts as success. Any other code from the device returns false.
             if (ack.Err == 0)
             {
-                logger.Trace($"{cmdtype} {"指令执行成功"}", TraceType.SUCCESS);
+                logger.Trace($"{cmdtype} {"指令执行成功"}", TraceType.Info);
                 return true;
             }
             else
             {
-                logger.Trace($"{cmdtype} {"指令执行失败"}", TraceType.SUCCESS);
+                logger.Trace($"{cmdtype} {"指令执行失败"}", TraceType.Info);
                 return false;
             }
 
@@ -414,7 +414,7 @@ namespace LG210
                         EdgeDataGridView1.CurrentCell = EdgeDataGridView1.Rows[0].Cells[1];
                         EdgeDataGridView1_SelectionChanged(EdgeDataGridView1, EventArgs.Empty);
                     }
-                    logger.Trace("点表数据导入成功", TraceType.SUCCESS);
+                    logger.Trace("点表数据导入成功", TraceType.Info);
                 }
             }
             catch (Exception ex)
@@ -455,7 +455,7 @@ namespace LG210
                 // as one just added by btnAddReport_Click, fails here.
                 if (string.IsNullOrEmpty(nodeId1) || nodeId1.Length != 8 || !Regex.IsMatch(nodeId1, @"^[0-9A-Fa-f]{8}$"))
                 {
-                    logger.Trace("节点ID必须是8位16进制数字", TraceType.EXCEPTION);
+                    logger.Trace("节点ID必须是8位16进制数字", TraceType.Error);
                     return false;
                 }
             }
@@ -470,7 +470,7 @@ namespace LG210
                 int slavechineses = Regex.Matches(SlaveName, @"[\u4e00-\u9fff]").Count;
                 if (slaveBytes > 12 || slavechineses > 6)
                 {
-                    logger.Trace("从机名称最多6个汉字或12个字符", TraceType.EXCEPTION);
+                    logger.Trace("从机名称最多6个汉字或12个字符", TraceType.Error);
                     return false;
                 }
                 string VarName = row["VarName"]?.ToString()?.Trim()??"";
@@ -478,13 +478,13 @@ namespace LG210
                 int varchineses = Regex.Matches(VarName, @"[\u4e00-\u9fff]").Count;
                 if (varBytes > 12 || varchineses > 6)
                 {
-                    logger.Trace("变量名称最多6个汉字或12个字符", TraceType.EXCEPTION);
+                    logger.Trace("变量名称最多6个汉字或12个字符", TraceType.Error);
                     return false;
                 }
                 if (!int.TryParse((row["RegisterAddr"]?.ToString()), out int registerAddr) ||
                     registerAddr < 0 || registerAddr > 65535)
                 {
-                    logger.Trace("寄存器地址范围：0-65535", TraceType.EXCEPTION);
+                    logger.Trace("寄存器地址范围：0-65535", TraceType.Error);
                     return false;
                 }
                 string formula = row["Formula"]?.ToString()?.Trim();
@@ -493,7 +493,7 @@ namespace LG210
                 if (!string.IsNullOrEmpty(formula) &&
                 !Regex.IsMatch(formula, @"^\s*%s\s*[\+\-\*\/\%]\s*-?\d+(\.\d+)?\s*$"))
                 {
-                    logger.Trace("公式格式错误，示例：%s+10", TraceType.EXCEPTION);
+                    logger.Trace("公式格式错误，示例：%s+10", TraceType.Error);
                     return false;
                 }
                 // The upper bound is 4294967295, the largest 32-bit unsigned value. Parsing as
@@ -502,14 +502,14 @@ namespace LG210
                 if (!double.TryParse(row["ChangeRange"]?.ToString(), out double changeRange) ||
                     changeRange < 0 || changeRange > 4294967295d)
                 {
-                    logger.Trace("变化幅度范围：0-4294967295", TraceType.EXCEPTION);
+                    logger.Trace("变化幅度范围：0-4294967295", TraceType.Error);
                     return false;
                 }
                 // The cycle is in seconds, from 15 up to 86400 (one day).
                 if (!int.TryParse(row["CycleTime"]?.ToString(), out int cycleTime) ||
                     cycleTime < 15 || cycleTime > 86400)
                 {
-                    logger.Trace("周期时间范围：15-86400秒", TraceType.EXCEPTION);
+                    logger.Trace("周期时间范围：15-86400秒", TraceType.Error);
                     return false;
                 }
             }
@@ -681,11 +681,11 @@ namespace LG210
                     }
 
                 }
-                logger.Trace("导出数据成功", TraceType.SUCCESS);
+                logger.Trace("导出数据成功", TraceType.Info);
             }
             catch (Exception ex)
             {
-                logger.Trace("导出数据时发生错误：" + ex.Message, TraceType.SUCCESS);
+                logger.Trace("导出数据时发生错误：" + ex.Message, TraceType.Info);
             }
         }
         /// <summary>

@@ -1,7 +1,5 @@
 using ContentCore.Communication;
-using ContentCore.Index;
 using ContentCore.Models;
-using ContentCore.UC;
 using ContentCore.Util;
 using System;
 using System.IO.MemoryMappedFiles;
@@ -33,12 +31,12 @@ namespace LG210_H
 
                 // Each query waits up to 6 seconds for a reply. The trailing 1 is passed unchanged
                 // to SendWaitRecv on every call in this method.
-                var recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryProductVersion, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                var rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryProductVersion);
-                QueryParam queryParamp = new QueryParam() { cmd = Cmd.QueryProductVersion };
+                var recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.INMDL, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                var rcvp = oc.ParseQueryRcvData(recvp, Cmd.INMDL);
+                QueryParam queryParamp = new QueryParam() { cmd = Cmd.INMDL };
                 // The text box is updated and the pair recorded only on an ok status. On any other
                 // status the field keeps whatever it showed before.
-                if (rcvp.orderStatus == orderStatus.ok)
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     txtProductVer.Text = rcvp.paramData;
 
@@ -66,10 +64,10 @@ namespace LG210_H
                     lblSystem.Visible = txtSystem.Visible = true;
 
 
-                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryIccid, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                    rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryIccid);
-                    queryParamp = new QueryParam() { cmd = Cmd.QueryIccid };
-                    if (rcvp.orderStatus == orderStatus.ok)
+                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ICCID, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                    rcvp = oc.ParseQueryRcvData(recvp, Cmd.ICCID);
+                    queryParamp = new QueryParam() { cmd = Cmd.ICCID };
+                    if (rcvp.orderStatus == orderStatus.osSuccess)
                     {
                         txtICCID.Text = rcvp.paramData;
 
@@ -78,10 +76,10 @@ namespace LG210_H
                     }
 
 
-                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuerySignal, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                    rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuerySignal);
-                    queryParamp = new QueryParam() { cmd = Cmd.QuerySignal };
-                    if (rcvp.orderStatus == orderStatus.ok)
+                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CSQ, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                    rcvp = oc.ParseQueryRcvData(recvp, Cmd.CSQ);
+                    queryParamp = new QueryParam() { cmd = Cmd.CSQ };
+                    if (rcvp.orderStatus == orderStatus.osSuccess)
                     {
                         // The signal reply is comma separated: system first, RSSI second. With
                         // fewer than two fields the index throws, and the outer catch then ends
@@ -97,10 +95,10 @@ namespace LG210_H
                 }
               
                 //获取M0的固件版本号
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryFwVer, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryFwVer);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryFwVer };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.VER, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.VER);
+                queryParamp = new QueryParam() { cmd = Cmd.VER };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     txtFwVer.Text = rcvp.paramData;
 
@@ -110,10 +108,10 @@ namespace LG210_H
                 }
 
                 //获取网关ID
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryGateWayID, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryGateWayID);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryGateWayID };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GWID, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GWID);
+                queryParamp = new QueryParam() { cmd = Cmd.GWID };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     txtGateWayID.Text = rcvp.paramData;
 
@@ -122,10 +120,10 @@ namespace LG210_H
 
                 }
                 //获取网关组网ID
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMacAddr, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMacAddr);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMacAddr };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MAC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MAC);
+                queryParamp = new QueryParam() { cmd = Cmd.MAC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     txtMacAddr.Text = rcvp.paramData;
 
@@ -135,10 +133,10 @@ namespace LG210_H
                 }
 
                 //IP地址
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryDeviceIPAddr, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryDeviceIPAddr);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryDeviceIPAddr };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.WANN, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.WANN);
+                queryParamp = new QueryParam() { cmd = Cmd.WANN };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // Only the second comma field of the IP reply is shown. The full reply is
                     // still what gets recorded.
@@ -152,10 +150,10 @@ namespace LG210_H
                 }
 
                 //设备静态IP
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.DeviceStaticIP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.DeviceStaticIP);
-                queryParamp = new QueryParam() { cmd = Cmd.DeviceStaticIP };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GWIP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GWIP);
+                queryParamp = new QueryParam() { cmd = Cmd.GWIP };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     txtStaticIP.Text = rcvp.paramData;
 
@@ -166,10 +164,10 @@ namespace LG210_H
 
 
                 //获取设备时间
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetDevTime, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetDevTime);
-                queryParamp = new QueryParam() { cmd = Cmd.GetDevTime };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.LTIME, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.LTIME);
+                queryParamp = new QueryParam() { cmd = Cmd.LTIME };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     txtDeviceTime.Text = rcvp.paramData;
                     // Both the device time and the local time box start from the device's reply.
@@ -185,10 +183,10 @@ namespace LG210_H
                 rb2.Checked = true;
                 // rb2 is checked before the work mode query so the panel has a defined choice even
                 // if this query fails.
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetWorkMode, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetWorkMode);
-                queryParamp = new QueryParam() { cmd = Cmd.GetWorkMode };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.OPTION, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.OPTION);
+                queryParamp = new QueryParam() { cmd = Cmd.OPTION };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string res = rcvp.paramData;
                     // Work mode "1" selects the serial button. Any other value selects the network
@@ -223,10 +221,10 @@ namespace LG210_H
                 }
 
                 //获取网关发送方式
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetGwSendMethod, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetGwSendMethod);
-                queryParamp = new QueryParam() { cmd = Cmd.GetGwSendMethod };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SERVERCH, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SERVERCH);
+                queryParamp = new QueryParam() { cmd = Cmd.SERVERCH };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -253,10 +251,10 @@ namespace LG210_H
 
                 //获取网关转发方式及附属参数
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetGwZwForm, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetGwZwForm);
-                queryParamp = new QueryParam() { cmd = Cmd.GetGwZwForm };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.NWMODE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.NWMODE);
+                queryParamp = new QueryParam() { cmd = Cmd.NWMODE };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     // This reply is recorded before the branch because queryParamp is replaced by
@@ -269,10 +267,10 @@ namespace LG210_H
                     if (result == "0")//表示关闭转发
                     {
                         rdBtnNoZW.Checked = true;
-                        recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetServerSend, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                        rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetServerSend);
-                        queryParamp = new QueryParam() { cmd = Cmd.GetServerSend };
-                        if (rcvp.orderStatus == orderStatus.ok)
+                        recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TTMODE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        rcvp = oc.ParseQueryRcvData(recvp, Cmd.TTMODE);
+                        queryParamp = new QueryParam() { cmd = Cmd.TTMODE };
+                        if (rcvp.orderStatus == orderStatus.osSuccess)
                         {
                             result = rcvp.paramData;
 
@@ -296,10 +294,10 @@ namespace LG210_H
                     {
                         rdBtnZw.Checked = true;
 
-                        recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetGwSendType, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                        rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetGwSendType);
-                        queryParamp = new QueryParam() { cmd = Cmd.GetGwSendType };
-                        if (rcvp.orderStatus == orderStatus.ok)
+                        recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.WMODE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        rcvp = oc.ParseQueryRcvData(recvp, Cmd.WMODE);
+                        queryParamp = new QueryParam() { cmd = Cmd.WMODE };
+                        if (rcvp.orderStatus == orderStatus.osSuccess)
                         {
                             result = rcvp.paramData;
 
@@ -327,10 +325,10 @@ namespace LG210_H
 
 
                 //获取网关低功耗模式
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetLowPower, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetLowPower);
-                queryParamp = new QueryParam() { cmd = Cmd.GetLowPower };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.LOWPWR, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.LOWPWR);
+                queryParamp = new QueryParam() { cmd = Cmd.LOWPWR };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // Only the first comma field decides the low power box. The rest of the reply
                     // is recorded but not shown.
@@ -350,10 +348,10 @@ namespace LG210_H
                 }
 
                 //获取本机是否支持重传
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryCanResend, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryCanResend);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryCanResend };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RPTRET, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.RPTRET);
+                queryParamp = new QueryParam() { cmd = Cmd.RPTRET };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // Resend reply: the ON/OFF flag comes first and the resend time second. The
                     // flag is compared with cOFF, so any value other than cOFF checks the box. A
@@ -377,10 +375,10 @@ namespace LG210_H
                 }
 
                 //携带ID
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuerySendIDEnable, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuerySendIDEnable);
-                queryParamp = new QueryParam() { cmd = Cmd.QuerySendIDEnable };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.UPWID, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.UPWID);
+                queryParamp = new QueryParam() { cmd = Cmd.UPWID };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -398,10 +396,10 @@ namespace LG210_H
                 }
 
                 //心跳包
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryNodeJson, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryNodeJson);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryNodeJson };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.LRHEART, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.LRHEART);
+                queryParamp = new QueryParam() { cmd = Cmd.LRHEART };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -418,10 +416,10 @@ namespace LG210_H
                 }
 
                 //LBT
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryLBTEnable, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryLBTEnable);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryLBTEnable };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.LBT, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.LBT);
+                queryParamp = new QueryParam() { cmd = Cmd.LBT };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -438,10 +436,10 @@ namespace LG210_H
                 }
 
                 //获取离线检测参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryOfflineCheck, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryOfflineCheck);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryOfflineCheck };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.LROFFLINE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.LROFFLINE);
+                queryParamp = new QueryParam() { cmd = Cmd.LROFFLINE };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string check = rcvp.paramData;
                     txtOfflineCheck.Text = check;
@@ -451,10 +449,10 @@ namespace LG210_H
                 }
 
                 //网关上报参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryGWUploadTime, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryGWUploadTime);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryGWUploadTime };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RPTCYCLE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.RPTCYCLE);
+                queryParamp = new QueryParam() { cmd = Cmd.RPTCYCLE };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string report = rcvp.paramData;
 
@@ -466,10 +464,10 @@ namespace LG210_H
                 }
 
                 //节点下线参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryGWNodeOfflineTime, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryGWNodeOfflineTime);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryGWNodeOfflineTime };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RPTNUM, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.RPTNUM);
+                queryParamp = new QueryParam() { cmd = Cmd.RPTNUM };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string nodeNum = rcvp.paramData;
 
@@ -483,10 +481,10 @@ namespace LG210_H
                 #endregion
 
                 //获取RS485双串口模式
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS485SerialMode, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS485SerialMode);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS485SerialMode };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.PNUM, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.PNUM);
+                queryParamp = new QueryParam() { cmd = Cmd.PNUM };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData == "1")//单串口
                     {
@@ -504,10 +502,10 @@ namespace LG210_H
 
 
                 //获取串口1速率
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4851Rate, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4851Rate);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4851Rate };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CH1, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.CH1);
+                queryParamp = new QueryParam() { cmd = Cmd.CH1 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -520,10 +518,10 @@ namespace LG210_H
 
 
                 //获取网口1空中速率index
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4851Speed, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4851Speed);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4851Speed };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SPD1, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SPD1);
+                queryParamp = new QueryParam() { cmd = Cmd.SPD1 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -539,10 +537,10 @@ namespace LG210_H
                 }
 
                 //获取网口1空中发射功率Index
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4851Power, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4851Power);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4851Power };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.PWR1, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.PWR1);
+                queryParamp = new QueryParam() { cmd = Cmd.PWR1 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -556,10 +554,10 @@ namespace LG210_H
                 }
 
                 //获取串口1 fec状态
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4851FecStatus, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4851FecStatus);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4851FecStatus };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FEC1, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.FEC1);
+                queryParamp = new QueryParam() { cmd = Cmd.FEC1 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -577,10 +575,10 @@ namespace LG210_H
                 }
 
                 //获取串口2速率
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4852Rate, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4852Rate);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4852Rate };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CH2, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.CH2);
+                queryParamp = new QueryParam() { cmd = Cmd.CH2 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -592,10 +590,10 @@ namespace LG210_H
                 }
 
                 //获取网口2速率index
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4852Speed, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4852Speed);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4852Speed };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SPD2, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SPD2);
+                queryParamp = new QueryParam() { cmd = Cmd.SPD2 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -609,10 +607,10 @@ namespace LG210_H
                 }
 
                 //获取网口2空中发射功率Index
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4852Power, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4852Power);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4852Power };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.PWR2, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.PWR2);
+                queryParamp = new QueryParam() { cmd = Cmd.PWR2 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -625,10 +623,10 @@ namespace LG210_H
                 }
 
                 //获取串口2 fec状态
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetRS4852FecStatus, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetRS4852FecStatus);
-                queryParamp = new QueryParam() { cmd = Cmd.GetRS4852FecStatus };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FEC2, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.FEC2);
+                queryParamp = new QueryParam() { cmd = Cmd.FEC2 };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -644,10 +642,10 @@ namespace LG210_H
                 }
 
                 //获取串口参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSeriallPara, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSeriallPara);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSeriallPara };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.UART, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.UART);
+                queryParamp = new QueryParam() { cmd = Cmd.UART };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     var strp = rcvp.paramData.Split(',');
                     // Serial settings need at least four fields: baud, data bits, stop bits and
@@ -666,10 +664,10 @@ namespace LG210_H
                 }
 
                 //获取非入网节点数据上报状态
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryEDServerEnable, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryEDServerEnable);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryEDServerEnable };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.E, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.E);
+                queryParamp = new QueryParam() { cmd = Cmd.E };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -686,10 +684,10 @@ namespace LG210_H
                 }
 
                 //获取网络参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetDeviceIPDhcpStatus, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetDeviceIPDhcpStatus);
-                queryParamp = new QueryParam() { cmd = Cmd.GetDeviceIPDhcpStatus };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.DHCP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.DHCP);
+                queryParamp = new QueryParam() { cmd = Cmd.DHCP };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // ON selects index 0 of the address type combo and any other value selects
                     // index 1. Item order in the combo must match this.
@@ -707,10 +705,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryRSIPSWMask, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryRSIPSWMask);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryRSIPSWMask };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MASK, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MASK);
+                queryParamp = new QueryParam() { cmd = Cmd.MASK };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     txtSubnetMask.Text = result;
@@ -720,10 +718,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryGetLWgIpAddr, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryGetLWgIpAddr);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryGetLWgIpAddr };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GW, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GW);
+                queryParamp = new QueryParam() { cmd = Cmd.GW };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     txtGateWayAddr.Text = result;
@@ -734,10 +732,10 @@ namespace LG210_H
                 }
 
                 //设备工作模式切换（GPRS或以太网优先）
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetGPRS4Gor485priority, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetGPRS4Gor485priority);
-                queryParamp = new QueryParam() { cmd = Cmd.GetGPRS4Gor485priority };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.NETIFPRI, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.NETIFPRI);
+                queryParamp = new QueryParam() { cmd = Cmd.NETIFPRI };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // The match is exact and case sensitive. Anything other than "ETH" selects 4G
                     // first.
@@ -754,10 +752,10 @@ namespace LG210_H
                 }
 
                 //UdpServer上报是否开启
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryUdpServerEnable, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryUdpServerEnable);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryUdpServerEnable };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.USRCLDEN, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.USRCLDEN);
+                queryParamp = new QueryParam() { cmd = Cmd.USRCLDEN };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData.ToUpper() == cON)
                     {
@@ -774,10 +772,10 @@ namespace LG210_H
                 }
 
                 //节点云心跳
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryNodeEdgeHeartConfig, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryNodeEdgeHeartConfig);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryNodeEdgeHeartConfig };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CLOUDNODE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.CLOUDNODE);
+                queryParamp = new QueryParam() { cmd = Cmd.CLOUDNODE };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string[] str = rcvp.paramData.Split(',');
 
@@ -810,10 +808,10 @@ namespace LG210_H
                 }
 
                 //网关云心跳
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryGateWayEdgeHeartCycle, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryGateWayEdgeHeartCycle);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryGateWayEdgeHeartCycle };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CLOUDGWHEART, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.CLOUDGWHEART);
+                queryParamp = new QueryParam() { cmd = Cmd.CLOUDGWHEART };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string data = rcvp.paramData;
 
@@ -824,10 +822,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryNodeEdgeHeartCycle, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryNodeEdgeHeartCycle);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryNodeEdgeHeartCycle };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CLOUDNODEHEART, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.CLOUDNODEHEART);
+                queryParamp = new QueryParam() { cmd = Cmd.CLOUDNODEHEART };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string data = rcvp.paramData;
 
@@ -840,10 +838,10 @@ namespace LG210_H
 
                 //记录节点
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryLocalEdgeEnable, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryLocalEdgeEnable);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryLocalEdgeEnable };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.LOCALEDGE, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.LOCALEDGE);
+                queryParamp = new QueryParam() { cmd = Cmd.LOCALEDGE };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // Unlike most flags above, these edge flags are compared without ToUpper, so
                     // only the exact case of cON counts as on.
@@ -861,10 +859,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryEdgeJsonCfg, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryEdgeJsonCfg);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryEdgeJsonCfg };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EDGEJSONDIR, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.EDGEJSONDIR);
+                queryParamp = new QueryParam() { cmd = Cmd.EDGEJSONDIR };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData == cON)
                     {
@@ -880,10 +878,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryEdgeJsonCfgCON, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryEdgeJsonCfgCON);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryEdgeJsonCfgCON };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EDGEJSONCON, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.EDGEJSONCON);
+                queryParamp = new QueryParam() { cmd = Cmd.EDGEJSONCON };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData == cON)
                     {
@@ -899,10 +897,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryEdgeJsonCfgRssi, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryEdgeJsonCfgRssi);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryEdgeJsonCfgRssi };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EDGEJSONRSSI, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.EDGEJSONRSSI);
+                queryParamp = new QueryParam() { cmd = Cmd.EDGEJSONRSSI };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData == cON)
                     {
@@ -918,10 +916,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryEdgeJsonCfgTime, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryEdgeJsonCfgTime);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryEdgeJsonCfgTime };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EDGEJSONTIME, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.EDGEJSONTIME);
+                queryParamp = new QueryParam() { cmd = Cmd.EDGEJSONTIME };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData == cON)
                     {
@@ -937,10 +935,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryEdgeJsonCfgVer, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryEdgeJsonCfgVer);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryEdgeJsonCfgVer };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EDGEJSONVER, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.EDGEJSONVER);
+                queryParamp = new QueryParam() { cmd = Cmd.EDGEJSONVER };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     if (rcvp.paramData == cON)
                     {
@@ -958,10 +956,10 @@ namespace LG210_H
                 }
 
                 //Socket A 参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuerySockaNodeEnableInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuerySockaNodeEnableInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.QuerySockaNodeEnableInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKEN, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKEN);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKEN };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string[] strp = rcvp.paramData.Split(',');
                     if (strp.Length == 2)
@@ -992,10 +990,10 @@ namespace LG210_H
 
                 }
                 //获取SocketA工作模式
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketAWorkMode, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketAWorkMode);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketAWorkMode };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKA, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKA);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKA };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     //最后都查询一遍Socket的注册参数，服务器参数，心跳参数
 
@@ -1017,10 +1015,10 @@ namespace LG210_H
                         {
                             rdbtnTcpclient.Checked = true;
 
-                            recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketAHeartBeatParam, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                            rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketAHeartBeatParam);
-                            queryParamp = new QueryParam() { cmd = Cmd.GetSocketAHeartBeatParam };
-                            if (rcvp.orderStatus == orderStatus.ok)
+                            recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKHEARTAC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKHEARTAC);
+                            queryParamp = new QueryParam() { cmd = Cmd.SOCKHEARTAC };
+                            if (rcvp.orderStatus == orderStatus.osSuccess)
                             {
                                 res = rcvp.paramData;
 
@@ -1049,10 +1047,10 @@ namespace LG210_H
                         else
                         {
                             rdbtnTcpServer.Checked = true;
-                            recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketAServerHeartBeatParam, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                            rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketAServerHeartBeatParam);
-                            queryParamp = new QueryParam() { cmd = Cmd.GetSocketAServerHeartBeatParam };
-                            if (rcvp.orderStatus == orderStatus.ok)
+                            recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKHEARTAS, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKHEARTAS);
+                            queryParamp = new QueryParam() { cmd = Cmd.SOCKHEARTAS };
+                            if (rcvp.orderStatus == orderStatus.osSuccess)
                             {
                                 res = rcvp.paramData;
 
@@ -1104,10 +1102,10 @@ namespace LG210_H
                 }
 
                 // socketA的注册包
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketARegParam, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketARegParam);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketARegParam };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKREGAC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKREGAC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKREGAC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
 
                     var strp = rcvp.paramData.Split(',');
@@ -1131,10 +1129,10 @@ namespace LG210_H
                     publicFun.lisqueryParams.Add(queryParamp);
                 }
                 //Socket A SSL
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketANoDataReConMqttTimeOut, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketANoDataReConMqttTimeOut);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketANoDataReConMqttTimeOut };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKSSLAC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKSSLAC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKSSLAC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     // An empty reply means index 0. Otherwise the number is used directly as the
@@ -1157,10 +1155,10 @@ namespace LG210_H
                 }
 
                 //Socket A无数据重连服务器
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketANoDataReConMqttEnableInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketANoDataReConMqttEnableInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketANoDataReConMqttEnableInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKRECONAC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKRECONAC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKRECONAC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     var strp = rcvp.paramData.Split(',');
 
@@ -1183,10 +1181,10 @@ namespace LG210_H
                 }
 
                 // SocketB的注册包
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketBRegParam, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketBRegParam);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketBRegParam };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKREGBC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKREGBC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKREGBC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
 
                     var strp = rcvp.paramData.Split(',');
@@ -1209,10 +1207,10 @@ namespace LG210_H
                 }
 
                 //socket B 心跳包参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketBHeartBeatParam, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketBHeartBeatParam);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketBHeartBeatParam };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKHEARTBC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKHEARTBC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKHEARTBC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // Same three-field heartbeat layout as SocketA: flag, cycle, text.
                     var strp = rcvp.paramData.Split(',');
@@ -1237,10 +1235,10 @@ namespace LG210_H
 
 
                 //Socket B modbus
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuerySockBModbus, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuerySockBModbus);
-                queryParamp = new QueryParam() { cmd = Cmd.QuerySockBModbus };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MODBUS, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MODBUS);
+                queryParamp = new QueryParam() { cmd = Cmd.MODBUS };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string[] strp = rcvp.paramData.Split(',');
                     // Two flags in order: the plain box and the SocketB box. Both fields must be
@@ -1270,10 +1268,10 @@ namespace LG210_H
 
 
                 //Socket B参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuerySockBNodeEnableInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuerySockBNodeEnableInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.QuerySockBNodeEnableInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKB, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKB);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKB };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string[] strp = rcvp.paramData.Split(',');
                     // SocketB settings need exactly four fields. The first field is not shown
@@ -1301,10 +1299,10 @@ namespace LG210_H
                 }
 
                 //Socket B协议类型
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketBWorkMode, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketBWorkMode);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketBWorkMode };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKSSLBC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKSSLBC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKSSLBC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
 
                     var res = rcvp.paramData;
@@ -1327,10 +1325,10 @@ namespace LG210_H
                 }
 
                 //Socket B无数据重连服务器
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketBNoDataReConMqttEnableInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketBNoDataReConMqttEnableInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketBNoDataReConMqttEnableInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKRECONBC, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKRECONBC);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKRECONBC };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
 
                     var strp = rcvp.paramData.Split(',');
@@ -1352,10 +1350,10 @@ namespace LG210_H
                 }
 
                 //Socket B无数据重启
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetSocketBNoDataRebootEnableInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetSocketBNoDataRebootEnableInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.GetSocketBNoDataRebootEnableInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SOCKREBOOT, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.SOCKREBOOT);
+                queryParamp = new QueryParam() { cmd = Cmd.SOCKREBOOT };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
 
                     var strp = rcvp.paramData.Split(',');
@@ -1377,10 +1375,10 @@ namespace LG210_H
                 }
 
                 //Mqtt版本
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetMqttEdition, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetMqttEdition);
-                queryParamp = new QueryParam() { cmd = Cmd.GetMqttEdition };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTVER, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTVER);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTVER };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // "3" selects index 0 and any other version selects index 1.
                     if (rcvp.paramData == "3")
@@ -1397,10 +1395,10 @@ namespace LG210_H
                 }
 
                 //MQTT 参数
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMQTTInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMQTTInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMQTTInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTSER, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTSER);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTSER };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // The server is the first field and the port the last. With a single field
                     // both boxes get the same text.
@@ -1414,10 +1412,10 @@ namespace LG210_H
                 }
 
                 //获取MQTT ID 地址
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMqttId, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMqttId);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMqttId };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTCID, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTCID);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTCID };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     // MQTT ID
                     string id = rcvp.paramData;
@@ -1428,10 +1426,10 @@ namespace LG210_H
                 }
 
                 //获取用户名
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMqttName, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMqttName);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMqttName };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTUSER, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTUSER);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTUSER };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string str = rcvp.paramData;
 
@@ -1442,10 +1440,10 @@ namespace LG210_H
                 }
 
                 //获取用户密码
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMqttPwd, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMqttPwd);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMqttPwd };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTPSW, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTPSW);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTPSW };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string str = rcvp.paramData;
                     txtMqttPwd.Text = str;
@@ -1457,10 +1455,10 @@ namespace LG210_H
 
 
                 //获取用户qos服务质量
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMqttQos, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMqttQos);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMqttQos };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTQOS, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTQOS);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTQOS };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string qos = rcvp.paramData;
                     // The QoS reply is used directly as the combo index. A non-numeric or
@@ -1472,10 +1470,10 @@ namespace LG210_H
                 }
 
                 //获取MQTT SSL
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.GetMqttSSL, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.GetMqttSSL);
-                queryParamp = new QueryParam() { cmd = Cmd.GetMqttSSL };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTSSL, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTSSL);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTSSL };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     // Empty means index 0. Otherwise the number is both the MQTT SSL combo index
@@ -1497,10 +1495,10 @@ namespace LG210_H
                 }
 
                 //获取MQTT订阅
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuertMqttSubTopic, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuertMqttSubTopic);
-                queryParamp = new QueryParam() { cmd = Cmd.QuertMqttSubTopic };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTSUB, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTSUB);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTSUB };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string resq = rcvp.paramData;
 
@@ -1535,10 +1533,10 @@ namespace LG210_H
                 }
 
                 //获取MQTT发布
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QuertMqttPubTopic, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QuertMqttPubTopic);
-                queryParamp = new QueryParam() { cmd = Cmd.QuertMqttPubTopic };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTPUB, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTPUB);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTPUB };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string resp = rcvp.paramData;
 
@@ -1568,10 +1566,10 @@ namespace LG210_H
                     publicFun.lisqueryParams.Add(queryParamp);
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryMqttReboot, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryMqttReboot);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryMqttReboot };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MQTTREBOOT, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.MQTTREBOOT);
+                queryParamp = new QueryParam() { cmd = Cmd.MQTTREBOOT };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -1599,10 +1597,10 @@ namespace LG210_H
                 //获取Ali物联云数据
                 //阿里物联云数据
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliLocation, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliLocation);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliLocation };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALIREGION, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALIREGION);
+                queryParamp = new QueryParam() { cmd = Cmd.ALIREGION };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     txtAliArea.Text = result;
@@ -1612,10 +1610,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliProductKey, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliProductKey);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliProductKey };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALIPRODKEY, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALIPRODKEY);
+                queryParamp = new QueryParam() { cmd = Cmd.ALIPRODKEY };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     txtAliProductKey.Text = result;
@@ -1624,10 +1622,10 @@ namespace LG210_H
                     publicFun.lisqueryParams.Add(queryParamp);
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliDevName, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliDevName);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliDevName };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALIDEVNAME, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALIDEVNAME);
+                queryParamp = new QueryParam() { cmd = Cmd.ALIDEVNAME };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -1637,10 +1635,10 @@ namespace LG210_H
                     publicFun.lisqueryParams.Add(queryParamp);
 
                 }
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliDevSecret, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliDevSecret);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliDevSecret };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALIDEVSCRT, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALIDEVSCRT);
+                queryParamp = new QueryParam() { cmd = Cmd.ALIDEVSCRT };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
                     txtDevPwd.Text = result;
@@ -1650,10 +1648,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliMqttSubInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliMqttSubInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliMqttSubInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALISUB, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALISUB);
+                queryParamp = new QueryParam() { cmd = Cmd.ALISUB };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string resq = rcvp.paramData;
 
@@ -1686,10 +1684,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliMqttPubInfo, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliMqttPubInfo);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliMqttPubInfo };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALIPUB, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALIPUB);
+                queryParamp = new QueryParam() { cmd = Cmd.ALIPUB };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string resp = rcvp.paramData;
 
@@ -1720,10 +1718,10 @@ namespace LG210_H
 
                 }
 
-                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.QueryAliMqttHostUrl, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
-                rcvp = oc.ParseQueryRcvData(recvp, Cmd.QueryAliMqttHostUrl);
-                queryParamp = new QueryParam() { cmd = Cmd.QueryAliMqttHostUrl };
-                if (rcvp.orderStatus == orderStatus.ok)
+                recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ALIHOST, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                rcvp = oc.ParseQueryRcvData(recvp, Cmd.ALIHOST);
+                queryParamp = new QueryParam() { cmd = Cmd.ALIHOST };
+                if (rcvp.orderStatus == orderStatus.osSuccess)
                 {
                     string result = rcvp.paramData;
 
@@ -1740,11 +1738,11 @@ namespace LG210_H
                 // run. The reply is neither parsed nor recorded.
                 if (chbFenrinixCloudEnable.Checked == true && chbNodeCloud.Checked )
                 {
-                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.UdpServerIP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SEVIP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
                 }
                 else if (rdBtnZw.Checked == true)  //转发的时候
                 {
-                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.UdpServerIP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                    recvp = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SEVIP, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6), 1);
                 }
 
               

@@ -1,10 +1,7 @@
 using ContentCore;
 using ContentCore.Communication;
-using ContentCore.devicemgr;
 using ContentCore.Events;
-using ContentCore.Helper;
 using ContentCore.Models;
-using ContentCore.UControl;
 using ContentCore.Util;
 using Localization;
 
@@ -29,7 +26,7 @@ namespace LG210_H
             // is taken if there is one. Otherwise the previously stored device stays.
             if (NetConnectForm.currentDev != null)
             {
-                this.CurrentDev = NetConnectForm.currentDev;
+                CurrentDev = NetConnectForm.currentDev;
             }
             // Resets the set-error counter for this run.
             this.SetErrParamNum = 0;
@@ -42,7 +39,7 @@ namespace LG210_H
             }
             // An edge file transfer has priority. Sets are refused while one is querying or
             // writing.
-            if (this.queryEdgeFlag || this.setEdgeFlag)
+            if (queryEdgeFlag || setEdgeFlag)
             {
                 MessageBox.Show(this, "正在传输文件，请稍后操作", "LG210_H");
                 return;
@@ -50,7 +47,7 @@ namespace LG210_H
             // setFlag is set at the start of the try and cleared in finally, or by the serial send
             // path. A second click while a set or query is in flight returns here without a
             // message.
-            if (this.queryFlag || this.setFlag)
+            if (queryFlag || setFlag)
             {
                 return;
             }
@@ -67,12 +64,12 @@ namespace LG210_H
             QueryParam qp = null;
             try
             {
-                this.setFlag = true;
+                setFlag = true;
                 // This Find-compare-send pattern repeats for every field. qp is the last value
                 // read for the command. A missing entry (null) counts as changed, so the value is
                 // always sent. Otherwise the value is sent only when the string differs exactly,
                 // with case and whitespace counted.
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SP; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.OPTION; });
                 // Work mode codes: 0 socket, 1 SP, 2 MQTT, 3 cloud. If no button is checked the
                 // value stays "0".
                 if (this.rdbtnSP.Checked)
@@ -94,16 +91,16 @@ namespace LG210_H
                 // Work mode is sent first, before the options that depend on it.
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SP, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.OPTION, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
                         // Network sets wait up to 6 seconds for a reply. The trailing 1 is passed
                         // through to SendWaitRecv as given. A null or short reply depends on how
                         // ParseSetRcvData handles it.
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SP, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.OPTION, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         // Any reply whose data contains "OK", in any case, counts as success. Only
                         // then is the cached value updated, so a failed set is retried on the next
                         // apply.
@@ -112,7 +109,7 @@ namespace LG210_H
                             // The entry is looked up again rather than reusing qp, so the cache is
                             // updated by command code even when qp was null. If the command was
                             // never read, there is no entry and nothing is cached.
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SP; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.OPTION; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -125,7 +122,7 @@ namespace LG210_H
                 strSetValue = cON;
                 if (this.rdbtnNet.Checked)
                 {
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_CLOUD; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SERVERCH; });
                     // Cloud selection codes: 1 for the single-cloud button, 2 for both, 0
                     // otherwise.
                     if (this.rdbtnFenrinixCloud.Checked)
@@ -142,16 +139,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_CLOUD, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.SERVERCH, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_CLOUD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SERVERCH, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_CLOUD; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SERVERCH; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -169,7 +166,7 @@ namespace LG210_H
                     // This repeats the outer network check and is always true here.
                     if (this.rdbtnNet.Checked)
                     {
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_LBT);
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.LBT);
                         if (this.chbLBT.Checked)
                         {
                             strSetValue = cON;
@@ -180,16 +177,16 @@ namespace LG210_H
                         }
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ConnectConfig.Instance.Type == ConnectType.SerialPort)
+                            if (ConnectConfig.Instance.Type == ConnectType.UART)
                             {
-                                this.oc.AddSave(Cmd.ITEM_LBT, strSetValue);
+                                this.oc.AddSave(Cmd.LBT, strSetValue);
                             }
-                            else if (ConnectConfig.Instance.Type == ConnectType.NetPort)
+                            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.ITEM_LBT, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.LBT, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_LBT);
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.LBT);
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -198,30 +195,30 @@ namespace LG210_H
 
                             }
                         }
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_OFFLINE; });
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LROFFLINE; });
                         // An empty offline-check box stops the whole apply here. Fields after it
                         // are not sent. On serial, changes queued before this point are still sent
                         // by the finally block.
                         if (this.txtOfflineCheck.Text == "")
                         {
-                            // The reason is only written to the log with TraceType.USER; no dialog
+                            // The reason is only written to the log with TraceType.Warning; no dialog
                             // is shown.
-                            logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_OFFLINECHECK) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                            logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_OFFLINECHECK) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                             return;
                         }
                         strSetValue = this.txtOfflineCheck.Text;
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                             {
-                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_OFFLINE, strSetValue);
+                                this.oc.AddSave(ContentCore.Models.Cmd.LROFFLINE, strSetValue);
                             }
-                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_OFFLINE, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.LROFFLINE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_OFFLINE; });
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LROFFLINE; });
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -234,7 +231,7 @@ namespace LG210_H
                 else
                 {
                     // WA is 1 when rdBtnZw is checked, else 0.
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_WA; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.NWMODE; });
                     if (this.rdBtnZw.Checked)
                     {
                         strSetValue = "1";
@@ -245,16 +242,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_WA, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.NWMODE, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_WA, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.NWMODE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_WA; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.NWMODE; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -267,7 +264,7 @@ namespace LG210_H
                     // (2).
                     if (this.rdBtnNoZW.Checked)
                     {
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_PM; });
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.TTMODE; });
                         // If neither choice is checked, strSetValue keeps the WA value from just
                         // above.
                         if (this.rdbtnBCTran.Checked)
@@ -282,16 +279,16 @@ namespace LG210_H
 
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                             {
-                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_PM, strSetValue);
+                                this.oc.AddSave(ContentCore.Models.Cmd.TTMODE, strSetValue);
                             }
-                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_PM, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.TTMODE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_PM; });
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.TTMODE; });
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -301,7 +298,7 @@ namespace LG210_H
                         }
                         // LBT is written in each of the three mode branches, so it is sent once
                         // whatever mode is chosen.
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_LBT);
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.LBT);
 
                         if (this.chbLBT.Checked)
                         {
@@ -313,16 +310,16 @@ namespace LG210_H
                         }
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ConnectConfig.Instance.Type == ConnectType.SerialPort)
+                            if (ConnectConfig.Instance.Type == ConnectType.UART)
                             {
-                                this.oc.AddSave(Cmd.ITEM_LBT, strSetValue);
+                                this.oc.AddSave(Cmd.LBT, strSetValue);
                             }
-                            else if (ConnectConfig.Instance.Type == ConnectType.NetPort)
+                            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.ITEM_LBT, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.LBT, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_LBT);
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.LBT);
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -333,7 +330,7 @@ namespace LG210_H
                     }
                     else
                     {
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_PS; });
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.WMODE; });
                         // PS codes: 0 BC transfer, 1 designated node, 2 voltage report.
                         if (this.rdbtnBCTran.Checked)
                         {
@@ -349,16 +346,16 @@ namespace LG210_H
                         }
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                             {
-                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_PS, strSetValue);
+                                this.oc.AddSave(ContentCore.Models.Cmd.WMODE, strSetValue);
                             }
-                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_PS, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.WMODE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_PS; });
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.WMODE; });
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -366,7 +363,7 @@ namespace LG210_H
                                 }
                             }
                         }
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_LBT);
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.LBT);
                         if (this.chbLBT.Checked)
                         {
                             strSetValue = cON;
@@ -377,16 +374,16 @@ namespace LG210_H
                         }
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ConnectConfig.Instance.Type == ConnectType.SerialPort)
+                            if (ConnectConfig.Instance.Type == ConnectType.UART)
                             {
-                                this.oc.AddSave(Cmd.ITEM_LBT, strSetValue);
+                                this.oc.AddSave(Cmd.LBT, strSetValue);
                             }
-                            else if (ConnectConfig.Instance.Type == ConnectType.NetPort)
+                            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.ITEM_LBT, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.LBT, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_LBT);
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.LBT);
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -396,7 +393,7 @@ namespace LG210_H
                         }
 
                         // The carry-ID flag is sent in every WA mode.
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SUB; });
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.UPWID; });
                         if (this.chbCarryID.Checked)
                         {
                             strSetValue = cON;
@@ -407,16 +404,16 @@ namespace LG210_H
                         }
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                             {
-                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SUB, strSetValue);
+                                this.oc.AddSave(ContentCore.Models.Cmd.UPWID, strSetValue);
                             }
-                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SUB, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.UPWID, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SUB; });
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.UPWID; });
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -429,7 +426,7 @@ namespace LG210_H
                         // cycle and node number instead.
                         if (this.rdbtnBCTran.Checked || this.rdbtnDesignatedNode.Checked)
                         {
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HT; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LRHEART; });
                             if (this.chbHearted.Checked)
                             {
                                 strSetValue = cON;
@@ -440,16 +437,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_HT, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.LRHEART, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_HT, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.LRHEART, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HT; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LRHEART; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -459,25 +456,25 @@ namespace LG210_H
                             }
 
 
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_OFFLINE; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LROFFLINE; });
                             if (this.txtOfflineCheck.Text == "")
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_OFFLINECHECK) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_OFFLINECHECK) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                 return;
                             }
                             strSetValue = this.txtOfflineCheck.Text;
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_OFFLINE, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.LROFFLINE, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_OFFLINE, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.LROFFLINE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_OFFLINE; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LROFFLINE; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -488,7 +485,7 @@ namespace LG210_H
                         }
                         else
                         {
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NODE_LOWPOWER; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LOWPWR; });
                             if (this.chbNodeLowPower.Checked)
                             {
                                 // Format puts argument 1 first, giving "<cON>,2000". The 2000 is
@@ -501,16 +498,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_NODE_LOWPOWER, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.LOWPWR, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_NODE_LOWPOWER, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.LOWPWR, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NODE_LOWPOWER; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LOWPWR; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -518,12 +515,12 @@ namespace LG210_H
                                     }
                                 }
                             }
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_BEATPACK; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.RPTRET; });
                             // The resend time is required even when the resend box is unchecked,
                             // because it is sent in both states, e.g. "<cOFF>,30".
                             if (this.txtResendTime.Text == "")
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_RESEND_TIME) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_RESEND_TIME) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                 return;
                             }
                             if (this.chbResend.Checked)
@@ -536,16 +533,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_BEATPACK, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.RPTRET, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_BEATPACK, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.RPTRET, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_BEATPACK; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.RPTRET; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -554,25 +551,25 @@ namespace LG210_H
                                 }
                             }
 
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_RE; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.RPTCYCLE; });
                             if (this.txtReport.Text == "")
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_REPORTCYCLE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_REPORTCYCLE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                 return;
                             }
                             strSetValue = this.txtReport.Text;
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_RE, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.RPTCYCLE, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_RE, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.RPTCYCLE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_RE; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.RPTCYCLE; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -581,27 +578,27 @@ namespace LG210_H
                                 }
                             }
 
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LINKADDR; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.RPTNUM; });
                             // An empty node number stops the apply. This is the last field of the
                             // voltage-report branch.
                             if (this.txtNodeNum.Text == "")
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_NODENUM) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.BASIC_SET_NODENUM) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                 return;
                             }
                             strSetValue = this.txtNodeNum.Text;
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LINKADDR, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.RPTNUM, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LINKADDR, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.RPTNUM, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LINKADDR; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.RPTNUM; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -616,7 +613,7 @@ namespace LG210_H
                 // A disabled button means this hardware has no channel choice.
                 if (this.rdbtnDualCh.Enabled)
                 {
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_CHANNEL);
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.PNUM);
                     // 2 means dual channel and 1 means single. With neither checked, the previous
                     // block's value stays.
                     if (this.rdbtnDualCh.Checked)
@@ -629,16 +626,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ConnectConfig.Instance.Type == ConnectType.SerialPort)
+                        if (ConnectConfig.Instance.Type == ConnectType.UART)
                         {
-                            this.oc.AddSave(Cmd.ITEM_CHANNEL, strSetValue);
+                            this.oc.AddSave(Cmd.PNUM, strSetValue);
                         }
-                        else if (ConnectConfig.Instance.Type == ConnectType.NetPort)
+                        else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.ITEM_CHANNEL, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(Cmd.PNUM, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.ITEM_CHANNEL);
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => tx.cmd == Cmd.PNUM);
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -647,27 +644,27 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORA_FARA; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CH1; });
                 // Channel 1 settings are always sent. The channel 2 block at 676 is sent only in
                 // dual mode.
                 if (string.IsNullOrEmpty(this.txtChannel1Rate.Text))
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_CH1RATE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_CH1RATE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                     return;
                 }
                 strSetValue = this.txtChannel1Rate.Text;
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LORA_FARA, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.CH1, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LORA_FARA, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.CH1, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORA_FARA; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CH1; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -675,22 +672,22 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAB; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SPD1; });
                 // Combo box Text is sent as shown, so the list items must already be in the
                 // device's format.
                 strSetValue = this.cmbChannel1Speed.Text;
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LORAB, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.SPD1, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LORAB, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SPD1, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAB; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SPD1; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -698,20 +695,20 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAP; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.PWR1; });
                 strSetValue = this.cmbChannel1Power.Text;
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LORAP, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.PWR1, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LORAP, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.PWR1, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAP; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.PWR1; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -719,7 +716,7 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_FECA; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.FEC1; });
                 if (this.chbChannel1Fec.Checked)
                 {
                     strSetValue = cON;
@@ -730,16 +727,16 @@ namespace LG210_H
                 }
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_FECA, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.FEC1, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_FECA, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.FEC1, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_FECA; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.FEC1; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -750,25 +747,25 @@ namespace LG210_H
                 // In single-channel mode, channel 2 settings are left unchanged on the device.
                 if (this.rdbtnDualCh.Checked)
                 {
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORA_FARB; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CH2; });
                     if (string.IsNullOrEmpty(this.txtChannel2Rate.Text))
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_CH2RATE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_CH2RATE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                         return;
                     }
                     strSetValue = this.txtChannel2Rate.Text;
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LORA_FARB, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.CH2, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LORA_FARB, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.CH2, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORA_FARB; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CH2; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -776,20 +773,20 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAF; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SPD2; });
                     strSetValue = this.cmbChannel2Speed.Text;
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LORAF, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.SPD2, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LORAF, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SPD2, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAF; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SPD2; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -797,20 +794,20 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAS; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.PWR2; });
                     strSetValue = this.cmbChannel2Power.Text;
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_LORAS, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.PWR2, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_LORAS, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.PWR2, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_LORAS; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.PWR2; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -818,7 +815,7 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_FECB; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.FEC2; });
                     if (this.chbChannel2Fec.Checked)
                     {
                         strSetValue = cON;
@@ -829,16 +826,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_FECB, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.FEC2, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_FECB, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.FEC2, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_FECB; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.FEC2; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -847,7 +844,7 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_UART; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.UART; });
                 // Serial format is "baud,data,stop,parity" from the combo text, e.g.
                 // "115200,8,1,NONE".
                 strSetValue = string.Format("{0},{1},{2},{3}", this.cmbBaudRate.Text, this.cmbData.Text, this.cmbStop.Text, this.cmbCheck.Text);
@@ -855,16 +852,16 @@ namespace LG210_H
                 // newline in the reply would otherwise mark the port as changed on every apply.
                 if (qp == null || qp.param.Trim() != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_UART, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.UART, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_UART, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.UART, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_UART; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.UART; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -872,7 +869,7 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ECHO; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.E; });
                 if (this.chbE.Checked)
                 {
                     strSetValue = cON;
@@ -883,16 +880,16 @@ namespace LG210_H
                 }
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ECHO, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.E, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ECHO, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.E, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ECHO; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.E; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -900,7 +897,7 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_IPMODE; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.DHCP; });
                 // IP mode index 0 sends cON and any other index sends cOFF. The static fields
                 // below apply only to index 1.
                 if (this.cmbIPAddrType.SelectedIndex == 0)
@@ -913,16 +910,16 @@ namespace LG210_H
                 }
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_IPMODE, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.DHCP, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_IPMODE, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.DHCP, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_IPMODE; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.DHCP; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -934,25 +931,25 @@ namespace LG210_H
                 // stops the apply after IP mode has already been handled.
                 if (this.cmbIPAddrType.SelectedIndex == 1)
                 {
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_IP; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.GWIP; });
                     if (string.IsNullOrEmpty(this.txtStaticIP.Text))
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_STATICIP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_STATICIP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                         return;
                     }
                     strSetValue = this.txtStaticIP.Text;
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_IP, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.GWIP, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_IP, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.GWIP, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_IP; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.GWIP; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -960,25 +957,25 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NETMASK; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MASK; });
                     if (string.IsNullOrEmpty(this.txtSubnetMask.Text))
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_SUBNET_MASK) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_SUBNET_MASK) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                         return;
                     }
                     strSetValue = this.txtSubnetMask.Text;
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_NETMASK, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.MASK, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_NETMASK, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MASK, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NETMASK; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MASK; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -986,25 +983,25 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_GATEWAY; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.GW; });
                     if (string.IsNullOrEmpty(this.txtGateWayAddr.Text))
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_GATEWAY_ADDRESS) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.INTERFACE_SET_GATEWAY_ADDRESS) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                         return;
                     }
                     strSetValue = this.txtGateWayAddr.Text;
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_GATEWAY, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.GW, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_GATEWAY, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.GW, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_GATEWAY; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.GW; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -1013,7 +1010,7 @@ namespace LG210_H
                         }
                     }
                 }
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ETH; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.NETIFPRI; });
                 // Link priority is "ETH" or "LTE". If neither is checked, the previous value is
                 // sent.
                 if (this.rdbtnNetFirst.Checked)
@@ -1026,16 +1023,16 @@ namespace LG210_H
                 }
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ETH, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.NETIFPRI, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ETH, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.NETIFPRI, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ETH; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.NETIFPRI; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -1050,7 +1047,7 @@ namespace LG210_H
                     // The user-cloud switch belongs to socket mode and the single-cloud choice.
                     if (this.rdbtnSocket.Checked || this.rdbtnFenrinixCloud.Checked)
                     {
-                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_USER_CLOUD; });
+                        qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.USRCLDEN; });
                         if (this.chbFenrinixCloudEnable.Checked)
                         {
                             strSetValue = cON;
@@ -1061,16 +1058,16 @@ namespace LG210_H
                         }
                         if (qp == null || qp.param != strSetValue)
                         {
-                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                             {
-                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_USER_CLOUD, strSetValue);
+                                this.oc.AddSave(ContentCore.Models.Cmd.USRCLDEN, strSetValue);
                             }
-                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                             {
-                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_USER_CLOUD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.USRCLDEN, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                 {
-                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_USER_CLOUD; });
+                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.USRCLDEN; });
                                     if (qpT != null)
                                     {
                                         qpT.param = strSetValue;
@@ -1083,7 +1080,7 @@ namespace LG210_H
                         // is enabled.
                         if (this.chbFenrinixCloudEnable.Checked)
                         {
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NODE_CLOUD; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CLOUDNODE; });
                             // Node cloud is cOFF when unchecked. Otherwise it is "TRANS" for
                             // transparent transfer and "EDGE" for the rest.
                             if (this.chbNodeCloud.Checked == false)
@@ -1100,16 +1097,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_NODE_CLOUD, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.CLOUDNODE, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_NODE_CLOUD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.CLOUDNODE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NODE_CLOUD; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CLOUDNODE; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -1118,25 +1115,25 @@ namespace LG210_H
                                 }
                             }
 
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_GW_CLOUD; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CLOUDGWHEART; });
                             if (string.IsNullOrEmpty(this.txtGateWayHeartCycle.Text))
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.USRCLOUD_GATEWAY_CLOUD_HEARTED_CYCLE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.USRCLOUD_GATEWAY_CLOUD_HEARTED_CYCLE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                 return;
                             }
                             strSetValue = this.txtGateWayHeartCycle.Text;
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_GW_CLOUD, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.CLOUDGWHEART, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_GW_CLOUD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.CLOUDGWHEART, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_GW_CLOUD; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CLOUDGWHEART; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -1147,25 +1144,25 @@ namespace LG210_H
                             // The node heartbeat is required only while node cloud is on.
                             if (this.chbNodeCloud.Checked)
                             {
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_NODE_CLOUD; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CLOUDNODEHEART; });
                                 if (string.IsNullOrEmpty(this.txtNodeHeartCycle.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.USRCLOUD_NODE_CLOUD_HEARTED_CYCLE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.USRCLOUD_NODE_CLOUD_HEARTED_CYCLE) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = this.txtNodeHeartCycle.Text;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_NODE_CLOUD, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.CLOUDNODEHEART, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_NODE_CLOUD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.CLOUDNODEHEART, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEART_INTERVAL_NODE_CLOUD; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.CLOUDNODEHEART; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1182,7 +1179,7 @@ namespace LG210_H
                     {
                         if (this.rdbtnSocket.Checked)
                         {
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCK_UP_EN; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKEN; });
                             // The enable pair is "A,B", e.g. "<cON>,<cOFF>" for A only. The four
                             // branches cover every combination.
                             if (this.chbSocketAEnable.Checked && this.chbSockBEnable.Checked)
@@ -1203,16 +1200,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SOCK_UP_EN, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.SOCKEN, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SOCK_UP_EN, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKEN, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCK_UP_EN; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKEN; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -1222,17 +1219,17 @@ namespace LG210_H
                             }
                             if (this.chbSocketAEnable.Checked)
                             {
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKA; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKA; });
                                 // Socket A settings are checked only while A is enabled, so
                                 // disabled sockets may leave their fields empty.
                                 if (string.IsNullOrEmpty(this.txtServerIp.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_SERVER_IP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_SERVER_IP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (string.IsNullOrEmpty(this.txtServerPort.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_SERVER_PORT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_SERVER_PORT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (this.rdbtnTcpclient.Checked)
@@ -1258,16 +1255,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SOCKA, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKA, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SOCKA, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKA, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKA; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKA; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1276,12 +1273,12 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_REGTYPEA; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKREGAC; });
                                 // Registration content is required even when the registration
                                 // packet is turned off, because the content is sent either way.
                                 if (string.IsNullOrEmpty(this.txtRegInfo.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_REG_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_REG_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (this.chbRegPack.Checked)
@@ -1294,16 +1291,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_REGTYPEA, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKREGAC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_REGTYPEA, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKREGAC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_REGTYPEA; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKREGAC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1315,10 +1312,10 @@ namespace LG210_H
                                 // different commands: CLIENT_HEATBEAT or HEATBEAT_A.
                                 if (this.rdbtnTcpclient.Checked)
                                 {
-                                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_CLIENT_HEATBEAT; });
+                                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKHEARTAC; });
                                     if (string.IsNullOrEmpty(this.txtHeartInfo.Text))
                                     {
-                                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_HEART_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_HEART_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                         return;
                                     }
                                     if (this.chbHeartPack.Checked)
@@ -1334,16 +1331,16 @@ namespace LG210_H
                                     }
                                     if (qp == null || qp.param != strSetValue)
                                     {
-                                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                         {
-                                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_CLIENT_HEATBEAT, strSetValue);
+                                            this.oc.AddSave(ContentCore.Models.Cmd.SOCKHEARTAC, strSetValue);
                                         }
-                                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                         {
-                                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_CLIENT_HEATBEAT, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKHEARTAC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                             {
-                                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_CLIENT_HEATBEAT; });
+                                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKHEARTAC; });
                                                 if (qpT != null)
                                                 {
                                                     qpT.param = strSetValue;
@@ -1354,10 +1351,10 @@ namespace LG210_H
                                 }
                                 else if (this.rdbtnTcpServer.Checked)
                                 {
-                                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEATBEAT_A; });
+                                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKHEARTAS; });
                                     if (string.IsNullOrEmpty(this.txtHeartInfo.Text))
                                     {
-                                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_HEART_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                        logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_HEART_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                         return;
                                     }
                                     if (this.chbHeartPack.Checked)
@@ -1370,16 +1367,16 @@ namespace LG210_H
                                     }
                                     if (qp == null || qp.param != strSetValue)
                                     {
-                                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                         {
-                                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_HEATBEAT_A, strSetValue);
+                                            this.oc.AddSave(ContentCore.Models.Cmd.SOCKHEARTAS, strSetValue);
                                         }
-                                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                         {
-                                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_HEATBEAT_A, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKHEARTAS, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                             {
-                                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEATBEAT_A; });
+                                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKHEARTAS; });
                                                 if (qpT != null)
                                                 {
                                                     qpT.param = strSetValue;
@@ -1389,7 +1386,7 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKA_SSL; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKSSLAC; });
                                 // SSL codes match the combo index 0 to 3. Any other index leaves
                                 // the previous value.
                                 if (this.cmbSSL.SelectedIndex == 0)
@@ -1410,19 +1407,19 @@ namespace LG210_H
                                 }
                                 // The selected index is stored before the send, whether or not the
                                 // device accepts it.
-                                this.SSLA = this.cmbSSL.SelectedIndex;
+                                SSLA = this.cmbSSL.SelectedIndex;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SOCKA_SSL, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKSSLAC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SOCKA_SSL, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKSSLAC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKA_SSL; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKSSLAC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1430,10 +1427,10 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKRECONAC; });
                                 if (string.IsNullOrEmpty(this.txtNoDataReConnectTimeout.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_NO_DATA_RECONNECT_TIMEOUT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_NO_DATA_RECONNECT_TIMEOUT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (this.chbNoDataRecon.Checked)
@@ -1446,16 +1443,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKRECONAC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKRECONAC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKRECONAC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1467,15 +1464,15 @@ namespace LG210_H
                             }
                             if (this.chbSockBEnable.Checked)
                             {
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKB; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKB; });
                                 if (string.IsNullOrEmpty(this.txtSockBServerIp.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_SERVER_IP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_SERVER_IP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (string.IsNullOrEmpty(this.txtSockBServerPort.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_SERVER_PORT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_SERVER_PORT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 // Socket B is always sent in client mode. Index 0 uses the same
@@ -1497,16 +1494,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SOCKB, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKB, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SOCKB, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKB, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKB; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKB; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1515,10 +1512,10 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_REGTYPEB; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKREGBC; });
                                 if (string.IsNullOrEmpty(this.txtSockBRegInfo.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_REG_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_REG_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (this.chbSockbRegPacket.Checked)
@@ -1531,16 +1528,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_REGTYPEB, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKREGBC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_REGTYPEB, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKREGBC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_REGTYPEB; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKREGBC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1549,10 +1546,10 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEATBEAT_B; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKHEARTBC; });
                                 if (string.IsNullOrEmpty(this.txtSockBHeartInfo.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_HEART_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_HEART_PACK_CONTENT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (this.chbSockbHeartPacket.Checked)
@@ -1565,16 +1562,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_HEATBEAT_B, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKHEARTBC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_HEATBEAT_B, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKHEARTBC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_HEATBEAT_B; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKHEARTBC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1583,7 +1580,7 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKB_SSL; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKSSLBC; });
                                 if (this.cmbSockBSSL.SelectedIndex == 0)
                                 {
                                     strSetValue = "0";
@@ -1601,19 +1598,19 @@ namespace LG210_H
                                     strSetValue = "3";
                                 }
                                 // As with A, the B SSL index is stored before the device answers.
-                                this.SSLB = this.cmbSockBSSL.SelectedIndex;
+                                SSLB = this.cmbSockBSSL.SelectedIndex;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SOCKB_SSL, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKSSLBC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SOCKB_SSL, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKSSLBC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKB_SSL; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKSSLBC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1622,10 +1619,10 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT_B; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKRECONBC; });
                                 if (string.IsNullOrEmpty(this.txtSockBNoDataReConnectTimeout.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_NO_DATA_RECONNECT_TIMEOUT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKB_NO_DATA_RECONNECT_TIMEOUT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (this.chbSockbNodataRecon.Checked)
@@ -1638,16 +1635,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT_B, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.SOCKRECONBC, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT_B, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKRECONBC, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NO_DATA_RECONNECT_B; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKRECONBC; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1659,7 +1656,7 @@ namespace LG210_H
 
                             // The Modbus pair is "A,B" like the enable pair. This runs even when
                             // both sockets are disabled.
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKAB_USRCP_EN; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MODBUS; });
                             if (this.chbModbusTcprtu.Checked && this.chbSockbModbusTcprtu.Checked)
                             {
                                 strSetValue = string.Format("{0},{1}", cON, cON);
@@ -1678,16 +1675,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_SOCKAB_USRCP_EN, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.MODBUS, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_SOCKAB_USRCP_EN, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MODBUS, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_SOCKAB_USRCP_EN; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MODBUS; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -1696,12 +1693,12 @@ namespace LG210_H
                                 }
                             }
 
-                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NO_DATA_RESTART; });
+                            qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKREBOOT; });
                             // The no-data restart timeout is required in socket mode whether or
                             // not restart is enabled.
                             if (string.IsNullOrEmpty(this.txtNoDataReStartTimeout.Text))
                             {
-                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_NO_DATA_RESTART_TIMEOUT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_SOCKA_NO_DATA_RESTART_TIMEOUT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                 return;
                             }
                             if (this.chbNoDataRestart.Checked)
@@ -1714,16 +1711,16 @@ namespace LG210_H
                             }
                             if (qp == null || qp.param != strSetValue)
                             {
-                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                 {
-                                    this.oc.AddSave(ContentCore.Models.Cmd.ITEM_NO_DATA_RESTART, strSetValue);
+                                    this.oc.AddSave(ContentCore.Models.Cmd.SOCKREBOOT, strSetValue);
                                 }
-                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                 {
-                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_NO_DATA_RESTART, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                    byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.SOCKREBOOT, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                     if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                     {
-                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_NO_DATA_RESTART; });
+                                        QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.SOCKREBOOT; });
                                         if (qpT != null)
                                         {
                                             qpT.param = strSetValue;
@@ -1737,7 +1734,7 @@ namespace LG210_H
                         {
                             if (this.rdbtnMqtt.Checked)
                             {
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_MQTTVER; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTVER; });
                                 // MQTT version: index 0 sends "3" and any other index sends "4".
                                 if (this.cmbMqttVer.SelectedIndex == 0)
                                 {
@@ -1749,16 +1746,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_MQTTVER, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTVER, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_MQTTVER, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTVER, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_MQTTVER; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTVER; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1767,31 +1764,31 @@ namespace LG210_H
                                     }
                                 }
 
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_SERVER; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTSER; });
                                 if (string.IsNullOrEmpty(this.txtMqttServerIp.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_SERVER_IP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_SERVER_IP) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 if (string.IsNullOrEmpty(this.txtMqttServerPort.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_SERVER_PORT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_SERVER_PORT) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 // Server format is "host,port".
                                 strSetValue = string.Format("{0},{1}", this.txtMqttServerIp.Text, this.txtMqttServerPort.Text);
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_SERVER, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTSER, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_SERVER, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTSER, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_SERVER; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTSER; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1799,25 +1796,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_CLIENTID; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTCID; });
                                 if (string.IsNullOrEmpty(this.txtMqttID.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_CLIENT_ID) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_CLIENT_ID) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = string.Format("{0}", this.txtMqttID.Text);
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_CLIENTID, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTCID, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_CLIENTID, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTCID, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_CLIENTID; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTCID; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1825,25 +1822,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_USERNAME; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTUSER; });
                                 if (string.IsNullOrEmpty(this.txtUserName.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_USERNAME) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_USERNAME) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = string.Format("{0}", this.txtUserName.Text);
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_USERNAME, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTUSER, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_USERNAME, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTUSER, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_USERNAME; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTUSER; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1851,25 +1848,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_PASSWORD; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTPSW; });
                                 if (string.IsNullOrEmpty(this.txtMqttPwd.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_PASSWORD) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_PASSWORD) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = string.Format("{0}", this.txtMqttPwd.Text);
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_PASSWORD, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTPSW, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_PASSWORD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTPSW, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_PASSWORD; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTPSW; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1877,12 +1874,12 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_SUBTOPIC; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTSUB; });
                                 // Only topic 1 must be filled. Topics 2 to 10 are sent even when
                                 // empty, as "n," with no text.
                                 if (string.IsNullOrEmpty(this.txtSubTopic1.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_SUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_SUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 // Slots 1 to 10 are found by control name anywhere in the panel,
@@ -1900,18 +1897,18 @@ namespace LG210_H
                                         strSetValue = string.Format("{0},{1}", i.ToString(), cText.Text);
                                         if (qp == null || qp.param != strSetValue)
                                         {
-                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                             {
-                                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_SUBTOPIC, strSetValue);
+                                                this.oc.AddSave(ContentCore.Models.Cmd.MQTTSUB, strSetValue);
                                             }
-                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                             {
                                                 // Each topic slot is a separate network round trip,
                                                 // so ten slots can take up to ten 6-second waits.
-                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_SUBTOPIC, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTSUB, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                                 {
-                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_SUBTOPIC; });
+                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTSUB; });
                                                     if (qpT != null)
                                                     {
                                                         qpT.param = strSetValue;
@@ -1921,10 +1918,10 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_PUBTOPIC; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTPUB; });
                                 if (string.IsNullOrEmpty(this.txtMqttPublishTopic1.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_PUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_PUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 for (int i = 1; i < 11; i++)
@@ -1937,16 +1934,16 @@ namespace LG210_H
                                         strSetValue = string.Format("{0},{1}", i.ToString(), cText.Text);
                                         if (qp == null || qp.param != strSetValue)
                                         {
-                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                             {
-                                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_PUBTOPIC, strSetValue);
+                                                this.oc.AddSave(ContentCore.Models.Cmd.MQTTPUB, strSetValue);
                                             }
-                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                             {
-                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_PUBTOPIC, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTPUB, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                                 {
-                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_PUBTOPIC; });
+                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTPUB; });
                                                     if (qpT != null)
                                                     {
                                                         qpT.param = strSetValue;
@@ -1956,10 +1953,10 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_WILL; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTREBOOT; });
                                 if (string.IsNullOrEmpty(this.txtMqttPwd.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_PASSWORD) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_MQTT_PASSWORD) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 // Will format is "switch,value", with the value taken from
@@ -1974,16 +1971,16 @@ namespace LG210_H
                                 }
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_WILL, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTREBOOT, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_WILL, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTREBOOT, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_WILL; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTREBOOT; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -1991,23 +1988,23 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_QOS; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTQOS; });
                                 // QoS is sent as the combo index, e.g. index 1 gives "1". With no
                                 // selection it sends "-1".
                                 int j = this.cmbMqttQos.SelectedIndex;
                                 strSetValue = j.ToString();
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_QOS, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTQOS, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_QOS, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTQOS, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_QOS; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTQOS; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2015,7 +2012,7 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_SSL; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTSSL; });
                                 if (this.cmbMqttSSL.SelectedIndex == 0)
                                 {
                                     strSetValue = "0";
@@ -2032,19 +2029,19 @@ namespace LG210_H
                                 {
                                     strSetValue = "3";
                                 }
-                                this.SSLMQTT = this.cmbMqttSSL.SelectedIndex;
+                                SSLMQTT = this.cmbMqttSSL.SelectedIndex;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_MQTT_SSL, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.MQTTSSL, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_MQTT_SSL, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.MQTTSSL, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_MQTT_SSL; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.MQTTSSL; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2055,25 +2052,25 @@ namespace LG210_H
                             }
                             else if (this.rdbtnAliCloud.Checked)
                             {
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_AREA; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIREGION; });
                                 if (string.IsNullOrEmpty(this.txtAliArea.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_AREA) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_AREA) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = this.txtAliArea.Text;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_AREA, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.ALIREGION, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_AREA, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALIREGION, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_AREA; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIREGION; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2081,25 +2078,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_PRODUCT_KEY; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIPRODKEY; });
                                 if (string.IsNullOrEmpty(this.txtAliProductKey.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_PRODUCT_KEY) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_PRODUCT_KEY) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = this.txtAliProductKey.Text;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_PRODUCT_KEY, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.ALIPRODKEY, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_PRODUCT_KEY, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALIPRODKEY, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_PRODUCT_KEY; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIPRODKEY; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2107,25 +2104,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_NAME; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIDEVNAME; });
                                 if (string.IsNullOrEmpty(this.txtAliDevName.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_DEVICE_NAME) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_DEVICE_NAME) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = this.txtAliDevName.Text;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_NAME, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.ALIDEVNAME, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_NAME, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALIDEVNAME, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_NAME; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIDEVNAME; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2133,25 +2130,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_PWD; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIDEVSCRT; });
                                 if (string.IsNullOrEmpty(this.txtDevPwd.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_DEVICE_PASSWORD) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_DEVICE_PASSWORD) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = this.txtDevPwd.Text;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_PWD, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.ALIDEVSCRT, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_PWD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALIDEVSCRT, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_DEVICE_PWD; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIDEVSCRT; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2159,10 +2156,10 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALISUB; });
                                 if (string.IsNullOrEmpty(this.txtAliSubTopic1.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_SUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_SUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 // Cloud subscribe topic 1 is sent first as "1,text". The loop
@@ -2170,16 +2167,16 @@ namespace LG210_H
                                 strSetValue = string.Format("1,{0}", this.txtAliSubTopic1.Text);
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.ALISUB, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALISUB, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALISUB; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2187,25 +2184,25 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_MQTTHOST; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIHOST; });
                                 if (string.IsNullOrEmpty(this.txtMqttHost.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_MQTT_HOST) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_MQTT_HOST) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 strSetValue = this.txtMqttHost.Text;
                                 if (qp == null || qp.param != strSetValue)
                                 {
-                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                     {
-                                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_MQTTHOST, strSetValue);
+                                        this.oc.AddSave(ContentCore.Models.Cmd.ALIHOST, strSetValue);
                                     }
-                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                     {
-                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_MQTTHOST, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALIHOST, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                         {
-                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_MQTTHOST; });
+                                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIHOST; });
                                             if (qpT != null)
                                             {
                                                 qpT.param = strSetValue;
@@ -2215,10 +2212,10 @@ namespace LG210_H
                                 }
                                 // This Find and check repeat the ones at 2022 for the same command
                                 // before the slot loop.
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALISUB; });
                                 if (string.IsNullOrEmpty(this.txtAliSubTopic1.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_SUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_SUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 for (int i = 1; i < 11; i++)
@@ -2231,16 +2228,16 @@ namespace LG210_H
                                         strSetValue = string.Format("{0},{1}", i.ToString(), cText.Text);
                                         if (qp == null || qp.param != strSetValue)
                                         {
-                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                             {
-                                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC, strSetValue);
+                                                this.oc.AddSave(ContentCore.Models.Cmd.ALISUB, strSetValue);
                                             }
-                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                             {
-                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALISUB, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                                 {
-                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_SUBTOPIC; });
+                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALISUB; });
                                                     if (qpT != null)
                                                     {
                                                         qpT.param = strSetValue;
@@ -2250,10 +2247,10 @@ namespace LG210_H
                                         }
                                     }
                                 }
-                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_PUBTOPIC; });
+                                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIPUB; });
                                 if (string.IsNullOrEmpty(this.txtAliPubTopic1.Text))
                                 {
-                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_PUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.USER);
+                                    logger.Trace(LanguageManager.Instance.getLocaltionStr(strings.SERVER_SET_ALI_PUBTOPIC) + LanguageManager.Instance.getLocaltionStr(strings.ControlNull), TraceType.Warning);
                                     return;
                                 }
                                 for (int i = 1; i < 11; i++)
@@ -2266,16 +2263,16 @@ namespace LG210_H
                                         strSetValue = string.Format("{0},{1}", i.ToString(), cText.Text);
                                         if (qp == null || qp.param != strSetValue)
                                         {
-                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                                            if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                                             {
-                                                this.oc.AddSave(ContentCore.Models.Cmd.ITEM_ALICLOUD_PUBTOPIC, strSetValue);
+                                                this.oc.AddSave(ContentCore.Models.Cmd.ALIPUB, strSetValue);
                                             }
-                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                                            else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                                             {
-                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_ALICLOUD_PUBTOPIC, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                                                byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ALIPUB, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                                                 if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                                                 {
-                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_ALICLOUD_PUBTOPIC; });
+                                                    QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ALIPUB; });
                                                     if (qpT != null)
                                                     {
                                                         qpT.param = strSetValue;
@@ -2291,7 +2288,7 @@ namespace LG210_H
                     }
                 }
                 // The local edge switch is sent in every mode, after all mode-specific blocks.
-                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE; });
+                qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LOCALEDGE; });
                 if (this.chbLOCALEDGE.Checked)
                 {
                     strSetValue = cON;
@@ -2302,16 +2299,16 @@ namespace LG210_H
                 }
                 if (qp == null || qp.param != strSetValue)
                 {
-                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                    if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                     {
-                        this.oc.AddSave(ContentCore.Models.Cmd.ITEM_EDGE, strSetValue);
+                        this.oc.AddSave(ContentCore.Models.Cmd.LOCALEDGE, strSetValue);
                     }
-                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                    else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                     {
-                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_EDGE, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                        byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.LOCALEDGE, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                         if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                         {
-                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE; });
+                            QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.LOCALEDGE; });
                             if (qpT != null)
                             {
                                 qpT.param = strSetValue;
@@ -2326,7 +2323,7 @@ namespace LG210_H
                 {
                     // The JSON option commands are each an on/off pair: direction, offline, RSSI,
                     // timestamp and version.
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_CMD; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONDIR; });
                     if (this.chbEDGEJSONDIR.Checked)
                     {
                         strSetValue = cON;
@@ -2337,16 +2334,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_EDGE_CMD, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.EDGEJSONDIR, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_EDGE_CMD, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.EDGEJSONDIR, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_CMD; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONDIR; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -2355,7 +2352,7 @@ namespace LG210_H
                         }
 
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_RSP_OFFLINE; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONCON; });
                     if (this.chbEDGEJSONCON.Checked)
                     {
                         strSetValue = cON;
@@ -2366,16 +2363,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_EDGE_RSP_OFFLINE, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.EDGEJSONCON, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_EDGE_RSP_OFFLINE, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.EDGEJSONCON, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_RSP_OFFLINE; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONCON; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -2383,7 +2380,7 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_DEV_RSSI; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONRSSI; });
                     if (this.chbEDGEJSONRSSI.Checked)
                     {
                         strSetValue = cON;
@@ -2394,16 +2391,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_EDGE_DEV_RSSI, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.EDGEJSONRSSI, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_EDGE_DEV_RSSI, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.EDGEJSONRSSI, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_DEV_RSSI; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONRSSI; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -2412,7 +2409,7 @@ namespace LG210_H
                         }
 
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_TIMESTAMP; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONTIME; });
                     if (this.chbEDGEJSONTIME.Checked)
                     {
                         strSetValue = cON;
@@ -2423,16 +2420,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_EDGE_TIMESTAMP, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.EDGEJSONTIME, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_EDGE_TIMESTAMP, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.EDGEJSONTIME, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_TIMESTAMP; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONTIME; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -2440,7 +2437,7 @@ namespace LG210_H
                             }
                         }
                     }
-                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_DEV_VERSion; });
+                    qp = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONVER; });
                     if (this.chbEDGEJSONVER.Checked)
                     {
                         strSetValue = cON;
@@ -2451,16 +2448,16 @@ namespace LG210_H
                     }
                     if (qp == null || qp.param != strSetValue)
                     {
-                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                        if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                         {
-                            this.oc.AddSave(ContentCore.Models.Cmd.ITEM_EDGE_DEV_VERSion, strSetValue);
+                            this.oc.AddSave(ContentCore.Models.Cmd.EDGEJSONVER, strSetValue);
                         }
-                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                        else if (ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                         {
-                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.ITEM_EDGE_DEV_VERSion, strSetValue, this.CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
+                            byte[] rData = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(ContentCore.Models.Cmd.EDGEJSONVER, strSetValue, CurrentDev.MAC), TimeSpan.FromSeconds(6), 1);
                             if (this.oc.ParseSetRcvData(rData).paramData.ToUpper().Contains("OK"))
                             {
-                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.ITEM_EDGE_DEV_VERSion; });
+                                QueryParam qpT = publicFun.lisqueryParams.Find((QueryParam tx) => { return tx.cmd == ContentCore.Models.Cmd.EDGEJSONVER; });
                                 if (qpT != null)
                                 {
                                     qpT.param = strSetValue;
@@ -2477,15 +2474,15 @@ namespace LG210_H
                 // serial, any queued orders are started by calling the timer handler directly, and
                 // setFlag stays true until that send path clears it. On serial with nothing
                 // queued, or on network, setFlag is cleared here so the next apply is not blocked.
-                if (ContentCore.Models.OrderCmd.lisSendOrders.Count > 0 && ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
+                if (ContentCore.Models.OrderCmd.lisSendOrders.Count > 0 && ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART)
                 {
                     // The handler is called with null sender and args, so it must not depend on
                     // either.
                     this.tmrSendTimer_Tick(null, null);
                 }
-                else if ((ContentCore.Models.OrderCmd.lisSendOrders.Count == 0 && ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort) || ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.NetPort)
+                else if ((ContentCore.Models.OrderCmd.lisSendOrders.Count == 0 && ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UART) || ContentCore.Models.ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
                 {
-                    this.setFlag = false;
+                    setFlag = false;
                 }
             }
         }

@@ -24,7 +24,7 @@ namespace LG210_H
             CommandSender.Instance.Open();
             if (CommandSender.Instance.IsOpen)
             {
-                ConnectConfig.Instance.Type = ConnectType.ComPort;
+                ConnectConfig.Instance.Type = ConnectType.UART;
                 // The receive handler is attached only after the port opens. ClosePort detaches
                 // it, which keeps replies from being handled twice after a reopen.
                 CommandSender.Instance.ReceiveHandel += Instance_ReceiveHandel;
@@ -39,7 +39,7 @@ namespace LG210_H
             CommandSender.Instance.Close();
             if (CommandSender.Instance != null)
             {
-                ConnectConfig.Instance.Type = ConnectType.Unknow;
+                ConnectConfig.Instance.Type = ConnectType.OTHER;
                 CommandSender.Instance.ReceiveHandel -= Instance_ReceiveHandel;
             }
 
@@ -51,7 +51,7 @@ namespace LG210_H
         /// <param name="hex"></param>
         public override async void SendFromUI(string msg, bool hex = false)
         {
-            if (ConnectConfig.Instance.Type == ConnectType.ComPort)
+            if (ConnectConfig.Instance.Type == ConnectType.UART)
             {
                 if (CommandSender.Instance == null) return;
                 if (CommandSender.Instance.IsOpen)
@@ -66,10 +66,10 @@ namespace LG210_H
                 }
                 else
                 {
-                    logger.Trace("", TraceType.无动作);
+                    logger.Trace("", TraceType.SPNotOpen);
                 }
             }
-            else if (ConnectConfig.Instance.Type == ConnectType.Udp)
+            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
             {
                 string sendmsg = msg;
                 if (hex)
@@ -102,7 +102,7 @@ namespace LG210_H
                 // and logged.
                 byte[] bRes = await udpSocketDeviceManager.SendWaitRecv(bCmd, TimeSpan.FromSeconds(6), 1);
                 string strRes = Encoding.UTF8.GetString(bRes, 0, bRes.Length);
-                logger.Trace(strRes, TraceType.发送采集状态);
+                logger.Trace(strRes, TraceType.RX);
             }
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace LG210_H
             if (OrderCmd.lisSendOrders.Count > 0)
             {
                 orderObject tmpOrder = OrderCmd.lisSendOrders[0];
-                if (tmpOrder.ordercmd == Cmd.组网查询)
+                if (tmpOrder.ordercmd == Cmd.NINFO)
                 {
 
                     // A reply that ends with "\r\n+OK\r\n" and holds no "+NINFO:" line closes a
@@ -169,7 +169,7 @@ namespace LG210_H
                     }
                     else if (obj.ToUpper().Contains("+NINFO:NULL"))//当该节点未存储任何网络信息时，返回+NINFO:NULL
                     {
-                        tmpOrder.orderstatus = orderStatus.Error;
+                        tmpOrder.orderstatus = orderStatus.osFailure;
                         OrderCmd.lisSendOrders.Remove(tmpOrder);
                         NodeInfo = "";
                         tmrSendTimer_Tick(null, null);
@@ -246,12 +246,12 @@ namespace LG210_H
                 }
                 if (!IsConfigStatus)
                 {
-                    logger.Trace(obj, TraceType.返回用户信息);
+                    logger.Trace(obj, TraceType.Warning);
                 }
             }
             else if (obj.Contains("+PING:"))
             {
-                logger.Trace(obj, TraceType.发送采集状态);
+                logger.Trace(obj, TraceType.RX);
                 ParseQueryRcv(obj, "+PING:");
                 BeginInvoke((Action)(() =>
                 {
@@ -263,7 +263,7 @@ namespace LG210_H
             {
                 if (!IsConfigStatus)
                 {
-                    logger.Trace(obj, TraceType.发送采集状态);
+                    logger.Trace(obj, TraceType.RX);
                 }
             }
             // A lone "a" prompt is echoed back to keep the link alive. If SendManua is set, that

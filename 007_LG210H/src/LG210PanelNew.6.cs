@@ -8,7 +8,7 @@ using ContentCore.Models;
 using Localization;
 using ContentCore.Util;
 using ContentCore.Events;
-using ContentCore.LabelCreateSpace;
+using ContentCore.Communication;
 
 namespace LG210_H
 {
@@ -27,7 +27,7 @@ namespace LG210_H
             if (CommandSender.Instance.IsConfigCmd)
             {
                 // SentNum 3 matches every other password order built in this method.
-                orderObject o = new orderObject { SentText = string.Format("AT+{0}=a\r\n", Cmd.PASSWORD), orderstatus = orderStatus.发送中, ordertype = orderType.查, SentNum = 3, ordercmd = Cmd.PASSWORD };
+                orderObject o = new orderObject { SentText = string.Format("AT+{0}=a\r\n", Cmd.PASSLOGIN), orderstatus = orderStatus.osWaitResult, ordertype = orderType.QueryOrder, SentNum = 3, ordercmd = Cmd.PASSLOGIN };
                 OrderCmd.lisSendOrders.Insert(0, o);
 
                 tmrSendTimer_Tick(null, null);
@@ -52,7 +52,7 @@ namespace LG210_H
             }
             // Replies to MQTTCERTIFORMKEY are not handled here. The order stays at the head of the
             // queue and rcv keeps the previous reply.
-            if (currentOrderObject.ordercmd == Cmd.MQTTCERTIFORMKEY)
+            if (currentOrderObject.ordercmd == Cmd.SEVIP)
             {
                 return;
             }
@@ -60,19 +60,19 @@ namespace LG210_H
 
             switch (currentOrderObject.ordertype)
             {
-                case orderType.查:
+                case orderType.QueryOrder:
                     // GetQueryOrder classifies the reply for this command name, and that
                     // classification picks the branch below.
                     currentOrderObject.orderstatus = oc.GetQueryOrder(sRcv, currentOrderObject.ordercmd.ToString());
                     switch (currentOrderObject.orderstatus)
                     {
                         // This case waits for more data. The order stays at the head.
-                        case orderStatus.空闲中:
+                        case orderStatus.osRequestTimeout:
                             {
 
                                 break;
                             }
-                        case orderStatus.解析中:
+                        case orderStatus.osSuccess:
                             {
                                 // The raw reply is trimmed by GetString before the closure
                                 // captures it. Every ParseQueryRcv call below works on this
@@ -93,7 +93,7 @@ namespace LG210_H
                                         // The error-code command is never stored in
                                         // lisqueryParams. It only logs success when SetErrParamNum
                                         // is 0.
-                                        if (currentOrderObject.ordercmd != Cmd.CMDFORERORCODE)
+                                        if (currentOrderObject.ordercmd != Cmd.SAVE)
                                         {
                                             QueryParam model = new QueryParam();
                                             string rcvString = ParseQueryRcv(sRcv, "+" + currentOrderObject.ordercmd.ToString() + ":");
@@ -106,7 +106,7 @@ namespace LG210_H
                                         }
                                         else if (SetErrParamNum == 0)
                                         {
-                                            logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.调试);
+                                            logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Verbose);
                                         }
                                         // This is the same extraction as the stored param, taken
                                         // again for the per-command switch.
@@ -114,7 +114,7 @@ namespace LG210_H
                                         switch (currentOrderObject.ordercmd)
                                         {
 
-                                            case Cmd.MIDVER:
+                                            case Cmd.INMDL:
                                                 txtProductVer.Text = v;
                                                 // A product version containing "-10" hides ICCID,
                                                 // RSSI and system. It also removes their pending
@@ -126,7 +126,7 @@ namespace LG210_H
                                                     lblICCID.Visible = txtICCID.Visible = false;
                                                     //查询 ICCID
                                                     var new2orderobject =
-                                                        OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.MOBILEICCID);
+                                                        OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.ICCID);
                                                     OrderCmd.lisSendOrders.Remove(new2orderobject);
 
 
@@ -134,7 +134,7 @@ namespace LG210_H
                                                     lblSystem.Visible = txtSystem.Visible = false;
                                                     //查询 RSSI, 系统
                                                     new2orderobject =
-                                                        OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.RSSIANDSYSTEM);
+                                                        OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.CSQ);
                                                     OrderCmd.lisSendOrders.Remove(new2orderobject);
                                                 }
                                                 else
@@ -144,31 +144,31 @@ namespace LG210_H
                                                     lblSystem.Visible = txtSystem.Visible = true;
                                                 }
                                                 break;
-                                            case Cmd.FWVER:
+                                            case Cmd.VER:
                                                 txtFwVer.Text = v;
                                                 break;
-                                            case Cmd.TMPID:
+                                            case Cmd.GWID:
                                                 txtGateWayID.Text = v;
                                                 break;
-                                            case Cmd.ETHERNETMAC:
+                                            case Cmd.MAC:
                                                 txtMacAddr.Text = v;
                                                 break;
-                                            case Cmd.ETHERNETIP:
+                                            case Cmd.WANN:
                                                 // The reply is a comma list and the address is the
                                                 // second field. A reply without a comma throws
                                                 // inside the UI callback.
                                                 txtIPAddr.Text = v.Split(',')[1];
                                                 break;
-                                            case Cmd.ETHERNETYXIP:
+                                            case Cmd.GWIP:
                                                 txtStaticIP.Text = v;
                                                 break;
-                                            case Cmd.TIMDISPLAY:
+                                            case Cmd.LTIME:
                                                 txtDeviceTime.Text = v;
                                                 break;
-                                            case Cmd.MOBILEICCID:
+                                            case Cmd.ICCID:
                                                 txtICCID.Text = v;
                                                 break;
-                                            case Cmd.RSSIANDSYSTEM:
+                                            case Cmd.CSQ:
                                                 // An empty reply leaves both boxes unchanged. Field
                                                 // 0 is the system and field 1 is the RSSI.
                                                 if (v != "")
@@ -178,7 +178,7 @@ namespace LG210_H
                                                     txtSystem.Text = rssi[0];
                                                 }
                                                 break;
-                                            case Cmd.MIDDUPLEX:
+                                            case Cmd.LOG:
                                                 if (v == cON)
                                                 {
                                                     rb2.Checked = true;
@@ -188,7 +188,7 @@ namespace LG210_H
                                                     rb2.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.COMM:
+                                            case Cmd.SERVERCH:
                                                 // Only "0", "1" and "2" change the selection. Any
                                                 // other value leaves the current radio button
                                                 // checked.
@@ -205,7 +205,7 @@ namespace LG210_H
                                                     rdbtnAll.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.USRCLOUDENABLE:
+                                            case Cmd.USRCLDEN:
                                                 if (v == cON)
                                                 {
                                                     chbFenrinixCloudEnable.Checked = true;
@@ -215,7 +215,7 @@ namespace LG210_H
                                                     chbFenrinixCloudEnable.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.NODECLOUD:
+                                            case Cmd.CLOUDNODE:
                                                 // If the first field is cOFF, node cloud is off. If
                                                 // it is "TRANS", cloud transfer is ticked. Any other
                                                 // value ticks edge. These two boxes are only ever
@@ -245,26 +245,26 @@ namespace LG210_H
                                             // on the USRCLOUDENABLE and NODECLOUD replies having
                                             // been parsed before this one. Any other value drops
                                             // the DESNODEADDR query instead.
-                                            case Cmd.RADIOMETHOD:
+                                            case Cmd.NWMODE:
                                                 if (v == "0")
                                                 {
                                                     rdBtnNoZW.Checked = true;
-                                                    var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.LBTRADIOFEQ);
+                                                    var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.WMODE);
                                                     OrderCmd.lisSendOrders.Remove(new2orderobject);
                                                     if (!chbFenrinixCloudEnable.Checked || !chbNodeCloud.Checked)
                                                     {
-                                                        new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.MQTTCERTIFORMKEY);
+                                                        new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.SEVIP);
                                                         OrderCmd.lisSendOrders.Remove(new2orderobject);
                                                     }
                                                 }
                                                 else
                                                 {
                                                     rdBtnZw.Checked = true;
-                                                    var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.DESNODEADDR);
+                                                    var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.TTMODE);
                                                     OrderCmd.lisSendOrders.Remove(new2orderobject);
                                                 }
                                                 break;
-                                            case Cmd.DESNODEADDR:
+                                            case Cmd.TTMODE:
                                                 if (v == "0")
                                                 {
                                                     rdbtnBCTran.Checked = true;
@@ -275,7 +275,7 @@ namespace LG210_H
                                                     rdbtnDesignatedNode.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.LBTRADIOFEQ:
+                                            case Cmd.WMODE:
                                                 // "0", "1" and "2" each pick one radio button. Other
                                                 // values change nothing.
                                                 if (v == "0")
@@ -291,7 +291,7 @@ namespace LG210_H
                                                     rdbtnVolReport.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.ACTIVEUPLOAD:
+                                            case Cmd.LOWPWR:
                                                 string[] activeEnable = v.Split(',');
                                                 if (activeEnable[0].ToUpper() == cON)
                                                 {
@@ -302,7 +302,7 @@ namespace LG210_H
                                                     chbNodeLowPower.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.RADIOTIME:
+                                            case Cmd.RPTRET:
                                                 // At least two fields are needed. Field 0 is the
                                                 // switch and field 1 is the resend time.
                                                 string[] resend = v.Split(',');
@@ -316,7 +316,7 @@ namespace LG210_H
                                                 }
                                                 txtResendTime.Text = resend[1];
                                                 break;
-                                            case Cmd.CARRYID:
+                                            case Cmd.UPWID:
                                                 if (v.ToUpper() == cON)
                                                 {
                                                     chbCarryID.Checked = true;
@@ -326,7 +326,7 @@ namespace LG210_H
                                                     chbCarryID.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.HEARTEN:
+                                            case Cmd.LRHEART:
                                                 if (v.ToUpper() == cON)
                                                 {
                                                     chbHearted.Checked = true;
@@ -346,16 +346,16 @@ namespace LG210_H
                                                     chbLBT.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.GATEWAYOFF:
+                                            case Cmd.LROFFLINE:
                                                 txtOfflineCheck.Text = v;
                                                 break;
-                                            case Cmd.GATEWAYUP:
+                                            case Cmd.RPTCYCLE:
                                                 txtReport.Text = v;
                                                 break;
-                                            case Cmd.GATEWAYSLEEP:
+                                            case Cmd.RPTNUM:
                                                 txtNodeNum.Text = v;
                                                 break;
-                                            case Cmd.SINGLEANDDUAL:
+                                            case Cmd.PNUM:
                                                 if (v == "1")
                                                 {
                                                     rdbtnSingleCh.Checked = true;
@@ -365,10 +365,10 @@ namespace LG210_H
                                                     rdbtnDualCh.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.FREQ1:
+                                            case Cmd.CH1:
                                                 txtChannel1Rate.Text = v;
                                                 break;
-                                            case Cmd.RATE1:
+                                            case Cmd.SPD1:
                                                 // FindString matches the start of an item and
                                                 // ignores case. When nothing matches, this falls
                                                 // back to the first entry.
@@ -379,7 +379,7 @@ namespace LG210_H
                                                 }
                                                 cmbChannel1Speed.SelectedIndex = index;
                                                 break;
-                                            case Cmd.POWER1:
+                                            case Cmd.PWR1:
                                                 index = cmbChannel1Power.FindString(v);
                                                 if (index == -1)
                                                 {
@@ -397,16 +397,16 @@ namespace LG210_H
                                                     chbChannel1Fec.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.FREQ2:
+                                            case Cmd.CH2:
                                                 txtChannel2Rate.Text = v;
                                                 break;
-                                            case Cmd.RATE2:
+                                            case Cmd.SPD2:
                                                 // Here a failed match gives -1, which clears the
                                                 // selection.
                                                 index = cmbChannel2Speed.FindString(v);
                                                 cmbChannel2Speed.SelectedIndex = index;
                                                 break;
-                                            case Cmd.POWER2:
+                                            case Cmd.PWR2:
                                                 index = cmbChannel2Power.FindString(v);
                                                 cmbChannel2Power.SelectedIndex = index;
                                                 break;
@@ -420,7 +420,7 @@ namespace LG210_H
                                                     chbChannel2Fec.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.SERIALPORT:
+                                            case Cmd.UART:
                                                 // The fields are baud rate, data bits, stop bits and
                                                 // parity. Parity is trimmed because it is the last
                                                 // field and can carry trailing whitespace. Any field
@@ -432,7 +432,7 @@ namespace LG210_H
                                                 cmbStop.SelectedIndex = cmbStop.FindString(array[2]);
                                                 cmbCheck.SelectedIndex = cmbCheck.FindString(array[3].Trim());
                                                 break;
-                                            case Cmd.SERIALPORTFC:
+                                            case Cmd.E:
                                                 if (v.ToUpper() == cON)
                                                 {
                                                     chbE.Checked = true;
@@ -442,7 +442,7 @@ namespace LG210_H
                                                     chbE.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.ETHERNETDHCP:
+                                            case Cmd.DHCP:
                                                 // Index 0 is DHCP and index 1 is the other address
                                                 // type. Any value other than cON selects index 1.
                                                 if (v.ToUpper() == cON)
@@ -454,13 +454,13 @@ namespace LG210_H
                                                     cmbIPAddrType.SelectedIndex = 1;
                                                 }
                                                 break;
-                                            case Cmd.ETHERNETMASK:
+                                            case Cmd.MASK:
                                                 txtSubnetMask.Text = v;
                                                 break;
-                                            case Cmd.ETHERNETGATE:
+                                            case Cmd.GW:
                                                 txtGateWayAddr.Text = v;
                                                 break;
-                                            case Cmd.MIDPRI:
+                                            case Cmd.NETIFPRI:
                                                 if (v == "ETH")
                                                 {
                                                     rdbtnNetFirst.Checked = true;
@@ -470,7 +470,7 @@ namespace LG210_H
                                                     rdbtn4GFirst.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.CHANNELTYPE:
+                                            case Cmd.NETMODE:
                                                 if (v.ToUpper() == "NET")
                                                 {
                                                     rdbtnNet.Checked = true;
@@ -480,7 +480,7 @@ namespace LG210_H
                                                     rdbtnSP.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.NETMODE:
+                                            case Cmd.OPTION:
                                                 // "1" selects serial. Otherwise network is selected,
                                                 // and "0", "2" and "3" map to NetMode 0, 1 and 2.
                                                 // For example, "2" checks MQTT and sets NetMode to
@@ -569,7 +569,7 @@ namespace LG210_H
                                                     chbEDGEJSONVER.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.SCKENABLE:
+                                            case Cmd.SOCKEN:
                                                 string[] socketEnable = v.Split(',');
                                                 // Exactly two fields are needed, one for socket A
                                                 // and one for socket B. Any other count changes
@@ -600,20 +600,20 @@ namespace LG210_H
                                             // and any other mode drops SOCKETAHTBA. Both heartbeat
                                             // replies fill the same controls, so only the one
                                             // matching the mode is kept.
-                                            case Cmd.SOCKET:
+                                            case Cmd.SOCKA:
                                                 string[] socketSocket = v.Split(',');
                                                 if (socketSocket.Length == 4)
                                                 {
                                                     if (socketSocket[0].ToUpper() == "TCPC")
                                                     {
                                                         rdbtnTcpclient.Checked = true;
-                                                        var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.SOCKETAHTBS);
+                                                        var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.SOCKHEARTAS);
                                                         OrderCmd.lisSendOrders.Remove(new2orderobject);
                                                     }
                                                     else
                                                     {
                                                         rdbtnTcpServer.Checked = true;
-                                                        var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.SOCKETAHTBA);
+                                                        var new2orderobject = OrderCmd.lisSendOrders.Find(tx => tx.ordercmd == Cmd.SOCKHEARTAC);
                                                         OrderCmd.lisSendOrders.Remove(new2orderobject);
                                                     }
 
@@ -644,7 +644,7 @@ namespace LG210_H
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.REGENABLE:
+                                            case Cmd.SOCKREGAC:
                                                 string[] regPacket = v.Split(',');
                                                 // Exactly two fields are needed: the switch and the
                                                 // registration info.
@@ -661,7 +661,7 @@ namespace LG210_H
                                                     txtRegInfo.Text = regPacket[1];
                                                 }
                                                 break;
-                                            case Cmd.SOCKETAHTBA:
+                                            case Cmd.SOCKHEARTAC:
                                                 // Three fields are read: the switch, the cycle and
                                                 // the info. Fewer fields throw.
                                                 string[] heartPacket = v.Split(',');
@@ -676,7 +676,7 @@ namespace LG210_H
                                                 txtSockaHeartCycle.Text = heartPacket[1];
                                                 txtHeartInfo.Text = heartPacket[2];
                                                 break;
-                                            case Cmd.SOCKETAHTBS:
+                                            case Cmd.SOCKHEARTAS:
                                                 heartPacket = v.Split(',');
                                                 if (heartPacket[0].ToUpper() == cON)
                                                 {
@@ -690,7 +690,7 @@ namespace LG210_H
                                                 txtHeartInfo.Text = heartPacket[2];
                                                 break;
 
-                                            case Cmd.SOCKETANETPROTOCOL:
+                                            case Cmd.SOCKSSLAC:
                                                 // An empty reply means index 0. Otherwise the number
                                                 // is used directly as both the combo index and SSLA,
                                                 // so "1" selects entry 1.
@@ -706,7 +706,7 @@ namespace LG210_H
                                                 }
 
                                                 break;
-                                            case Cmd.DISCONNECTE:
+                                            case Cmd.SOCKRECONAC:
 
                                                 // Field 0 is the switch and field 1 is the timeout.
                                                 string[] recon = v.Split(',');
@@ -720,7 +720,7 @@ namespace LG210_H
                                                 }
                                                 txtNoDataReConnectTimeout.Text = recon[1];
                                                 break;
-                                            case Cmd.DISDATARESTART:
+                                            case Cmd.SOCKREBOOT:
                                                 string[] restart = v.Split(',');
                                                 if (restart[0] == cON)
                                                 {
@@ -732,7 +732,7 @@ namespace LG210_H
                                                 }
                                                 txtNoDataReStartTimeout.Text = restart[1];
                                                 break;
-                                            case Cmd.SOCKETBRP:
+                                            case Cmd.SOCKREGBC:
                                                 string[] bRegPacket = v.Split(',');
                                                 if (bRegPacket.Length == 2)
                                                 {
@@ -747,7 +747,7 @@ namespace LG210_H
                                                     txtSockBRegInfo.Text = bRegPacket[1];
                                                 }
                                                 break;
-                                            case Cmd.SOCKETBHTBA:
+                                            case Cmd.SOCKHEARTBC:
                                                 string[] bHeartPacket = v.Split(',');
                                                 if (bHeartPacket[0].ToUpper() == cON)
                                                 {
@@ -760,7 +760,7 @@ namespace LG210_H
                                                 txtSockbHeartCycle.Text = bHeartPacket[1];
                                                 txtSockBHeartInfo.Text = bHeartPacket[2];
                                                 break;
-                                            case Cmd.SOCKETBPROTOCOL:
+                                            case Cmd.MODBUS:
                                                 // The two fields are the Modbus switches for socket
                                                 // A and socket B, in that order.
                                                 string[] modbusTcprtu = v.Split(',');
@@ -781,7 +781,7 @@ namespace LG210_H
                                                     chbSockbModbusTcprtu.Checked = false;
                                                 }
                                                 break;
-                                            case Cmd.SOCKETB:
+                                            case Cmd.SOCKB:
                                                 string[] bSocket = v.Split(',');
                                                 if (bSocket.Length == 4)
                                                 {
@@ -803,7 +803,7 @@ namespace LG210_H
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.SOCTETNETPROTOCOL:
+                                            case Cmd.SOCKSSLBC:
                                                 // This uses the same rule as socket A: empty means
                                                 // 0, and otherwise the number is both the index and
                                                 // SSLB.
@@ -821,7 +821,7 @@ namespace LG210_H
                                                 }
 
                                                 break;
-                                            case Cmd.SOCKETBNDC:
+                                            case Cmd.SOCKRECONBC:
                                                 string[] bRecon = v.Split(',');
                                                 if (bRecon[0] == cON)
                                                 {
@@ -833,7 +833,7 @@ namespace LG210_H
                                                 }
                                                 txtSockBNoDataReConnectTimeout.Text = bRecon[1];
                                                 break;
-                                            case Cmd.MQTT:
+                                            case Cmd.MQTTVER:
                                                 // "3" selects entry 0. Any other version selects
                                                 // entry 1.
                                                 if (v == "3")
@@ -845,20 +845,20 @@ namespace LG210_H
                                                     cmbMqttVer.SelectedIndex = 1;
                                                 }
                                                 break;
-                                            case Cmd.SCKCPORT:
+                                            case Cmd.MQTTSER:
                                                 // Host is the first field and port is the last. With
                                                 // only one field, both boxes get the same text.
                                                 string[] mqIp = v.Split(',');
                                                 txtMqttServerIp.Text = mqIp[0];
                                                 txtMqttServerPort.Text = mqIp[mqIp.Length - 1];
                                                 break;
-                                            case Cmd.MQTTLOGINANDPUB:
+                                            case Cmd.MQTTCID:
                                                 txtMqttID.Text = v;
                                                 break;
-                                            case Cmd.MQTTUSERNAME:
+                                            case Cmd.MQTTUSER:
                                                 txtUserName.Text = v;
                                                 break;
-                                            case Cmd.MQTTPASSWORD:
+                                            case Cmd.MQTTPSW:
                                                 txtMqttPwd.Text = v;
                                                 break;
                                             case Cmd.MQTTQOS:
@@ -964,22 +964,22 @@ namespace LG210_H
                                                 txtMQTTREBOOT.Text = mqttReboot[1];
                                                 break;
 
-                                            case Cmd.REGION:
+                                            case Cmd.ALIREGION:
                                                 txtAliArea.Text = v;
                                                 break;
-                                            case Cmd.PRODUCTKEY:
+                                            case Cmd.ALIPRODKEY:
                                                 txtAliProductKey.Text = v;
                                                 break;
-                                            case Cmd.DEVNAME:
+                                            case Cmd.ALIDEVNAME:
                                                 txtAliDevName.Text = v;
                                                 break;
-                                            case Cmd.DEVPWD:
+                                            case Cmd.ALIDEVSCRT:
                                                 txtDevPwd.Text = v;
                                                 break;
-                                            case Cmd.DEVHOST:
+                                            case Cmd.ALIHOST:
                                                 txtMqttHost.Text = v;
                                                 break;
-                                            case Cmd.ALIYUNSUB:
+                                            case Cmd.ALISUB:
                                                 // This is the same 11-piece layout, filling
                                                 // txtAliSubTopic1 to txtAliSubTopic10. Boxes that
                                                 // cannot be found, or are not TextBoxes, are
@@ -1000,7 +1000,7 @@ namespace LG210_H
                                                             ((TextBox)this.Controls.Find(ctrlStr, true)[0]).Text = subItem[1];
                                                             publicFun.lisqueryParams.Find
                                                                 (tx =>
-                                                                    tx.cmd == Cmd.ALIYUNSUB)
+                                                                    tx.cmd == Cmd.ALISUB)
                                                                     .param = string.Format("{0},{1}",
                                                                     i.ToString(),
                                                                     subStrs[1]);
@@ -1009,7 +1009,7 @@ namespace LG210_H
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.ALIYUNPUB:
+                                            case Cmd.ALIPUB:
                                                 // This is the same 11-piece layout, filling
                                                 // txtAliPubTopic1 to txtAliPubTopic10.
                                                 string[] pubStr = v.Substring(0, v.Length).Replace("\r\n", "|").Split('|');
@@ -1028,7 +1028,7 @@ namespace LG210_H
                                                             ((TextBox)this.Controls.Find(ctrlStr, true)[0]).Text = subItem[1];
                                                             publicFun.lisqueryParams.Find
                                                                 (tx =>
-                                                                    tx.cmd == Cmd.ALIYUNPUB)
+                                                                    tx.cmd == Cmd.ALIPUB)
                                                                     .param = string.Format("{0},{1}",
                                                                     i.ToString(),
                                                                     pubStr[1]);
@@ -1036,18 +1036,18 @@ namespace LG210_H
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.SCKATPBHEARTTIME:
+                                            case Cmd.CLOUDGWHEART:
                                                 txtGateWayHeartCycle.Text = v;
                                                 break;
-                                            case Cmd.CLIENTSLEEPTIME:
+                                            case Cmd.CLOUDNODEHEART:
                                                 txtNodeHeartCycle.Text = v;
                                                 break;
-                                            case Cmd.DATARESTREPORT:
+                                            case Cmd.PASSTIME:
                                                 // The value is extracted again and CRLF removed
                                                 // before parsing. The reply is 1-based and the combo
                                                 // is 0-based, so "3" selects index 2. "0" gives -1,
                                                 // which clears the selection.
-                                                v = ParseQueryRcv(sRcv, "+" + Cmd.DATARESTREPORT + ":");
+                                                v = ParseQueryRcv(sRcv, "+" + Cmd.PASSTIME + ":");
                                                 v = v.Replace("\r\n", "");
                                                 combLockTime.SelectedIndex = int.Parse(v) - 1;
                                                 break;
@@ -1065,12 +1065,12 @@ namespace LG210_H
 
                         // A finished result ends the whole batch, so every remaining order is
                         // dropped.
-                        case orderStatus.全部完成:
+                        case orderStatus.osFailure:
                             {
                                 OrderCmd.lisSendOrders.Clear();
                                 break;
                             }
-                        case orderStatus.需要密码:
+                        case orderStatus.osERR0:
                             {
                                 string pwd;
                                 // Cancelling the dialog drops the whole queue. Accepting resets
@@ -1078,21 +1078,21 @@ namespace LG210_H
                                 bool rrr = MyMessageBox.ShowPasswordDialog(this, out pwd);
                                 if (rrr)
                                 {
-                                    currentOrderObject.orderstatus = orderStatus.发送中;
+                                    currentOrderObject.orderstatus = orderStatus.osWaitResult;
                                     // For any other command, a password order is queued in front
                                     // of it. After the password is accepted, the same command is
                                     // retried.
-                                    if (currentOrderObject.ordercmd != Cmd.PASSWORD)
+                                    if (currentOrderObject.ordercmd != Cmd.PASSLOGIN)
                                     {
                                         var orderObject = new orderObject
-                                        { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSWORD, pwd), orderstatus = orderStatus.发送中, ordertype = orderType.查, SentNum = 3, ordercmd = Cmd.PASSWORD };
+                                        { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd), orderstatus = orderStatus.osWaitResult, ordertype = orderType.QueryOrder, SentNum = 3, ordercmd = Cmd.PASSLOGIN };
                                         OrderCmd.lisSendOrders.Insert(0, orderObject);
                                     }
                                     else
                                     {
                                         // When the pending order is the password order itself,
                                         // only its text is replaced with the entered password.
-                                        currentOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSWORD, pwd);
+                                        currentOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd);
                                     }
                                     tmrSendTimer_Tick(null, null);
                                 }
@@ -1103,7 +1103,7 @@ namespace LG210_H
                                 break;
                             }
                         // A rejected command is dropped and the queue moves on.
-                        case orderStatus.命令错误:
+                        case orderStatus.osERR2:
                             {
                                 OrderCmd.lisSendOrders.Remove(currentOrderObject);
                                 tmrSendTimer_Tick(null, null);
@@ -1111,25 +1111,25 @@ namespace LG210_H
                             }
                         // After a disconnect, the order is dropped and the tick is still called to
                         // try the next one.
-                        case orderStatus.设备断开:
+                        case orderStatus.osOther:
                             {
                                 OrderCmd.lisSendOrders.Remove(currentOrderObject);
                                 tmrSendTimer_Tick(null, null);
                                 break;
                             }
                         // Still waiting. The order stays at the head.
-                        case orderStatus.发送中:
+                        case orderStatus.osWaitResult:
                             break;
                         default:
                             break;
                     }
                     break;
-                case orderType.设:
+                case orderType.SaveOrder:
                     // Set orders use GetSaveOrder, which classifies the reply to a write.
                     currentOrderObject.orderstatus = oc.GetSaveOrder(sRcv, currentOrderObject.ordercmd.ToString());
                     switch (currentOrderObject.orderstatus)
                     {
-                        case orderStatus.解析中:
+                        case orderStatus.osSuccess:
                             {
                                 // On a confirmed save, the sent value replaces the stored query
                                 // value. It is recovered by stripping "AT+<cmd>=" and CRLF from
@@ -1149,12 +1149,12 @@ namespace LG210_H
                                 break;
                             }
                         // A finished result ends the batch.
-                        case orderStatus.全部完成:
+                        case orderStatus.osFailure:
                             {
                                 OrderCmd.lisSendOrders.Clear();
                                 break;
                             }
-                        case orderStatus.需要密码:
+                        case orderStatus.osERR0:
                             {
                                 string pwd;
                                 // This is the same password handling as the query path. Cancelling
@@ -1162,19 +1162,19 @@ namespace LG210_H
                                 bool rrr = MyMessageBox.ShowPasswordDialog(this, out pwd);
                                 if (rrr)
                                 {
-                                    currentOrderObject.orderstatus = orderStatus.发送中;
+                                    currentOrderObject.orderstatus = orderStatus.osWaitResult;
                                     // A password order is queued in front, and the current write
                                     // is retried after it.
-                                    if (currentOrderObject.ordercmd != Cmd.PASSWORD)
+                                    if (currentOrderObject.ordercmd != Cmd.PASSLOGIN)
                                     {
                                         var orderObject = new orderObject
-                                        { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSWORD, pwd), orderstatus = orderStatus.发送中, ordertype = orderType.查, SentNum = 3, ordercmd = Cmd.PASSWORD };
+                                        { SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd), orderstatus = orderStatus.osWaitResult, ordertype = orderType.QueryOrder, SentNum = 3, ordercmd = Cmd.PASSLOGIN };
                                         OrderCmd.lisSendOrders.Insert(0, orderObject);
                                     }
 
                                     else
                                     {
-                                        currentOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSWORD, pwd);
+                                        currentOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd);
                                     }
                                     tmrSendTimer_Tick(null, null);
                                 }
@@ -1185,20 +1185,20 @@ namespace LG210_H
                                 break;
                             }
                         // A rejected write is dropped and the next order is sent.
-                        case orderStatus.命令错误:
+                        case orderStatus.osERR2:
                             {
                                 OrderCmd.lisSendOrders.Remove(currentOrderObject);
                                 tmrSendTimer_Tick(null, null);
                                 break;
                             }
-                        case orderStatus.设备断开:
+                        case orderStatus.osOther:
                             {
                                 OrderCmd.lisSendOrders.Remove(currentOrderObject);
                                 tmrSendTimer_Tick(null, null);
                                 break;
                             }
                         // Still waiting. Nothing changes until the next reply.
-                        case orderStatus.发送中:
+                        case orderStatus.osWaitResult:
                             {
                                 break;
                             }

@@ -14,6 +14,7 @@ using System.Net;
 using System.Text;
 using Localization;
 using System.Runtime.InteropServices;
+using ContentCore.Network;
 
 namespace LG210_H
 {
@@ -24,7 +25,7 @@ namespace LG210_H
             var remoteIP = IPAddress.Parse(NetConnectForm.currentDev.IP);
             udpSocketDeviceManager.InitConnector(IPAddress.Parse(NetConnectForm.currentDev.LocalIP), IPAndPortHelper.GetFirstAvailablePort(10000), remoteIP, NetConnectForm.currentDev.DevPort);
             UdpSocketDeviceManager.Connector.OnReceived += Connector_OnReceived;
-            ConnectConfig.Instance.Type = ContentCore.Models.ConnectType.Net;
+            ConnectConfig.Instance.Type = ContentCore.Models.ConnectType.Socket;
             logger.Trace(LanguageManager.Instance.getLocaltionStr("ConnectNet"), TraceType.Info);
             this.groupBox11.Visible = true;
         }
@@ -32,11 +33,11 @@ namespace LG210_H
         public override void CloseNet()
         {
             udpSocketDeviceManager.CloseConnector();
-            if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Net)
+            if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("CloseNet"), TraceType.Info);
             }
-            ConnectConfig.Instance.Type = ContentCore.Models.ConnectType.None;
+            ConnectConfig.Instance.Type = ContentCore.Models.ConnectType.OTHER;
             if (UdpSocketDeviceManager.Connector != null)
             {
                 UdpSocketDeviceManager.Connector.OnReceived -= Connector_OnReceived;
@@ -82,7 +83,7 @@ namespace LG210_H
                 // The closing "+OK" comes after all node rows, so the list is sorted by its first
                 // column once the rows are in. The sort is skipped on an empty grid.
                 if (dgvNodeList.Rows.Count > 0) dgvNodeList.Sort(dgvNodeList.Columns[0], ListSortDirection.Ascending);
-                logger.Trace(msg, TraceType.Recv);
+                logger.Trace(msg, TraceType.RX);
 
                 queryFlag = false;
             }
@@ -108,7 +109,7 @@ namespace LG210_H
         {
             if (this.rdbtnSocket.Checked)
             {
-                this.NetMode = 0;
+                NetMode = 0;
                 this.gbSocketParams.Visible = true;
                 this.gbMQTT.Visible = false;
                 this.gbAliCloud.Visible = false;
@@ -117,7 +118,7 @@ namespace LG210_H
             }
             else if (this.rdbtnMqtt.Checked)
             {
-                this.NetMode = 1;
+                NetMode = 1;
                 this.gbSocketParams.Visible = false;
                 this.gbMQTT.Visible = true;
                 this.gbAliCloud.Visible = false;
@@ -125,7 +126,7 @@ namespace LG210_H
             }
             else if (this.rdbtnAliCloud.Checked)
             {
-                this.NetMode = 2;
+                NetMode = 2;
                 this.gbSocketParams.Visible = false;
                 this.gbMQTT.Visible = false;
                 this.gbAliCloud.Visible = true;
@@ -175,7 +176,6 @@ namespace LG210_H
             }
         }
 
-        bool queryFlag = false;
         private async void btn_RefreshList_Click(object sender, EventArgs e)
         {
             // queryFlag and setFlag together keep only one device exchange running at a time.
@@ -207,7 +207,7 @@ namespace LG210_H
                     // waiting for the timer. The timer then re-enables itself to drive resends.
                     tmrSendTimer_Tick(null, null);
                 }
-                else if (ConnectConfig.Instance.Type == ConnectType.Net)
+                else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                 {
                     // Over the network each node reply is handled by Connector_OnReceived. This
                     // await only learns whether the exchange ended within 6 seconds; a null result
@@ -242,10 +242,10 @@ namespace LG210_H
                 // network path, once the reply parses as Succeed.
                 CommandSender.Instance.Write("AT+CLEARNINFO=ALL\r\n");
             }
-            else if (ConnectConfig.Instance.Type == ConnectType.Net)
+            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
             {
                 var data = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.CLEARNINFO, "ALL", NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6));
-                if (oc.ParseSetRcvData(data).orderStatus==orderStatus.Succeed)
+                if (oc.ParseSetRcvData(data).orderStatus==orderStatus.osSuccess)
                 {
                     this.dtNodeInfo.Rows.Clear();
                 }
@@ -267,12 +267,11 @@ namespace LG210_H
             {
                 CommandSender.Instance.Write("AT+PING=" + txtNetD.Text + "\r\n");
             }
-            else if (ConnectConfig.Instance.Type == ConnectType.Net)
+            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
             {
                 // The ping may take far longer than the other commands, so the wait is 30 seconds.
-                // recvTimeSpan lets several replies be gathered.
                 var data = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PING, txtNetD.Text, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30)
-                    , recvTimeSpan: 3);
+                    , 3);
                 var recs=oc.ParseQueryRcvData(data, ContentCore.Models.Cmd.PING);
                 
             }            
@@ -292,7 +291,7 @@ namespace LG210_H
                 // example 2024,03,05,14,07,09, which is sent as-is after "AT+LTIME=".
                 CommandSender.Instance.Write("AT+LTIME=" + txtLocalTime.Text + "\r\n");
             }
-            else if (ConnectConfig.Instance.Type == ConnectType.Net)
+            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
             {
                 var data = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.LTIME, txtLocalTime.Text, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(6));
                 oc.ParseQueryRcvData(data, ContentCore.Models.Cmd.LTIME);
@@ -308,7 +307,7 @@ namespace LG210_H
             tmrSendTimer.Enabled = false;
             // Network commands are awaited in the click handlers, so the serial order queue is not
             // driven here.
-            if (ConnectConfig.Instance.Type == ConnectType.Net)
+            if (ConnectConfig.Instance.Type == ConnectType.Socket)
             {
                 return;
             }
@@ -334,22 +333,22 @@ namespace LG210_H
                 orderObject oo = OrderCmd.lisSendOrders[0];
                 switch (oo.orderstatus)
                 {
-                    case orderStatus.init:
+                    case orderStatus.osUnExcuted:
                         orderSendNum = 0;
-                        oo.orderstatus = orderStatus.sending;
+                        oo.orderstatus = orderStatus.osWaitResult;
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(oo.SentText);
                         break;
-                    case orderStatus.Fail:
+                    case orderStatus.osFailure:
                         OrderCmd.lisSendOrders.Clear();
                         break;
-                    case orderStatus.sending:
+                    case orderStatus.osWaitResult:
                         // orderSendNum counts resends of the current order. Once it reaches
                         // SentNum, the next tick reports a timeout instead of writing again. For
                         // example, with SentNum 3 there is one first send plus 3 resends.
                         if (orderSendNum >= oo.SentNum)
                         {
-                            oo.orderstatus = orderStatus.TimeOut;
+                            oo.orderstatus = orderStatus.osRequestTimeout;
                         }
                         else
                         {
@@ -358,11 +357,11 @@ namespace LG210_H
                             CommandSender.Instance.Write(oo.SentText);
                         }
                         break;
-                    case orderStatus.TimeOut:
+                    case orderStatus.osRequestTimeout:
                         OrderCmd.lisSendOrders.Clear();
                         // Line breaks are stripped so the timed-out command appears on one log
                         // line.
-                        logger.Trace(oo.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Notice);
+                        logger.Trace(oo.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Info);
                         break;
                 }
             }
@@ -799,14 +798,13 @@ namespace LG210_H
 
         private void gp_MouseClick(object sender, MouseEventArgs e)
         {
-            logger.Trace("", TraceType.Separate);
+            logger.Trace("", TraceType.Info);
         }
 
         /// <summary>
         /// These flags are set in KeyDown so that the control characters produced by Ctrl+V and
         /// Ctrl+C pass the KeyPress filter once. They are reset after any accepted key.
         /// </summary>
-        private bool isCrtlV = false,isCrtlC=false;
 
         private void txtRegInfo_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -873,14 +871,14 @@ namespace LG210_H
                 // default of 60.
                 if (report < 1 || report > 86400)
                 {
-                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "60"), TraceType.Notice);
+                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "60"), TraceType.Info);
                     txtReport.Text = (60).ToString();
                 }
             }
             catch(SEHException) { }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "60"), TraceType.Notice);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "60"), TraceType.Info);
                 txtReport.Text = (60).ToString();
             }
         }
@@ -896,14 +894,14 @@ namespace LG210_H
                 // input.
                 if (nodeNum < 1 || nodeNum > 200)
                 {
-                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~200", LanguageManager.Instance.getLocaltionStr("BASIC_SET_NODENUM"), "10"), TraceType.Notice);
+                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~200", LanguageManager.Instance.getLocaltionStr("BASIC_SET_NODENUM"), "10"), TraceType.Info);
                     txtNodeNum.Text = (10).ToString();
                 }
             }
             catch (SEHException) { }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~200", LanguageManager.Instance.getLocaltionStr("BASIC_SET_NODENUM"), "10"), TraceType.Notice);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~200", LanguageManager.Instance.getLocaltionStr("BASIC_SET_NODENUM"), "10"), TraceType.Info);
                 txtNodeNum.Text = (10).ToString();
             }
         }
@@ -918,14 +916,14 @@ namespace LG210_H
                 // The range is 10 to 86400, with a fallback of 180.
                 if (offlineCheck < 10 || offlineCheck > 86400)
                 {
-                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "10~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_OFFLINECHECK"), "180"), TraceType.Notice);
+                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "10~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_OFFLINECHECK"), "180"), TraceType.Info);
                     txtOfflineCheck.Text = (180).ToString();
                 }
             }
             catch (SEHException) { }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "10~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_OFFLINECHECK"), "180"), TraceType.Notice);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "10~86400", LanguageManager.Instance.getLocaltionStr("BASIC_SET_OFFLINECHECK"), "180"), TraceType.Info);
                 txtOfflineCheck.Text = (180).ToString();
             }
         }

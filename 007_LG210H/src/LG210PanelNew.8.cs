@@ -10,7 +10,6 @@ using System.Threading;
 using Newtonsoft.Json;
 using CommonPkgs;
 using CommonPkgs.Protocol.LG210ModbusCsv;
-using CommonPkgs.Protocol.Temperature;
 using ContentCore;
 using ContentCore.Events;
 using ContentCore.Abstracts;
@@ -1015,7 +1014,7 @@ namespace LG210_H
         {
             if (!queryEdgeFlag)
             {
-                if (ConnectConfig.Instance.Type == ConnectType.SERIAL_PORT_ETHNET)
+                if (ConnectConfig.Instance.Type == ConnectType.Socket)
                 {
                     // The tables are cleared before the read starts, so the device data replaces
                     // the local data and is not merged into it.
@@ -1030,7 +1029,7 @@ namespace LG210_H
             // setEdgeFlag blocks a second write while one is in progress.
             if (!setEdgeFlag)
             {
-                if (ConnectConfig.Instance.Type == ConnectType.SERIAL_PORT_ETHNET)
+                if (ConnectConfig.Instance.Type == ConnectType.Socket)
                 {
                     // 节点列表下发
                     SetEdgeNodeListToLora();

@@ -44,24 +44,24 @@ namespace LG210_H
                     #endregion
                     #region 发送登录口令
 
-                    if (ConnectConfig.Instance.Type == ConnectType.串口)
+                    if (ConnectConfig.Instance.Type == ConnectType.UART)
                     {
                         // Serial path: a null reply to the login aborts the change and clears
                         // setFlag, so the new password is only written after the device answers
                         // the old one.
-                        if (CommandSender.Instance.WriteWait(this, $"AT+PASSLOGIN={f.OldPassword}\r\n", needCRC8: false) == null)
+                        if (CommandSender.Instance.WriteWait(this, $"AT+PASSLOGIN={f.OldPassword}\r\n") == null)
                         {
                             setFlag = false;
                             return false;
                         }
                     }
-                    else if (ConnectConfig.Instance.Type == ConnectType.网口)
+                    else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                     {
 
                         // Network path: the login reply is parsed but its status is not checked,
                         // so the write command below is sent whatever the login result.
-                        var bs = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.passLogin, f.OldPassword, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
-                        (bool orderStatus, char addr) = oc.ParseQueryRcvData(bs, ContentCore.Models.Cmd.passLogin);
+                        var bs = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PASSLOGIN, f.OldPassword, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
+                        (bool orderStatus, char addr) = oc.ParseQueryRcvData(bs, ContentCore.Models.Cmd.PASSLOGIN);
                     }
 
                     #endregion
@@ -78,17 +78,17 @@ namespace LG210_H
                     #endregion
                     #region 发送写入口令
 
-                    if (ConnectConfig.Instance.Type == ConnectType.串口)
+                    if (ConnectConfig.Instance.Type == ConnectType.UART)
                     {
                         // The write reply is not examined; OK returns true once the command has
                         // been sent.
-                        var bs = CommandSender.Instance.WriteWait(this, $"AT+PASSWRITE={f.NewPassword}\r\n", needCRC8: false);
+                        var bs = CommandSender.Instance.WriteWait(this, $"AT+PASSWRITE={f.NewPassword}\r\n");
                     }
-                    else if (ConnectConfig.Instance.Type == ConnectType.网口)
+                    else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                     {
 
-                        var bs = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.passWrite, f.NewPassword, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
-                        (bool orderStatus, char addr) = oc.ParseQueryRcvData(bs, ContentCore.Models.Cmd.passWrite);
+                        var bs = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PASSWRITE, f.NewPassword, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
+                        (bool orderStatus, char addr) = oc.ParseQueryRcvData(bs, ContentCore.Models.Cmd.PASSWRITE);
                     }
 
                     #endregion
@@ -129,18 +129,18 @@ namespace LG210_H
             // and index 2 sends "3".
             string LockTime = string.Format("{0}", combLockTime.SelectedIndex + 1);
 
-            if (ConnectConfig.Instance.Type == ConnectType.串口)
+            if (ConnectConfig.Instance.Type == ConnectType.UART)
             {
                 // Unlike the login and write commands, this one leaves needCRC8 at its default.
                 var bs = CommandSender.Instance.WriteWait(this, $"AT+PASSTIME={LockTime}\r\n");
             }
-            else if (ConnectConfig.Instance.Type == ConnectType.网口)
+            else if (ConnectConfig.Instance.Type == ConnectType.Socket)
             {
 
                 // Network commands wait up to 30 seconds for a reply and pass 3 as the last
                 // argument, addressed by the current device's MAC.
-                var b = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.passTime, LockTime, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
-                (bool orderStatus, char addr) = oc.ParseQueryRcvData(b, ContentCore.Models.Cmd.passTime);
+                var b = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PASSTIME, LockTime, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
+                (bool orderStatus, char addr) = oc.ParseQueryRcvData(b, ContentCore.Models.Cmd.PASSTIME);
             }
 
             #endregion

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using LG210_H.Properties;
 using Localization;
 using ContentCore.Abstracts;
 using ContentCore.Communication;
@@ -258,7 +257,7 @@ namespace LG210_H
                 // 提交删除指令
                 if (!await this.SendEdgeCmd("TFTP-DEL-CER", "upload"))
                 {
-                    logger.Trace("设备拒绝了删除文件请求！", TraceType.ERROR);
+                    logger.Trace("设备拒绝了删除文件请求！", TraceType.Error);
                     return;
                 }
 
@@ -268,7 +267,7 @@ namespace LG210_H
                 // 1. 检查UDP Socket
                 if (!CreateUdpSocket(localIp))
                 {
-                    logger.Trace("UDP Socket创建失败，流程结束", TraceType.ERROR);
+                    logger.Trace("UDP Socket创建失败，流程结束", TraceType.Error);
                     return;
                 }
 
@@ -279,13 +278,13 @@ namespace LG210_H
                 // 订阅进度事件
                 fileTransfer.ProgressChanged += (sender, e) =>
                 {
-                    logger.Trace($"文件传输进度: {e.ProgressPercentage}%, {e.StatusMessage}", TraceType.ACK);
+                    logger.Trace($"文件传输进度: {e.ProgressPercentage}%, {e.StatusMessage}", TraceType.Info);
                 };
 
                 // 订阅完成事件处理
                 fileTransfer.TransferCompleted += (sender, e) =>
                 {
-                    logger.Trace($"文件传输完成: {e.Message}", TraceType.ACK);
+                    logger.Trace($"文件传输完成: {e.Message}", TraceType.Info);
                 };
 
                 var cerName = "TFTP-CER";
@@ -294,23 +293,23 @@ namespace LG210_H
                 // match, so two identical paths both get index 0.
                 foreach (var cerfile in CerfileLists)
                 {
-                    logger.Trace("开始传输文件: " + cerfile, TraceType.ACK);
+                    logger.Trace("开始传输文件: " + cerfile, TraceType.Info);
 
                     // 执行升级
                     bool success = await fileTransfer.TransferFileAsync(deviceIp, deviceMac, localIp, cerfile, cerName, CerfileLists.IndexOf(cerfile));
 
                     if (success)
                     {
-                        logger.Trace( cerfile + " 文件传输完成", TraceType.ACK);
+                        logger.Trace( cerfile + " 文件传输完成", TraceType.Info);
                     }
                     else
                     {
-                        logger.Trace(cerfile + " 文件传输失败, 终止。" , TraceType.ERROR);
+                        logger.Trace(cerfile + " 文件传输失败, 终止。" , TraceType.Error);
 
                         return; // 没有成功传输，不继续传输后续的文件。
                     }
                 }
-                logger.Trace("证书文件全部下发完成"  , TraceType.ACK);
+                logger.Trace("证书文件全部下发完成"  , TraceType.Info);
             }
             catch (Exception)
             {
@@ -374,7 +373,7 @@ namespace LG210_H
 
             // 处理响应
             string res = Encoding.UTF8.GetString(response, 0, response.Length);
-            logger.Trace(res, TraceType.RECV);
+            logger.Trace(res, TraceType.RX);
 
             // The reply is parsed as JSON after the framing marker is removed from both ends. Err
             // 0 is the only value treated as success.
@@ -382,12 +381,12 @@ namespace LG210_H
 
             if (update.Err == 0)
             {
-                logger.Trace($"{cmdtype} 指令执行成功", TraceType.ACK);
+                logger.Trace($"{cmdtype} 指令执行成功", TraceType.Info);
                 return true;
             }
             else
             {
-                logger.Trace($"{cmdtype} 指令执行失败", TraceType.ACK);
+                logger.Trace($"{cmdtype} 指令执行失败", TraceType.Info);
             }
             return false;
         }

@@ -1,4 +1,3 @@
-using Communication;
 using ContentCore.Communication;
 using ContentCore.Util;
 using Localization;

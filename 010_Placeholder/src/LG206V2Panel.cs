@@ -423,11 +423,11 @@ namespace Placeholder
             if (obj.Contains("ERR"))
             {
                 SetErrParamNum++;
-                logger.Trace(obj, TraceType.Alarm);
+                logger.Trace(obj, TraceType.Error);
             }
             else
             {
-                logger.Trace(obj, TraceType.Receive);
+                logger.Trace(obj, TraceType.RX);
             }
             // A lone "a" is handled as a handshake. It is echoed back unless SendManua is set, in
             // which case the flag is consumed once and nothing is sent. It never reaches the order
@@ -483,8 +483,8 @@ namespace Placeholder
 
             // Replies are matched strictly against the head of the queue, so this order is the
             // order in which the UI fields fill in.
-            oc.AddQuery(Cmd.ID);
-            oc.AddQuery(Cmd.FIRMWARE);
+            oc.AddQuery(Cmd.NID);
+            oc.AddQuery(Cmd.VER);
             oc.AddQuery(Cmd.WMODE);
             oc.AddQuery(Cmd.GWID);
 
@@ -530,7 +530,7 @@ namespace Placeholder
                 txtDeviceID.Focus();
                 return;
             }
-            oc.AddSave(Cmd.ID, txtDeviceID.Text);
+            oc.AddSave(Cmd.NID, txtDeviceID.Text);
            
             if (this.rdBtnTc.Checked) oc.AddSave(Cmd.WMODE, "TRANS");
             else if (rdBtnZw.Checked) oc.AddSave(Cmd.WMODE, "NET");
@@ -637,12 +637,12 @@ namespace Placeholder
 
             switch (order.ordertype)
             {
-                case orderType.QUERY:
+                case orderType.QueryOrder:
                     order.orderstatus = oc.GetQueryOrder(sRcv, order.ordercmd.ToString());
                     publicFun.DelRN(order.ordercmd.ToString());
                     switch (order.orderstatus)
                     {
-                        case orderStatus.OK://正常优先级的命令执行成功
+                        case orderStatus.osSuccess://正常优先级的命令执行成功
                             sRcv = publicFun.DelRN(sRcv);
                             if (IsHandleCreated)
                             {
@@ -675,18 +675,18 @@ namespace Placeholder
          
                                     switch (order.ordercmd)
                                     {
-                                        case Cmd.SE:
-                                            this.ShowCheckBox(chbE, sRcv, "+" + Cmd.SE.ToString() + ":");
+                                        case Cmd.E:
+                                            this.ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
                                             break;
-                                        case Cmd.ID:
+                                        case Cmd.NID:
                                             // ID and GWID replies are upper-cased before display,
                                             // so the text box always shows upper-case hex
                                             // regardless of the device's casing.
                                             sRcv = sRcv.ToUpper();
-                                            this.ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.ID.ToString() + ":");
+                                            this.ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");
                                             break;
-                                        case Cmd.FIRMWARE:
-                                            this.ShowTextBox(txtFwVer, sRcv, "+" + Cmd.FIRMWARE.ToString() + ":");
+                                        case Cmd.VER:
+                                            this.ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER.ToString() + ":");
                                             break;                                    
                                         case Cmd.WMODE:
                                             string tmp = ParseQueryRcv(sRcv, "+" + Cmd.WMODE.ToString() + ":");
@@ -768,27 +768,27 @@ namespace Placeholder
                             OrderCmd.lisSendOrders.Remove(order);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.ERROR:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.Password:
-                            // On a password prompt, an AT+P order is pushed to the front of the
-                            // queue and the pending order is reset to SEND. The password goes out
+                        case orderStatus.osERR0:
+                            // On a password prompt, an AT+PASSLOGIN order is pushed to the front of the
+                            // queue and the pending order is reset to unexecuted. The password goes out
                             // first, and the original command is retried after it. Cancelling the
                             // dialog drops the whole queue.
                             string password; //密码
                             if (MyMessageBox.ShowPasswordDialog(this, out password))
                             {
-                                order.orderstatus = orderStatus.SEND;
-                                if (order.ordercmd != Cmd.P)
+                                order.orderstatus = orderStatus.osUnExcuted;
+                                if (order.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject orderObject = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.P, password),
-                                        orderstatus = orderStatus.SEND,
-                                        ordertype = orderType.QUERY,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, password),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.P
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
                                     // SentNum 3 gives the password command three timer-driven
                                     // resends before it times out.
@@ -796,9 +796,9 @@ namespace Placeholder
                                 }
                                 else
                                 {
-                                    // If the pending order is itself AT+P, its text is rewritten
-                                    // with the new password instead of stacking a second AT+P.
-                                    order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.P, password);
+                                    // If the pending order is itself AT+PASSLOGIN, its text is rewritten
+                                    // with the new password instead of stacking a second one.
+                                    order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, password);
                                 }
                                 TmrSendTimer_Tick(null, null);
                             }
@@ -808,18 +808,18 @@ namespace Placeholder
                             }
 
                             break;
-                        case orderStatus.Query:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(order);
                             TmrSendTimer_Tick(null, null);
                             break;
                     }
                     break;
-                case orderType.SET:
+                case orderType.SaveOrder:
                     order.orderstatus = oc.GetSaveOrder(sRcv, order.ordercmd.ToString());
                     publicFun.DelRN(order.ordercmd.ToString());
                     switch (order.orderstatus)
                     {
-                        case orderStatus.OK://正常优先级的命令执行成功
+                        case orderStatus.osSuccess://正常优先级的命令执行成功
                             // After a successful set, the cached query value is replaced with the
                             // value just written. Later change detection then compares against
                             // what the device now holds, not the earlier read.
@@ -831,29 +831,29 @@ namespace Placeholder
                             OrderCmd.lisSendOrders.Remove(order);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.ERROR:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.Password:
+                        case orderStatus.osERR0:
                             string password; //密码
                             if (MyMessageBox.ShowPasswordDialog(this, out password))
                             {
-                                order.orderstatus = orderStatus.SEND;
-                                if (order.ordercmd != Cmd.P)
+                                order.orderstatus = orderStatus.osUnExcuted;
+                                if (order.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject orderObject = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.P, password),
-                                        orderstatus = orderStatus.SEND,
-                                        ordertype = orderType.QUERY,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, password),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.P
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
                                     OrderCmd.lisSendOrders.Insert(0, orderObject);
                                 }
                                 else
                                 {
-                                    order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.P, password);
+                                    order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, password);
                                 }
                                 TmrSendTimer_Tick(null, null);
                             }
@@ -863,7 +863,7 @@ namespace Placeholder
                             }
 
                             break;
-                        case orderStatus.Query:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(order);
                             TmrSendTimer_Tick(null, null);
                             break;
@@ -889,7 +889,7 @@ namespace Placeholder
                 {
                     if (SetErrParamNum > 0)
                     {
-                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Fail);
+                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Error);
                     }
                     SetErrParamNum = -1;
                     queryFlag = false;
@@ -899,28 +899,28 @@ namespace Placeholder
                 orderObject order = OrderCmd.lisSendOrders[0];
                 switch (order.orderstatus)
                 {
-                    case orderStatus.SEND:
+                    case orderStatus.osUnExcuted:
                         orderSendNum = 0;
-                        order.orderstatus = orderStatus.WAITINGFOR;
+                        order.orderstatus = orderStatus.osWaitResult;
                         // The 100 ms pause blocks whichever thread called in, including the UI
                         // thread on a timer tick.
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(order.SentText, false, false);
                         break;
-                    case orderStatus.ERROR:
+                    case orderStatus.osFailure:
                         OrderCmd.lisSendOrders.Clear();
                         break;
-                    case orderStatus.OK:
+                    case orderStatus.osSuccess:
                         OrderCmd.lisSendOrders.Remove(order);
                         break;
-                    case orderStatus.WAITINGFOR:
+                    case orderStatus.osWaitResult:
 
                         // With the 6000 ms interval, an order that gets no reply is resent every 6
                         // s. Example: SentNum 3 gives the first send plus three resends, and the
                         // next tick after that marks it ERROR_TIMEOUT.
                         if (orderSendNum >= order.SentNum)
                         {
-                            order.orderstatus = orderStatus.ERROR_TIMEOUT;
+                            order.orderstatus = orderStatus.osRequestTimeout;
                         }
                         else
                         {
@@ -929,11 +929,11 @@ namespace Placeholder
                             CommandSender.Instance.Write(order.SentText, false, false);
                         }
                         break;
-                    case orderStatus.ERROR_TIMEOUT:
+                    case orderStatus.osRequestTimeout:
                         // A timeout clears every remaining order, so one unanswered command aborts
                         // the whole query or save. The failed command is logged without its CR/LF.
                         OrderCmd.lisSendOrders.Clear();
-                        logger.Trace(order.SentText.Replace("\r", "").Replace("\n", "") + Localization.LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Alarm);
+                        logger.Trace(order.SentText.Replace("\r", "").Replace("\n", "") + Localization.LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
                         break;
                 }
             }

@@ -6,7 +6,6 @@ using ContentCore;
 using ContentCore.Abstracts;
 using ContentCore.Communication;
 using ContentCore.Events;
-using ContentCore.Interfaces;
 using ContentCore.Models;
 using ContentCore.Util;
 using Localization;
@@ -92,7 +91,7 @@ namespace LG206V2 {
                 CommandSender.Instance.Write(msg, hex);
             }
             else {
-                logger.Trace("", TraceType.ErrInfo);
+                logger.Trace("", TraceType.SPNotOpen);
             }
         }
         #region 导出导入参数
@@ -282,9 +281,9 @@ namespace LG206V2 {
             obj= publicFun.ConvertHexToString(obj);
             if (obj.Contains("ERR")) {
                 SetErrParamNum++;
-                logger.Trace(obj, TraceType.ErrInfo);
+                logger.Trace(obj, TraceType.Error);
             } else{
-                logger.Trace(obj, TraceType.TraceInfo);
+                logger.Trace(obj, TraceType.RX);
             }
             // A reply of just "a" is answered with "a", unless SendManua shows the user sent it by
             // hand, in which case the flag is cleared once and nothing is echoed.
@@ -380,14 +379,14 @@ namespace LG206V2 {
                 // MS mode. In the other modes these controls are disabled by
                 // rdBtnDd_CheckedChanged.
                 if (txtRepeatNo.Text == "") {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatNo") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatNo") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtRepeatNo.Focus();
                     return;
                 } else {
                     oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
                 }
                 if (txtRepeatInterval.Text == "") {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtRepeatInterval.Focus();
                     return;
                 } else {
@@ -401,13 +400,13 @@ namespace LG206V2 {
                     strtmode = "0";
                 }
                 if (strtmode == "") {
-                    logger.Trace("Master/Slave mode is not selected", TraceType.Instr);
+                    logger.Trace("Master/Slave mode is not selected", TraceType.Warning);
                     return;
                 }
                 oc.AddSave(Cmd.TMODE, strtmode);
             }
             if (strwmode == "") {
-                logger.Trace("Working mode is not selected", TraceType.Instr);
+                logger.Trace("Working mode is not selected", TraceType.Warning);
                 return;
             }
             string strpmode = "";
@@ -418,7 +417,7 @@ namespace LG206V2 {
                 strpmode = "WU";
                 oc.AddSave(Cmd.PMODE, strpmode);
                 if (txtWakeupInterval.Text == "") {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtWakeupInterval.Focus();
                     return;
                 }else {
@@ -426,25 +425,25 @@ namespace LG206V2 {
                 }
             }
             if (strpmode == "") {
-                logger.Trace("Master/Slave  is not selected", TraceType.Instr);
+                logger.Trace("Master/Slave  is not selected", TraceType.Warning);
                 return;
             }         
             if (cmbChannl1Rate.Text == "") {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbChannl1Rate.Focus();
                 return;
             }else {
                 oc.AddSave(Cmd.SPD, cmbChannl1Rate.Text);
             }
             if (txtTaAddress.Text == "") {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtTaAddress.Focus();
                 return;
             } else {
                 oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
             }
             if (cmbchannel1.Text == "") {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbchannel1.Focus();
                 return;
             }else {
@@ -454,7 +453,7 @@ namespace LG206V2 {
             }
            
             if (cmbTranPower1.Text == "") {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbTranPower1.Focus();
                 return;
             }else {
@@ -468,7 +467,7 @@ namespace LG206V2 {
                 strFec = "OFF";
             }
             if (strFec == "") {
-                logger.Trace("FEC  is not selected", TraceType.Instr);
+                logger.Trace("FEC  is not selected", TraceType.Warning);
                 return;
             }
             oc.AddSave(Cmd.FEC, strFec);
@@ -481,14 +480,14 @@ namespace LG206V2 {
                 strCAD = "OFF";
             }
             if (strCAD == "") {
-                logger.Trace("CAD  is not selected", TraceType.Instr);
+                logger.Trace("CAD  is not selected", TraceType.Warning);
                 return;
             }
             oc.AddSave(Cmd.CAD, strCAD);
             string uart = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
             oc.AddSave(Cmd.UART, uart);
             if (txtSpByteInterval.Text == "") {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtSpByteInterval.Focus();
                 return;
             } else {
@@ -501,7 +500,7 @@ namespace LG206V2 {
                 setFlag = true;
                 // Reset goes last so the module restarts only after every save has been
                 // acknowledged.
-                oc.AddQuery(Cmd.Reset);
+                oc.AddQuery(Cmd.Z);
                 TmrSendTimer_Tick(null, null);
             }
 
@@ -521,11 +520,11 @@ namespace LG206V2 {
             // available after this call.
             rcv = sRcv;
             switch (curOrder.ordertype) {
-                case orderType.Query:
+                case orderType.QueryOrder:
                     curOrder.orderstatus = oc.GetQueryOrder(sRcv, curOrder.ordercmd.ToString());
                     publicFun.DelRN(curOrder.ordercmd.ToString());
                     switch (curOrder.orderstatus) {
-                        case orderStatus.OK:
+                        case orderStatus.osSuccess:
                             //-------------------------------------
                             sRcv = publicFun.DelRN(sRcv);
                             // UI controls are only touched through BeginInvoke, because this runs
@@ -537,7 +536,7 @@ namespace LG206V2 {
                                     // Reset is queued last by SetParam. Its OK reply is not a
                                     // parameter, so it only reports success, and only when no ERR
                                     // reply was counted during the run.
-                                    if (curOrder.ordercmd != Cmd.Reset)
+                                    if (curOrder.ordercmd != Cmd.Z)
                                     {
                                         QueryParam qp = new QueryParam();
                                         
@@ -549,11 +548,11 @@ namespace LG206V2 {
                                         qp.param = Param;
                                         publicFun.lisqueryParams.Add(qp);
                                     } else if (SetErrParamNum == 0){
-                                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Instr);
+                                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                     }
                                     switch (curOrder.ordercmd) {
-                                        case Cmd.ECHO:
-                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.ECHO.ToString() + ":");
+                                        case Cmd.E:
+                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
                                             break;
                                         case Cmd.NID:
                                             ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");
@@ -669,28 +668,28 @@ namespace LG206V2 {
                             OrderCmd.lisSendOrders.Remove(curOrder);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.Err:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.PassWord:
-                            // When the module asks for a password, a PCODE order is put at the
+                        case orderStatus.osERR0:
+                            // When the module asks for a password, a PASSLOGIN order is put at the
                             // head of the queue and the interrupted order stays behind it. After
                             // the password is accepted, the original command is sent again. If the
-                            // failing order was PCODE itself, only its text is replaced.
+                            // failing order was PASSLOGIN itself, only its text is replaced.
                             // Cancelling the dialog drops the whole queue.
                             if (MyMessageBox.ShowPasswordDialog(this, out string pwd)) {
-                                curOrder.orderstatus = orderStatus.None;
-                                if (curOrder.ordercmd != Cmd.PCODE) {
+                                curOrder.orderstatus = orderStatus.osUnExcuted;
+                                if (curOrder.ordercmd != Cmd.PASSLOGIN) {
                                     orderObject order = new orderObject {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PCODE, pwd),
-                                        orderstatus = orderStatus.None,
-                                        ordertype = orderType.Query,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.PCODE
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
                                     OrderCmd.lisSendOrders.Insert(0, order);
                                 } else {
-                                    curOrder.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PCODE, pwd);
+                                    curOrder.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd);
                                 }
                                 TmrSendTimer_Tick(null, null);
                             } else {
@@ -700,20 +699,20 @@ namespace LG206V2 {
                         // For a Query order, an Unknown reply drops that order without moving to
                         // the next one. The following order is sent on the next timer tick. The
                         // Save branch below advances at once.
-                        case orderStatus.Unknown:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrder);
                             break;
-                        case orderStatus.Send:
-                        case orderStatus.Overtime:
-                        case orderStatus.Again:
+                        case orderStatus.osWaitResult:
+                        case orderStatus.osRequestTimeout:
+                        case orderStatus.osOther:
                             break;
                     }
                     break;
-                case orderType.Save:
+                case orderType.SaveOrder:
                     curOrder.orderstatus = oc.GetSaveOrder(sRcv, curOrder.ordercmd.ToString());
                     publicFun.DelRN(curOrder.ordercmd.ToString());
                     switch (curOrder.orderstatus) {
-                        case orderStatus.OK:
+                        case orderStatus.osSuccess:
                             // After a successful save, the cached queried value is updated to the
                             // value just written, taken from the sent text "AT+CMD=value\r\n".
                             // This keeps later change checks in line with the module.
@@ -725,36 +724,36 @@ namespace LG206V2 {
                             OrderCmd.lisSendOrders.Remove(curOrder);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.Err:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.PassWord:
+                        case orderStatus.osERR0:
                             if (MyMessageBox.ShowPasswordDialog(this, out string pwd)) {
-                                curOrder.orderstatus = orderStatus.None;
-                                if (curOrder.ordercmd != Cmd.PCODE) {
+                                curOrder.orderstatus = orderStatus.osUnExcuted;
+                                if (curOrder.ordercmd != Cmd.PASSLOGIN) {
                                     orderObject order = new orderObject {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PCODE, pwd),
-                                        orderstatus = orderStatus.None,
-                                        ordertype = orderType.Query,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.PCODE
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
                                     OrderCmd.lisSendOrders.Insert(0, order);
                                 } else {
-                                    curOrder.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PCODE, pwd);
+                                    curOrder.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pwd);
                                 }
                                 TmrSendTimer_Tick(null, null);
                             } else {
                                 OrderCmd.lisSendOrders.Clear();
                             }
                             break;
-                        case orderStatus.Unknown:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrder);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.Send:
-                        case orderStatus.Overtime:
-                        case orderStatus.Again:
+                        case orderStatus.osWaitResult:
+                        case orderStatus.osRequestTimeout:
+                        case orderStatus.osOther:
                             break;
                     }
                     break;
@@ -777,7 +776,7 @@ namespace LG206V2 {
                 // the only way QueryParam and SetParam can run again.
                 if (OrderCmd.lisSendOrders.Count == 0) {
                     if (SetErrParamNum > 0) {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Err);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Error);
                     }
                     // -1 marks "no run in progress". QueryParam and SetParam reset it to 0, and
                     // each ERR reply adds one.
@@ -787,26 +786,26 @@ namespace LG206V2 {
                 } else {
                     orderObject order = OrderCmd.lisSendOrders[0];
                     switch (order.orderstatus) {
-                        case orderStatus.None:
+                        case orderStatus.osUnExcuted:
                             // The retry counter is shared by every order and only reset when a new
                             // order is first sent. A resend therefore never carries over the count
                             // from an earlier command.
                             orderSendNum = 0;
-                            order.orderstatus = orderStatus.Send;
+                            order.orderstatus = orderStatus.osWaitResult;
                             // A short pause before each write gives the module time between
                             // back-to-back commands. It blocks whichever thread called this
                             // method.
                             Thread.Sleep(100);
                             CommandSender.Instance.Write(order.SentText); break;
-                        case orderStatus.Err:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.OK:
+                        case orderStatus.osSuccess:
                             OrderCmd.lisSendOrders.Remove(order);
                             break;
-                        case orderStatus.Send:
+                        case orderStatus.osWaitResult:
                             if (orderSendNum >= order.SentNum) {
-                                order.orderstatus = orderStatus.Overtime;
+                                order.orderstatus = orderStatus.osRequestTimeout;
                             } else {
                                 orderSendNum++;
                                 //计时器到时重发送
@@ -814,9 +813,9 @@ namespace LG206V2 {
                                 CommandSender.Instance.Write(order.SentText);
                             }
                             break;
-                        case orderStatus.Overtime:
+                        case orderStatus.osRequestTimeout:
                             OrderCmd.lisSendOrders.Clear();
-                            logger.Trace(order.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.ErrInfo);
+                            logger.Trace(order.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
                             break;
                     }
                 }
@@ -880,7 +879,7 @@ namespace LG206V2 {
         /// </summary>
         private void txtOrderSave(TextBox tb, string tbName, Cmd cmd) {
             if (tb.Text == "") {
-                logger.Trace(tbName + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(tbName + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 tb.Focus();
                 return;
             }
@@ -896,13 +895,13 @@ namespace LG206V2 {
         }
         private void cmbOrderSave(ComboBox cmb, string tbName, Cmd cmd) {
             if (cmb.Text == "") {
-                logger.Trace(tbName + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Instr);
+                logger.Trace(tbName + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmb.Focus();
                 return;
             }
             string strdata = cmb.Text;
-            // For SPD and SPS, only the part of the item before "(" is sent.
-            if (cmd == Cmd.SPD || cmd == Cmd.SPS) {
+            // For SPD and CH, only the part of the item before "(" is sent.
+            if (cmd == Cmd.SPD || cmd == Cmd.CH) {
                 strdata = strdata.Split('(')[0];
             }
             QueryParam qp = publicFun.lisqueryParams.Find(tx => tx.cmd == cmd);
@@ -928,7 +927,7 @@ namespace LG206V2 {
         private void TsbtnRestoreFactory_Click(object sender, EventArgs e) {
             if (CommandSender.Instance == null) return;
             if (!CommandSender.Instance.IsOpen) {
-                logger.Trace("", TraceType.ErrInfo);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (CommandSender.Instance.IsOpen) {
@@ -955,7 +954,7 @@ namespace LG206V2 {
         private void TsbtnExitConfigState_Click(object sender, EventArgs e) {
             if (CommandSender.Instance == null) return;
             if (!CommandSender.Instance.IsOpen) {
-                logger.Trace("", TraceType.ErrInfo);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (CommandSender.Instance.IsOpen) {
@@ -966,7 +965,7 @@ namespace LG206V2 {
         private void chbE_CheckedChanged(object sender, EventArgs e) {
             if (CommandSender.Instance == null) return;
             if (!CommandSender.Instance.IsOpen) {
-                logger.Trace("", TraceType.ErrInfo);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbE.Checked) {

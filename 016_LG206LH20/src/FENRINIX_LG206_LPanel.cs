@@ -8,6 +8,7 @@ using ContentCore.Communication;
 using ContentCore.Events;
 using ContentCore.Models;
 using ContentCore.Util;
+using ContentCore;
 using UserControls;
 
 namespace LG206_L_H20
@@ -141,7 +142,7 @@ namespace LG206_L_H20
                 return;
             }
             // With the port closed, the text is dropped and only a PortClosed trace is written.
-            logger.Trace("", TraceType.PortClosed);
+            logger.Trace("", TraceType.SPNotOpen);
         }
 
         /// <summary>
@@ -186,7 +187,7 @@ namespace LG206_L_H20
             var fstrdontModify = OperateIniFile.ReadInIPara("LG206LH20", "dontModify");
             if (fstrdontModify != "")
             {
-                chbdontModify.Checked = Boolean.Parse(fstrdontModify);
+                chbdontModify.Checked = checkBox1.Checked = Boolean.Parse(fstrdontModify);
             }
             // The handlers must be off before the SelectedIndex assignments below and back on
             // after them. The same pattern is used in ImportParams.
@@ -658,7 +659,7 @@ namespace LG206_L_H20
                 return;
             }
             obj = publicFun.ConvertHexToString(obj);
-            // During a set run each ERR reply is counted. The count is checked when EXIT comes
+            // During a set run each ERR reply is counted. The count is checked when Z comes
             // back or when the queue empties.
             if (obj.Contains("ERR"))
             {
@@ -670,7 +671,7 @@ namespace LG206_L_H20
             }
             else
             {
-                logger.Trace(obj, TraceType.ReceiveData);
+                logger.Trace(obj, TraceType.RX);
             }
             // A lone "a" is a handshake. Unless SendManua is set, it is echoed back. When
             // SendManua is set, the flag is only cleared, so that one "a" is not echoed.
@@ -745,7 +746,7 @@ namespace LG206_L_H20
             {
                 if (txtDeviceID.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("DeviceID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("DeviceID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtDeviceID.Focus();
                     return;
                 }
@@ -763,12 +764,12 @@ namespace LG206_L_H20
                 }
                 else
                 {
-                    logger.Trace("Working mode is not selected", TraceType.Information);
+                    logger.Trace("Working mode is not selected", TraceType.Warning);
                     return;
                 }
                 if (txtLoraGateWayID.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("GateWayID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("GateWayID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtLoraGateWayID.Focus();
                     return;
                 }
@@ -783,47 +784,47 @@ namespace LG206_L_H20
                 }
                 else
                 {
-                    logger.Trace("FEC mode is not selected", TraceType.Information);
+                    logger.Trace("FEC mode is not selected", TraceType.Warning);
                     return;
                 }
                 if (cmbPnum.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("PNum") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("PNum") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPnum.Focus();
                     return;
                 }
                 oc.AddSave(Cmd.PNUM, cmbPnum.Text);
                 if (cmbChannl1Rate.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannl1Rate.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.CHN1, cmbChannl1Rate.Text);
+                oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
                 if (cmbChannl2Rate.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannl2Rate.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.CHN2, cmbChannl2Rate.Text);
+                oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
                 if (txtChannel1Rate.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtChannel1Rate.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.CHN1_1, txtChannel1Rate.Text);
+                oc.AddSave(Cmd.CH1, txtChannel1Rate.Text);
                 if (txtChannel2Rate.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtChannel2Rate.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.CHN2_2, txtChannel2Rate.Text);
+                oc.AddSave(Cmd.CH2, txtChannel2Rate.Text);
                 if (cmbTranPower1.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbTranPower1.Focus();
                     return;
                 }
@@ -838,13 +839,13 @@ namespace LG206_L_H20
                 }
                 else
                 {
-                    logger.Trace("CAD is not selected", TraceType.Information);
+                    logger.Trace("CAD is not selected", TraceType.Warning);
                     return;
                 }
                 if (txt210WakeUpData.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupData") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"),
-                        TraceType.Information);
+                        TraceType.Warning);
                     return;
                 }
                 // The MCU value is "data,style". For example, data "12" with the first style gives
@@ -855,7 +856,7 @@ namespace LG206_L_H20
             {
                 if (txtDeviceID.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("DeviceID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("DeviceID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtDeviceID.Focus();
                     return;
                 }
@@ -863,33 +864,33 @@ namespace LG206_L_H20
                 oc.AddSave(Cmd.LORAPROT, "LG220");
                 if (txtAppId.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("APPID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("APPID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtAppId.Focus(); return;
                 }
                 oc.AddSave(Cmd.AID, txtAppId.Text);
                 if (cmbTranPow220.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbTranPow220.Focus();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbTranPow220.Text);
                 if (cmbRate220.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbRate220.Focus();
                     return;
                 }
                 oc.AddSave(Cmd.SPD, cmbRate220.Text);
                 if (cmbChannel220.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannel220.Focus();
                     return;
                 }
                 // The channel items read like "72(470M)". Only the index before "(" is sent, here
                 // "72".
-                oc.AddSave(Cmd.CH220, cmbChannel220.Text.Split('(')[0]);
+                oc.AddSave(Cmd.CH, cmbChannel220.Text.Split('(')[0]);
                 if (rdbtn220FecOpen.Checked)
                 {
                     oc.AddSave(Cmd.FEC, "ON");
@@ -900,7 +901,7 @@ namespace LG206_L_H20
                 }
                 else
                 {
-                    logger.Trace("FEC mode is not selected", TraceType.Information);
+                    logger.Trace("FEC mode is not selected", TraceType.Warning);
                     return;
                 }
                 if (rdbtn220CADOpen.Checked)
@@ -913,13 +914,13 @@ namespace LG206_L_H20
                 }
                 else
                 {
-                    logger.Trace("CAD is not selected", TraceType.Information);
+                    logger.Trace("CAD is not selected", TraceType.Warning);
                     return;
                 }
                 if (txt220WakeUpData.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupData") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"),
-                        TraceType.Information);
+                        TraceType.Warning);
                     return;
                 }
                 oc.AddSave(Cmd.MCU, string.Format("{0},{1}", txt220WakeUpData.Text, cmb220WakeUpStyle.Text));
@@ -947,18 +948,18 @@ namespace LG206_L_H20
                     // Repeat count, repeat interval and master/slave are required only in MS mode.
                     if (txtRepeatNo.Text == "")
                     {
-                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatNo") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatNo") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtRepeatNo.Focus();
                         return;
                     }
-                    oc.AddSave(Cmd.MSCT, txtRepeatNo.Text);
+                    oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
                     if (txtRepeatInterval.Text == "")
                     {
-                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtRepeatInterval.Focus();
                         return;
                     }
-                    oc.AddSave(Cmd.MSMD, txtRepeatInterval.Text);
+                    oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
                     string fstrmode2 = "";
                     if (rdbtnMaster.Checked)
                     {
@@ -970,14 +971,14 @@ namespace LG206_L_H20
                     }
                     if (fstrmode2 == "")
                     {
-                        logger.Trace("Master/Slave mode is not selected", TraceType.Information);
+                        logger.Trace("Master/Slave mode is not selected", TraceType.Warning);
                         return;
                     }
                     oc.AddSave(Cmd.TMODE, fstrmode2);
                 }
                 if (fstrprotle == "")
                 {
-                    logger.Trace("Working mode is not selected", TraceType.Information);
+                    logger.Trace("Working mode is not selected", TraceType.Warning);
                     return;
                 }
                 string fstrmode = "";
@@ -993,7 +994,7 @@ namespace LG206_L_H20
                     // A wake-up interval is required only when WU power mode is selected.
                     if (txtWakeupInterval.Text == "")
                     {
-                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                        logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtWakeupInterval.Focus();
                         return;
                     }
@@ -1001,7 +1002,7 @@ namespace LG206_L_H20
                 }
                 if (fstrmode == "")
                 {
-                    logger.Trace("Master/Slave  is not selected", TraceType.Information);
+                    logger.Trace("Master/Slave  is not selected", TraceType.Warning);
                     return;
                 }
                 // FDMODE, and the send channel when it is on, are sent only in TRANS mode. The
@@ -1015,11 +1016,11 @@ namespace LG206_L_H20
                         oc.AddSave(Cmd.FDMODE, fstrfd);
                         if (cmbSendChannel.Text == "")
                         {
-                            logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                            logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                             cmbSendChannel.Focus();
                             return;
                         }
-                        oc.AddSave(Cmd.CHTX, cmbSendChannel.Text.Split('(')[0]);
+                        oc.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
                     }
                     else if (rdbUpDownClose.Checked)
                     {
@@ -1029,21 +1030,21 @@ namespace LG206_L_H20
                 }
                 if (cmbRcvChannel.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbRcvChannel.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.CHNODE, cmbRcvChannel.Text.Split('(')[0]);
+                oc.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
                 if (cmbPtoPRate.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPtoPRate.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.SPDNODE, cmbPtoPRate.Text);
+                oc.AddSave(Cmd.SPD, cmbPtoPRate.Text);
                 if (cmbPtoPPwr.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPtoPPwr.Focus();
                     return;
                 }
@@ -1059,7 +1060,7 @@ namespace LG206_L_H20
                 }
                 if (fstrfecnode == "")
                 {
-                    logger.Trace("FEC  is not selected", TraceType.Information);
+                    logger.Trace("FEC  is not selected", TraceType.Warning);
                     return;
                 }
                 oc.AddSave(Cmd.FEC, fstrfecnode);
@@ -1074,13 +1075,13 @@ namespace LG206_L_H20
                 }
                 if (fstrlbt == "")
                 {
-                    logger.Trace("LBT  is not selected", TraceType.Information);
+                    logger.Trace("LBT  is not selected", TraceType.Warning);
                     return;
                 }
                 oc.AddSave(Cmd.LBT, fstrlbt);
                 if (txtTaAddress.Text == "")
                 {
-                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("TaAddress") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                    logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("TaAddress") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtTaAddress.Focus();
                     return;
                 }
@@ -1088,7 +1089,7 @@ namespace LG206_L_H20
             }
             if (txtSPTimeout.Text == "")
             {
-                logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SpByteInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Information);
+                logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SpByteInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtSPTimeout.Focus();
                 return;
             }
@@ -1102,7 +1103,7 @@ namespace LG206_L_H20
             if (OrderCmd.lisSendOrders.Count > 0)
             {
                 setFlag = true;
-                oc.AddQuery(Cmd.EXIT);
+                oc.AddQuery(Cmd.Z);
                 TmrSendTimer_Tick(null, null);
             }
         }
@@ -1123,14 +1124,14 @@ namespace LG206_L_H20
             var curOrderObject = OrderCmd.lisSendOrders[0];
             switch (curOrderObject.ordertype)
             {
-                case orderType.Query:
+                case orderType.QueryOrder:
                     curOrderObject.orderstatus = oc.GetQueryOrder(sRcv, curOrderObject.ordercmd.ToString());
                     // The return value is discarded, so this call has no effect on curOrderObject.
                     publicFun.DelRN(curOrderObject.ordercmd.ToString());
 
                     switch (curOrderObject.orderstatus)
                     {
-                        case orderStatus.Success:
+                        case orderStatus.osSuccess:
                             sRcv = publicFun.DelRN(sRcv);
                             // Controls may only be touched on the UI thread, and BeginInvoke needs
                             // a window handle. On a successful query, removing the entry and
@@ -1142,11 +1143,11 @@ namespace LG206_L_H20
                                 BeginInvoke(new Action(() =>
                                                 {
                                                     string fstrResult;
-                                                    // EXIT is the last entry SetParam queues. Its reply
+                                                    // Z is the last entry SetParam queues. Its reply
                                                     // means every setting before it has been sent, so it
                                                     // is where success is reported, and only if no ERR
                                                     // reply was counted during the run.
-                                                    if (curOrderObject.ordercmd != Cmd.EXIT)
+                                                    if (curOrderObject.ordercmd != Cmd.Z)
                                                     {
                                                         fstrResult = ParseQueryRcv(sRcv, "+" + curOrderObject.ordercmd + ":");
                                                         var queryParam = new QueryParam
@@ -1160,7 +1161,7 @@ namespace LG206_L_H20
                                                     {
                                                         if (SetErrParamNum == 0)
                                                         {
-                                                            logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Information);
+                                                            logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                                         }
                                                     }
                                                     switch (curOrderObject.ordercmd)
@@ -1195,7 +1196,7 @@ namespace LG206_L_H20
                                                                 oc.AddQuery(Cmd.AID);
                                                                 oc.AddQuery(Cmd.PWR);
                                                                 oc.AddQuery(Cmd.SPD);
-                                                                oc.AddQuery(Cmd.CH220);
+                                                                oc.AddQuery(Cmd.CH);
                                                                 oc.AddQuery(Cmd.FEC);
                                                                 oc.AddQuery(Cmd.CAD);
                                                                 oc.AddQuery(Cmd.MCU);
@@ -1208,10 +1209,10 @@ namespace LG206_L_H20
                                                                 oc.AddQuery(Cmd.FEC);
                                                                 oc.AddQuery(Cmd.PNUM);
                                                                 oc.AddQuery(Cmd.PWR);
-                                                                oc.AddQuery(Cmd.CHN1);
-                                                                oc.AddQuery(Cmd.CHN2);
-                                                                oc.AddQuery(Cmd.CHN1_1);
-                                                                oc.AddQuery(Cmd.CHN2_2);
+                                                                oc.AddQuery(Cmd.SPD1);
+                                                                oc.AddQuery(Cmd.SPD2);
+                                                                oc.AddQuery(Cmd.CH1);
+                                                                oc.AddQuery(Cmd.CH2);
                                                                 oc.AddQuery(Cmd.CAD);
                                                                 oc.AddQuery(Cmd.MCU);
                                                             }
@@ -1219,15 +1220,15 @@ namespace LG206_L_H20
                                                             {
                                                                 cmbProtolSelect.SelectedIndex = 2;
                                                                 oc.AddQuery(Cmd.WMODE);
-                                                                oc.AddQuery(Cmd.MSCT);
-                                                                oc.AddQuery(Cmd.MSMD);
+                                                                oc.AddQuery(Cmd.RSNUM);
+                                                                oc.AddQuery(Cmd.SLOT);
                                                                 oc.AddQuery(Cmd.TMODE);
                                                                 oc.AddQuery(Cmd.PMODE);
                                                                 oc.AddQuery(Cmd.WTM);
                                                                 oc.AddQuery(Cmd.FDMODE);
-                                                                oc.AddQuery(Cmd.CHNODE);
-                                                                oc.AddQuery(Cmd.CHTX);
-                                                                oc.AddQuery(Cmd.SPDNODE);
+                                                                oc.AddQuery(Cmd.CH);
+                                                                oc.AddQuery(Cmd.TXCH);
+                                                                oc.AddQuery(Cmd.SPD);
                                                                 oc.AddQuery(Cmd.ADDR);
                                                                 oc.AddQuery(Cmd.PWR);
                                                                 oc.AddQuery(Cmd.FEC);
@@ -1310,17 +1311,17 @@ namespace LG206_L_H20
                                                         case Cmd.PNUM:
                                                             ShowCombox(cmbPnum, sRcv, "+" + Cmd.PNUM + ":");
                                                             break;
-                                                        case Cmd.CHN1:
-                                                            ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.CHN1 + ":");
+                                                        case Cmd.SPD1:
+                                                            ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1 + ":");
                                                             break;
-                                                        case Cmd.CHN2:
-                                                            ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.CHN2 + ":");
+                                                        case Cmd.SPD2:
+                                                            ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2 + ":");
                                                             break;
-                                                        case Cmd.CHN1_1:
-                                                            ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.CHN1_1 + ":");
+                                                        case Cmd.CH1:
+                                                            ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.CH1 + ":");
                                                             break;
-                                                        case Cmd.CHN2_2:
-                                                            ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.CHN2_2 + ":");
+                                                        case Cmd.CH2:
+                                                            ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.CH2 + ":");
                                                             break;
                                                         // PWR is shared by all three protocols. The selected
                                                         // protocol picks which power combo box shows the
@@ -1367,12 +1368,12 @@ namespace LG206_L_H20
                                                         case Cmd.AID:
                                                             ShowTextBox(txtAppId, sRcv, "+" + Cmd.AID + ":");
                                                             break;
-                                                        case Cmd.MSCT:
-                                                            fstrResult = ParseQueryRcv(sRcv, "+" + Cmd.MSCT + ":");
+                                                        case Cmd.RSNUM:
+                                                            fstrResult = ParseQueryRcv(sRcv, "+" + Cmd.RSNUM + ":");
                                                             txtRepeatNo.Text = fstrResult;
                                                             break;
-                                                        case Cmd.MSMD:
-                                                            ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.MSMD + ":");
+                                                        case Cmd.SLOT:
+                                                            ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.SLOT + ":");
                                                             break;
                                                         case Cmd.TMODE:
                                                             fstrResult = ParseQueryRcv(sRcv, "+" + Cmd.TMODE + ":");
@@ -1406,27 +1407,27 @@ namespace LG206_L_H20
                                                                 ShowCombox(cmbPtoPRate, sRcv, "+" + Cmd.SPD + ":");
                                                             }
                                                             break;
-                                                        case Cmd.CH220:
+                                                        case Cmd.CH:
                                                             if (cmbProtolSelect.SelectedIndex == 1)
                                                             {
-                                                                ShowCombox(cmbChannel220, sRcv, "+" + Cmd.CH220 + ":");
+                                                                ShowCombox(cmbChannel220, sRcv, "+" + Cmd.CH + ":");
                                                             }
                                                             else if (cmbProtolSelect.SelectedIndex == 2)
                                                             {
                                                                 // For NODE the reply fills the receive channel. It
                                                                 // also fills the send channel while up/down split is
                                                                 // off, because both then use the same channel.
-                                                                ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.CH220 + ":");
+                                                                ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.CH + ":");
                                                                 if (rdbUpDownClose.Checked)
                                                                 {
-                                                                    ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.CH220 + ":");
+                                                                    ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.CH + ":");
                                                                 }
                                                             }
                                                             break;
-                                                        case Cmd.FREETIME:
+                                                        case Cmd.ITM:
                                                             if (cmbProtolSelect.SelectedIndex == 1)
                                                             {
-                                                                ShowTextBox(txt220FreeTime, sRcv, "+" + Cmd.FREETIME + ":");
+                                                                ShowTextBox(txt220FreeTime, sRcv, "+" + Cmd.ITM + ":");
                                                             }
                                                             break;
                                                         case Cmd.WTM:
@@ -1454,23 +1455,23 @@ namespace LG206_L_H20
                                                                 cmb220WakeUpStyle.SelectedIndex = cmb220WakeUpStyle.FindString(fstrmcu[1]);
                                                             }
                                                             break;
-                                                        case Cmd.RCVTO:
+                                                        case Cmd.RTO:
                                                             if (cmbProtolSelect.SelectedIndex == 1)
                                                             {
-                                                                ShowTextBox(txt220RcvTO, sRcv, "+" + Cmd.RCVTO + ":");
+                                                                ShowTextBox(txt220RcvTO, sRcv, "+" + Cmd.RTO + ":");
                                                             }
                                                             break;
-                                                        case Cmd.SENDTO:
-                                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.SENDTO + ":");
+                                                        case Cmd.STM:
+                                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.STM + ":");
                                                             break;
-                                                        case Cmd.SPWAIT:
-                                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.SPWAIT + ":");
+                                                        case Cmd.PTM:
+                                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.PTM + ":");
                                                             break;
                                                         case Cmd.ADDR:
                                                             ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.ADDR + ":");
                                                             break;
-                                                        case Cmd.CHTX:
-                                                            fstrResult = ParseQueryRcv(sRcv, "+" + Cmd.CHTX + ":");
+                                                        case Cmd.TXCH:
+                                                            fstrResult = ParseQueryRcv(sRcv, "+" + Cmd.TXCH + ":");
                                                             cmbSendChannel.SelectedIndex = cmbSendChannel.FindString(fstrResult);
                                                             break;
                                                         case Cmd.FDMODE:
@@ -1532,35 +1533,35 @@ namespace LG206_L_H20
                             break;
                         // A failed command drops the whole queue. The next tick then finds it
                         // empty and ends the run.
-                        case orderStatus.Fail:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        // The device wants a password. If the user enters one, a PS command goes
+                        // The device wants a password. If the user enters one, a PASSLOGIN command goes
                         // in front of the current entry and the current entry is reset to New. The
-                        // queue then sends PS first and resends the original command after it.
-                        // Example queue: [PS=****, PWR?].
-                        case orderStatus.Password:
+                        // queue then sends PASSLOGIN first and resends the original command after it.
+                        // Example queue: [PASSLOGIN=****, PWR?].
+                        case orderStatus.osERR0:
                             string strPassword;
                             if (MyMessageBox.ShowPasswordDialog(this, out strPassword))
                             {
-                                curOrderObject.orderstatus = orderStatus.New;
-                                // If the entry that asked for a password is PS itself, its text is
-                                // replaced instead of queuing a second PS.
-                                if (curOrderObject.ordercmd != Cmd.PS)
+                                curOrderObject.orderstatus = orderStatus.osUnExcuted;
+                                // If the entry that asked for a password is PASSLOGIN itself, its text is
+                                // replaced instead of queuing a second one.
+                                if (curOrderObject.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject temp = new orderObject()
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PS, strPassword),
-                                        orderstatus = orderStatus.New,
-                                        ordertype = orderType.Query,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.PS
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
                                     OrderCmd.lisSendOrders.Insert(0, temp);
                                 }
                                 else
                                 {
-                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PS, strPassword);
+                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword);
                                 }
                                 TmrSendTimer_Tick(null, null);
                             }
@@ -1571,18 +1572,18 @@ namespace LG206_L_H20
                             break;
                         // Pass means the reply was accepted but needs no display. The entry is
                         // dropped and the next one is sent.
-                        case orderStatus.Pass:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             break;
                     }
                     break;
-                case orderType.Save:
+                case orderType.SaveOrder:
                     curOrderObject.orderstatus = oc.GetSaveOrder(sRcv, curOrderObject.ordercmd.ToString());
                     publicFun.DelRN(curOrderObject.ordercmd.ToString());
                     switch (curOrderObject.orderstatus)
                     {
-                        case orderStatus.Success:
+                        case orderStatus.osSuccess:
                             // After a setting is saved, the cached query result for the same
                             // command is updated. The cache then holds the value just written.
                             // Example: SentText "AT+PWR=20\r\n" gives param "20".
@@ -1594,29 +1595,29 @@ namespace LG206_L_H20
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.Fail:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
-                        case orderStatus.Password:
+                        case orderStatus.osERR0:
                             string strPassword;
                             if (MyMessageBox.ShowPasswordDialog(this, out strPassword))
                             {
-                                curOrderObject.orderstatus = orderStatus.New;
-                                if (curOrderObject.ordercmd != Cmd.PS)
+                                curOrderObject.orderstatus = orderStatus.osUnExcuted;
+                                if (curOrderObject.ordercmd != Cmd.PASSLOGIN)
                                 {
                                     orderObject temp = new orderObject()
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PS, strPassword),
-                                        orderstatus = orderStatus.New,
-                                        ordertype = orderType.Query,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.PS
+                                        ordercmd = Cmd.PASSLOGIN
                                     };
                                     OrderCmd.lisSendOrders.Insert(0, temp);
                                 }
                                 else
                                 {
-                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PS, strPassword);
+                                    curOrderObject.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, strPassword);
                                 }
                                 TmrSendTimer_Tick(null, null);
                             }
@@ -1625,7 +1626,7 @@ namespace LG206_L_H20
                                 OrderCmd.lisSendOrders.Clear();
                             }
                             break;
-                        case orderStatus.Pass:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(curOrderObject);
                             TmrSendTimer_Tick(null, null);
                             break;
@@ -1650,7 +1651,7 @@ namespace LG206_L_H20
             {
                 // An empty queue ends the current query or set run. Both flags are cleared so
                 // QueryParam and SetParam accept new work. SetErrParamNum goes to -1, so the
-                // SetSuc check on a later EXIT reply fails unless a new run resets the count to 0
+                // SetSuc check on a later Z reply fails unless a new run resets the count to 0
                 // first.
                 if (OrderCmd.lisSendOrders.Count == 0)
                 {
@@ -1669,25 +1670,25 @@ namespace LG206_L_H20
                     // First send of an entry. The retry counter restarts at 0 and the state
                     // becomes Sending, so later ticks count resends instead of sending it as new
                     // again.
-                    case orderStatus.New:
+                    case orderStatus.osUnExcuted:
                         orderSendNum = 0;
-                        curOrderObject.orderstatus = orderStatus.Sending;
+                        curOrderObject.orderstatus = orderStatus.osWaitResult;
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(curOrderObject.SentText);
                         break;
-                    case orderStatus.Fail:
+                    case orderStatus.osFailure:
                         OrderCmd.lisSendOrders.Clear();
                         break;
-                    case orderStatus.Success:
+                    case orderStatus.osSuccess:
                         OrderCmd.lisSendOrders.Remove(curOrderObject);
                         break;
                     // Resends until orderSendNum reaches SentNum. With SentNum = 3 and the 6000 ms
                     // interval, writes go out at about 0, 6, 12 and 18 s. The tick at 24 s marks
                     // the entry TimeOut, and the tick at 30 s clears the queue and logs.
-                    case orderStatus.Sending:
+                    case orderStatus.osWaitResult:
                         if (orderSendNum >= curOrderObject.SentNum)
                         {
-                            curOrderObject.orderstatus = orderStatus.TimeOut;
+                            curOrderObject.orderstatus = orderStatus.osRequestTimeout;
                         }
                         else
                         {
@@ -1699,11 +1700,11 @@ namespace LG206_L_H20
                     // A timeout drops the whole queue, not just this entry. Later commands may
                     // depend on this one, such as the protocol-specific queries added after
                     // LORAPROT.
-                    case orderStatus.TimeOut:
+                    case orderStatus.osRequestTimeout:
                         OrderCmd.lisSendOrders.Clear();
-                        // The password command is logged as "AT+PS=***" so the password typed by
+                        // The password command is logged as "AT+PASSLOGIN=***" so the password typed by
                         // the user never reaches the log.
-                        var fstrSent = curOrderObject.ordercmd == Cmd.PS ? "AT+" + Cmd.PS + "=***" : curOrderObject.SentText;
+                        var fstrSent = curOrderObject.ordercmd == Cmd.PASSLOGIN ? "AT+" + Cmd.PASSLOGIN + "=***" : curOrderObject.SentText;
                         logger.Trace(fstrSent.Replace("\r", "").Replace("\n", "") + Localization.LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
                         break;
                 }
@@ -1821,7 +1822,7 @@ namespace LG206_L_H20
             }
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.PortClosed);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbE.Checked)
@@ -1918,7 +1919,7 @@ namespace LG206_L_H20
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            OperateIniFile.WriteIniPara("LG206LH20", "dontModify", chbdontModify.Checked.ToString());
+            OperateIniFile.WriteIniPara("LG206LH20", "dontModify", checkBox1.Checked.ToString());
         }
 
         private void cmbRcvChannel_SelectedIndexChanged(object sender, EventArgs e)
@@ -1986,7 +1987,7 @@ namespace LG206_L_H20
                 {
                     if (!CommandSender.Instance.IsOpen)
                     {
-                        logger.Trace("", TraceType.PortClosed);
+                        logger.Trace("", TraceType.SPNotOpen);
                         return;
                     }
                     if (cmbProtolSelect.SelectedIndex == 0)

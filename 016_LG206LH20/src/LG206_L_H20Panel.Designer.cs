@@ -167,6 +167,7 @@ namespace LG206_L_H20
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LG206_L_H20Panel));
             this.label20 = new System.Windows.Forms.Label();
             this.txt220RcvTO = new System.Windows.Forms.TextBox();
@@ -318,8 +319,8 @@ namespace LG206_L_H20
             this.tabConn = new System.Windows.Forms.TabControl();
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.tmrSendTimer = new System.Windows.Forms.Timer();
-            this.toolTip1 = new System.Windows.Forms.ToolTip();
+            this.tmrSendTimer = new System.Windows.Forms.Timer(this.components);
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.panel2.SuspendLayout();
             this.grpBasicParam.SuspendLayout();
             this.tbPLoraConn.SuspendLayout();

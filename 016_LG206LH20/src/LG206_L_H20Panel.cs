@@ -140,7 +140,7 @@ namespace LG206_L_H20
             }
             else
             {
-                logger.Trace("", TraceType.ComClosed);
+                logger.Trace("", TraceType.SPNotOpen);
             }
         }
         #region====在读相关界面数据前,对UI进行初始化======
@@ -201,7 +201,7 @@ namespace LG206_L_H20
             // any other text that is not true or false.
             if (productModel != "")
             {
-                chbdontModify.Checked = Boolean.Parse(productModel);
+                chbdontModify.Checked = checkBox1.Checked = Boolean.Parse(productModel);
             }
 
             // The channel handlers are detached while defaults are loaded. Otherwise setting index
@@ -714,11 +714,11 @@ namespace LG206_L_H20
                 {
                     SetErrParamNum++;
                 }
-                logger.Trace(obj, TraceType.Warn);
+                logger.Trace(obj, TraceType.Error);
             }
             else
             {
-                logger.Trace(obj, TraceType.ComRcv);
+                logger.Trace(obj, TraceType.RX);
             }
 
             #region +++++参数反显+OrderCmd命名规则+DeviceInformation命名规则  +++++
@@ -776,7 +776,7 @@ namespace LG206_L_H20
             queryFlag = true;
             // Only the identity and protocol are queried up front. The LORAPROT reply queues the
             // rest, so the order of these three lines sets the read order.
-            oc.AddQuery(Cmd.NET);
+            oc.AddQuery(Cmd.NID);
             oc.AddQuery(Cmd.VER);
             oc.AddQuery(Cmd.LORAPROT);
             // The first send is started directly instead of waiting up to one timer interval.
@@ -811,18 +811,18 @@ namespace LG206_L_H20
                     txtDeviceID.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.NET, txtDeviceID.Text);
+                oc.AddSave(Cmd.NID, txtDeviceID.Text);
                 // The protocol is set before its parameters, so the module is already in that
                 // protocol when they arrive.
                 oc.AddSave(Cmd.LORAPROT, "LG210");
 
                 if (rdBtnTc.Checked)
                 {
-                    oc.AddSave(Cmd.RUNMODE, "TRANS");      //设置工作模式为透传或组网
+                    oc.AddSave(Cmd.WMODE, "TRANS");      //设置工作模式为透传或组网
                 }
                 else if (rdBtnZw.Checked)
                 {
-                    oc.AddSave(Cmd.RUNMODE, "NET");       //设置工作模式为透传或组网
+                    oc.AddSave(Cmd.WMODE, "NET");       //设置工作模式为透传或组网
                 }
                 else
                 {
@@ -836,7 +836,7 @@ namespace LG206_L_H20
                     txtLoraGateWayID.Focus();
                     return;
                 }
-                oc.AddSave(Cmd.APPEUI, txtLoraGateWayID.Text);   //没有做范围值限制
+                oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text);   //没有做范围值限制
                 if (rdbtnFecOpen.Checked)
                 {
                     oc.AddSave(Cmd.FEC, "ON");
@@ -931,7 +931,7 @@ namespace LG206_L_H20
                     return;
                 }
 
-                oc.AddSave(Cmd.NET, txtDeviceID.Text);
+                oc.AddSave(Cmd.NID, txtDeviceID.Text);
                 oc.AddSave(Cmd.LORAPROT, "LG220");
 
                 if (txtAppId.Text == "")
@@ -1015,19 +1015,19 @@ namespace LG206_L_H20
                 if (rdbtnPtoPTran.Checked)
                 {
                     strRunMode = "TRANS";
-                    oc.AddSave(Cmd.RUNMODE, strRunMode);
+                    oc.AddSave(Cmd.WMODE, strRunMode);
 
                 }
                 else if (rdBtnDd.Checked)
                 {
                     strRunMode = "FP";
-                    oc.AddSave(Cmd.RUNMODE, strRunMode);
+                    oc.AddSave(Cmd.WMODE, strRunMode);
 
                 }
                 else if (rdbMS.Checked)
                 {
                     strRunMode = "MS";
-                    oc.AddSave(Cmd.RUNMODE, strRunMode);
+                    oc.AddSave(Cmd.WMODE, strRunMode);
                     // The repeat count, interval and master/slave setting apply only to MS mode.
                     // They are validated and sent only in that branch, which is also the only mode
                     // where rdbMS_CheckedChanged enables their controls.
@@ -1217,7 +1217,7 @@ namespace LG206_L_H20
             if (OrderCmd.lisSendOrders.Count > 0)
             {
                 setFlag = true;      //界面不可编辑
-                oc.AddQuery(Cmd.RESET);
+                oc.AddQuery(Cmd.Z);
                 TmrSendTimer_Tick(null, null);
             }
         }
@@ -1239,7 +1239,7 @@ namespace LG206_L_H20
             orderObject orderObject = OrderCmd.lisSendOrders[0];
             switch (orderObject.ordertype)
             {
-                case orderType.Order_Query:
+                case orderType.QueryOrder:
                     // GetQueryOrder decides from the raw reply whether this order succeeded, must
                     // be aborted, or should be dropped and the next one sent (AddSend). The status
                     // is stored on the order so that a later timer tick also sees it.
@@ -1247,7 +1247,7 @@ namespace LG206_L_H20
                     publicFun.DelRN(orderObject.ordercmd.ToString());
                     switch (orderObject.orderstatus)
                     {
-                        case orderStatus.Success:
+                        case orderStatus.osSuccess:
                             sRcv = publicFun.DelRN(sRcv);
                             // Until the window handle exists there is nowhere to marshal the UI
                             // update. In that case the head order is not removed, and the queue
@@ -1265,7 +1265,7 @@ namespace LG206_L_H20
                                     // of a set run. It is not recorded as a queried value. Success
                                     // is reported only when no ERR reply was counted during the
                                     // run.
-                                    if (orderObject.ordercmd != Cmd.RESET)
+                                    if (orderObject.ordercmd != Cmd.Z)
                                     {
                                         strRcvHex = ParseQueryRcv(sRcv, "+" + orderObject.ordercmd + ":");
                                         qp = new QueryParam
@@ -1285,11 +1285,11 @@ namespace LG206_L_H20
                                     }
                                     switch (orderObject.ordercmd)
                                     {
-                                        case Cmd.ER:
-                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.ER + ":");
+                                        case Cmd.E:
+                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");
                                             break;
-                                        case Cmd.NET:
-                                            ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NET + ":");
+                                        case Cmd.NID:
+                                            ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID + ":");
                                             break;
                                         case Cmd.VER:
                                             ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER + ":");
@@ -1322,8 +1322,8 @@ namespace LG206_L_H20
                                             else if (strRcvHex.Contains("LG210"))
                                             {
                                                 cmbProtolSelect.SelectedIndex = 0;
-                                                oc.AddQuery(Cmd.RUNMODE);
-                                                oc.AddQuery(Cmd.APPEUI);
+                                                oc.AddQuery(Cmd.WMODE);
+                                                oc.AddQuery(Cmd.GWID);
                                                 oc.AddQuery(Cmd.FEC);
                                                 oc.AddQuery(Cmd.PNUM);
                                                 oc.AddQuery(Cmd.PWR);
@@ -1338,7 +1338,7 @@ namespace LG206_L_H20
                                             {
                                                 cmbProtolSelect.SelectedIndex = 2;
 
-                                                oc.AddQuery(Cmd.RUNMODE);
+                                                oc.AddQuery(Cmd.WMODE);
                                                 oc.AddQuery(Cmd.RSNUM);
                                                 oc.AddQuery(Cmd.SLOT);
                                                 oc.AddQuery(Cmd.TMODE);
@@ -1359,8 +1359,8 @@ namespace LG206_L_H20
                                             oc.AddQuery(Cmd.UARTFT);
                                             oc.AddQuery(Cmd.UART);
                                             break;
-                                        case Cmd.RUNMODE:
-                                            strRcvHex = ParseQueryRcv(sRcv, "+" + Cmd.RUNMODE + ":");
+                                        case Cmd.WMODE:
+                                            strRcvHex = ParseQueryRcv(sRcv, "+" + Cmd.WMODE + ":");
                                             // The same RUNMODE reply is routed by the current
                                             // protocol index. LG210 uses a substring match. NODE
                                             // needs exact matches because its values are different
@@ -1393,8 +1393,8 @@ namespace LG206_L_H20
                                                 }
                                             }
                                             break;
-                                        case Cmd.APPEUI:
-                                            ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.APPEUI + ":");
+                                        case Cmd.GWID:
+                                            ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID + ":");
                                             break;
                                         case Cmd.FEC:
                                             strRcvHex = ParseQueryRcv(sRcv, "+" + Cmd.FEC + ":");
@@ -1551,10 +1551,10 @@ namespace LG206_L_H20
                                                 }
                                             }
                                             break;
-                                        case Cmd.FT:
+                                        case Cmd.ITM:
                                             if (cmbProtolSelect.SelectedIndex == 1)
                                             {
-                                                ShowTextBox(txt220FreeTime, sRcv, "+" + Cmd.FT + ":");
+                                                ShowTextBox(txt220FreeTime, sRcv, "+" + Cmd.ITM + ":");
                                             }
                                             break;
                                         case Cmd.WTM:
@@ -1567,17 +1567,17 @@ namespace LG206_L_H20
                                                 ShowTextBox(cmb220WakeUp, sRcv, "+" + Cmd.WTM + ":");
                                             }
                                             break;
-                                        case Cmd.RXTO:
+                                        case Cmd.RTO:
                                             if (cmbProtolSelect.SelectedIndex == 1)
                                             {
-                                                ShowTextBox(txt220RcvTO, sRcv, "+" + Cmd.RXTO + ":");
+                                                ShowTextBox(txt220RcvTO, sRcv, "+" + Cmd.RTO + ":");
                                             }
                                             break;
-                                        case Cmd.TXTO:
-                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.TXTO + ":");
+                                        case Cmd.STM:
+                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.STM + ":");
                                             break;
-                                        case Cmd.TWD:
-                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.TWD + ":");
+                                        case Cmd.PTM:
+                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.PTM + ":");
                                             break;
                                         case Cmd.ADDR:
                                             ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.ADDR + ":");
@@ -1667,22 +1667,22 @@ namespace LG206_L_H20
                         // One failed query clears the whole queue. The parameters read so far stay
                         // on screen, and the flags are reset on the next timer tick, which finds
                         // the list empty.
-                        case orderStatus.Abortive:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();   //查询失败 清除列表需要配置拓扑的请重新查询
                             break;
-                        case orderStatus.AddSend:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(orderObject);
                             TmrSendTimer_Tick(null, null);
                             break;
 
                     }
                     break;
-                case orderType.Order_Save:
+                case orderType.SaveOrder:
                     orderObject.orderstatus = oc.GetSaveOrder(sRcv, orderObject.ordercmd.ToString());
                     publicFun.DelRN(orderObject.ordercmd.ToString());
                     switch (orderObject.orderstatus)
                     {
-                        case orderStatus.Success:  //指令发送OK时 删除该指令 并立刻发送下一串指令
+                        case orderStatus.osSuccess:  //指令发送OK时 删除该指令 并立刻发送下一串指令
                             // After a successful set, the cached query value is replaced with the
                             // value actually sent. The AT+CMD= prefix and the CRLF are stripped,
                             // so "AT+PWR=20\r\n" becomes "20".
@@ -1694,13 +1694,13 @@ namespace LG206_L_H20
                             OrderCmd.lisSendOrders.Remove(orderObject);   //已发送过的指令移除 继续向下执行
                             TmrSendTimer_Tick(null, null);
                             break;
-                        case orderStatus.Abortive:  //指令发送失败 清除该指令列表
+                        case orderStatus.osFailure:  //指令发送失败 清除该指令列表
                             // Set orders depend on each other. Once one fails, the rest of the
                             // batch, including the closing RESET, is dropped, so the module is not
                             // reset with a partly applied configuration.
                             OrderCmd.lisSendOrders.Clear();  //删除整个列表 因为设置的指令不止一条  中间的设置失败 则后续无需发送
                             break;
-                        case orderStatus.AddSend: //指令发送未完成 需重新添加发送
+                        case orderStatus.osERR2: //指令发送未完成 需重新添加发送
                             OrderCmd.lisSendOrders.Remove(orderObject);
                             TmrSendTimer_Tick(null, null);
                             break;
@@ -1726,7 +1726,7 @@ namespace LG206_L_H20
                 {
                     if (SetErrParamNum > 0)
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Fail);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Error);
                     }
                     // The counter is set to -1, not 0, once a run ends. Any ERR counted between
                     // runs leaves it at 0 or above, while SetParam and QueryParam start it again
@@ -1746,31 +1746,31 @@ namespace LG206_L_H20
                         // A new order is sent once here and moved to Pending. Each later tick
                         // while it is still Pending resends it, until orderSendNum reaches the
                         // order's SentNum.
-                        case orderStatus.Request:  //发送状态为Request时 改为Pending等待状态  发送时间为100ms
+                        case orderStatus.osUnExcuted:  //发送状态为Request时 改为Pending等待状态  发送时间为100ms
                             // orderSendNum is a single counter for the head order only. It is
                             // reset whenever a new order starts, so retries never carry over from
                             // one command to the next.
                             orderSendNum = 0;
-                            order.orderstatus = orderStatus.Pending;  //发送状态调整为等待状态
+                            order.orderstatus = orderStatus.osWaitResult;  //发送状态调整为等待状态
                             // The 100 ms pause before each write runs on the UI thread. It spaces
                             // commands out for the module, and also freezes the panel for that
                             // time on every send.
                             Thread.Sleep(100);
                             CommandSender.Instance.Write(order.SentText);
                             break;
-                        case orderStatus.Abortive:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();  //如果发送指令状态为Abortive 中断发送 清除指令列表
                             break;
-                        case orderStatus.Success:
+                        case orderStatus.osSuccess:
                             OrderCmd.lisSendOrders.Remove(order);  //发送成功则删除这条指令
                             break;
-                        case orderStatus.Pending:     //发送状态为Pedding时 次数加1  发送指令
+                        case orderStatus.osWaitResult:     //发送状态为Pedding时 次数加1  发送指令
                             // With the 1000 ms timer interval, an order with SentNum of 3 is
                             // written once and then retried 3 times. It is marked SendError on the
                             // fifth tick, about 4 to 5 seconds after it was first sent.
                             if (orderSendNum >= order.SentNum)   //如果指令发送超时  则报超时提示
                             {
-                                order.orderstatus = orderStatus.SendError;  //发送错误状态
+                                order.orderstatus = orderStatus.osRequestTimeout;  //发送错误状态
                             }
                             else
                             {
@@ -1779,18 +1779,18 @@ namespace LG206_L_H20
                                 CommandSender.Instance.Write(order.SentText);
                             }
                             break;
-                        case orderStatus.SendError:    // 发送超时
+                        case orderStatus.osRequestTimeout:    // 发送超时
                             OrderCmd.lisSendOrders.Clear();  //如果指令发送超时 清除指令列表
                             // The timeout message shows the command text with CR and LF removed,
                             // so it stays on one log line.
-                            logger.Trace(order.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Warn);
+                            logger.Trace(order.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
                             break;
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.Trace(ex.Message, TraceType.Warn);
+                logger.Trace(ex.Message, TraceType.Error);
             }
             finally
             {
@@ -1925,7 +1925,7 @@ namespace LG206_L_H20
             if (CommandSender.Instance == null) return;
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.ComClosed);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbE.Checked)
@@ -2013,7 +2013,7 @@ namespace LG206_L_H20
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            OperateIniFile.WriteIniPara("LG206LH20", "dontModify", chbdontModify.Checked.ToString());
+            OperateIniFile.WriteIniPara("LG206LH20", "dontModify", checkBox1.Checked.ToString());
         }
 
         private void cmbRcvChannel_SelectedIndexChanged(object sender, EventArgs e)
@@ -2084,7 +2084,7 @@ namespace LG206_L_H20
                 if (CommandSender.Instance == null) return;
                 if (!CommandSender.Instance.IsOpen)
                 {
-                    logger.Trace("", TraceType.ComClosed);
+                    logger.Trace("", TraceType.SPNotOpen);
                     return;
                 }
                 if (cmbProtolSelect.SelectedIndex == 0)

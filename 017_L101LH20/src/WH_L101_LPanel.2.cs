@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ContentCore;
 using ContentCore.Util;
 using ContentCore.Log;
-using ContentCore.SP;
 using System.Linq.Expressions;
 using System.Drawing.Drawing2D;
 

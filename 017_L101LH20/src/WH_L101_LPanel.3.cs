@@ -472,7 +472,7 @@ namespace L101_L_H20
                 if (obj.Contains("ERR"))
                 {
                     SetErrParamNum++;
-                    logger.Trace(obj, ContentCore.Events.TraceType.Err);
+                    logger.Trace(obj, ContentCore.Events.TraceType.Error);
                 }
                 else
                 {
@@ -587,13 +587,13 @@ namespace L101_L_H20
             queryFlag = true;
 
             // 单选按钮
-            oc.AddQuery(ContentCore.Models.Cmd.RadioParam);
+            oc.AddQuery(ContentCore.Models.Cmd.NID);
 
             // 版本号
-            oc.AddQuery(ContentCore.Models.Cmd.EDITION);
+            oc.AddQuery(ContentCore.Models.Cmd.VER);
 
             // AUX下拉
-            oc.AddQuery(ContentCore.Models.Cmd.AUX);
+            oc.AddQuery(ContentCore.Models.Cmd.LORAPROT);
 
             // Calls the send timer's handler once right away instead of waiting for its next tick.
             // The handler is passed a null sender and null arguments.

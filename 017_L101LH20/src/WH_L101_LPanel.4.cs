@@ -55,20 +55,20 @@ namespace L101_L_H20
                 {
                     // The device ID is queued first, followed by the fixed model tag, in both
                     // gateway modes.
-                    oc.AddSave(Cmd.CombID, txtDeviceID.Text);
+                    oc.AddSave(Cmd.NID, txtDeviceID.Text);
                 }
                 // The model tag is a fixed string for this mode and is not taken from any form
                 // field.
-                oc.AddSave(Cmd.ModelType, "LG210");
+                oc.AddSave(Cmd.LORAPROT, "LG210");
 
                 //工作模式
                 if (rdBtnTc.Checked)//透传
                 {
-                    oc.AddSave(Cmd.WorkMode, "TRANS");
+                    oc.AddSave(Cmd.WMODE, "TRANS");
                 }
                 else if (rdBtnZw.Checked)//组网
                 {
-                    oc.AddSave(Cmd.WorkMode, "NET");
+                    oc.AddSave(Cmd.WMODE, "NET");
                 }
                 else
                 {
@@ -90,17 +90,17 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.GateWayID, txtLoraGateWayID.Text);
+                    oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text);
                 }
 
                 //FEC
                 if (rdbtnFecOpen.Checked)//ON
                 {
-                    oc.AddSave(Cmd.FecMode, "ON");
+                    oc.AddSave(Cmd.FEC, "ON");
                 }
                 else if (rdbtnFecClose.Checked)//OFF
                 {
-                    oc.AddSave(Cmd.FecMode, "OFF");
+                    oc.AddSave(Cmd.FEC, "OFF");
                 }
                 else
                 {
@@ -121,7 +121,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.PNum, cmbPnum.Text);
+                    oc.AddSave(Cmd.PNUM, cmbPnum.Text);
                 }
 
                 //通道1与通道2的速率和信道不能完全相同
@@ -155,7 +155,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.Channel1Rate, cmbChannl1Rate.Text);
+                    oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
                 }
 
                 if (cmbChannl2Rate.Text == "") //空
@@ -170,7 +170,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.Channel2Rate, cmbChannl2Rate.Text);
+                    oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
                 }
 
                 if (txtChannel1Rate.Text == "") //空
@@ -185,7 +185,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.Channel1, txtChannel1Rate.Text);
+                    oc.AddSave(Cmd.CH1, txtChannel1Rate.Text);
                 }
 
                 if (txtChannel2Rate.Text == "") //空
@@ -200,7 +200,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.Channel2, txtChannel2Rate.Text);
+                    oc.AddSave(Cmd.CH2, txtChannel2Rate.Text);
                 }
 
                 //发射功率
@@ -216,7 +216,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.TranPower, cmbTranPower1.Text);
+                    oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
                 }
 
                 //CAD
@@ -249,16 +249,16 @@ namespace L101_L_H20
                     // The wake-up data and the wake-up style are sent as one value, "data,style".
                     // For example, "AB" with style "X" becomes "AB,X". The style combo itself is
                     // not checked for an empty value.
-                    oc.AddSave(Cmd.WakeupData, String.Format("{0},{1}", txt210WakeUpData.Text, cmb210WakeUpStyle.Text));
+                    oc.AddSave(Cmd.MCU, String.Format("{0},{1}", txt210WakeUpData.Text, cmb210WakeUpStyle.Text));
                 }
                 //开关
                 if (rdbtn210WakeupDataOpen.Checked)//ON
                 {
-                    oc.AddSave(Cmd.WakeupSwitch, "ON");
+                    oc.AddSave(Cmd.MFLAG, "ON");
                 }
                 else if (rdbtn210WakeupDataOff.Checked)//OFF
                 {
-                    oc.AddSave(Cmd.WakeupSwitch, "OFF");
+                    oc.AddSave(Cmd.MFLAG, "OFF");
                 }
 
 
@@ -275,7 +275,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.SPByteInterval, txtSPTimeout.Text);
+                    oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
                 }
 
                 //串口参数设置
@@ -283,7 +283,7 @@ namespace L101_L_H20
                 // The serial settings go out as one comma list in the order baud, data bits, stop
                 // bits, parity, flow control. For example, "9600,8,1,NONE,NFC". None of the five
                 // parts is checked, so an empty combo leaves an empty slot between two commas.
-                oc.AddSave(Cmd.SpPara, SerialPortSeting);
+                oc.AddSave(Cmd.UART, SerialPortSeting);
             }
             else if (cmbProtolSelect.SelectedIndex == 1)
             {
@@ -301,9 +301,9 @@ namespace L101_L_H20
                 else
                 {
                     // This is the same device ID check as in mode 0, followed by the LG220 tag.
-                    oc.AddSave(Cmd.CombID, txtDeviceID.Text);
+                    oc.AddSave(Cmd.NID, txtDeviceID.Text);
                 }
-                oc.AddSave(Cmd.ModelType, "LG220");
+                oc.AddSave(Cmd.LORAPROT, "LG220");
 
 
                 //APP ID
@@ -319,7 +319,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.APPID, txtAppId.Text);
+                    oc.AddSave(Cmd.AID, txtAppId.Text);
                 }
 
                 //发射功率
@@ -335,7 +335,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.TranPower, cmbTranPow220.Text);
+                    oc.AddSave(Cmd.PWR, cmbTranPow220.Text);
                 }
 
                 //速率
@@ -351,7 +351,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.Datarate, cmbRate220.Text);
+                    oc.AddSave(Cmd.SPD, cmbRate220.Text);
                 }
 
 
@@ -370,17 +370,17 @@ namespace L101_L_H20
                 {
                     // Only the text before the first '(' is sent, so a label such as "12(extra)"
                     // queues "12". If the text has no '(', the whole text is sent.
-                    oc.AddSave(Cmd.RcvChannel, cmbChannel220.Text.Split('(')[0]);
+                    oc.AddSave(Cmd.CH, cmbChannel220.Text.Split('(')[0]);
                 }
 
                 //FEC
                 if (rdbtn220FecOpen.Checked)//ON
                 {
-                    oc.AddSave(Cmd.FecMode, "ON");
+                    oc.AddSave(Cmd.FEC, "ON");
                 }
                 else if (rdbtn220FecOff.Checked)//OFF
                 {
-                    oc.AddSave(Cmd.FecMode, "OFF");
+                    oc.AddSave(Cmd.FEC, "OFF");
                 }
                 else
                 {
@@ -418,7 +418,7 @@ namespace L101_L_H20
                 {
                     // The FreeTime, WakeupTime and RcTimeOut commands are shared with the node
                     // branch. Only the source fields differ.
-                    oc.AddSave(Cmd.FreeTime, txt220FreeTime.Text);
+                    oc.AddSave(Cmd.ITM, txt220FreeTime.Text);
                 }
 
                 //唤醒间隔
@@ -434,7 +434,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.WakeupTime, cmb220WakeUp.Text);
+                    oc.AddSave(Cmd.WTM, cmb220WakeUp.Text);
                 }
 
                 //接收超时
@@ -450,7 +450,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.RcTimeOut, txt220RcvTO.Text);
+                    oc.AddSave(Cmd.RTO, txt220RcvTO.Text);
                 }
 
                 //发送等待
@@ -466,7 +466,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.TranWaitTime, txt220SendTO.Text);
+                    oc.AddSave(Cmd.STM, txt220SendTO.Text);
                 }
 
                 //串口等待
@@ -482,7 +482,7 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.SpWaitTime, txt220SpWaitTime.Text);
+                    oc.AddSave(Cmd.PTM, txt220SpWaitTime.Text);
                 }
 
                 //串口字符间隔时间
@@ -498,18 +498,18 @@ namespace L101_L_H20
                 }
                 else
                 {
-                    oc.AddSave(Cmd.SPByteInterval, txtSPTimeout.Text);
+                    oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
                 }
 
                 //串口参数设置
                 String SerialPortSeting = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
-                oc.AddSave(Cmd.SpPara, SerialPortSeting);
+                oc.AddSave(Cmd.UART, SerialPortSeting);
             }
             else if (cmbProtolSelect.SelectedIndex == 2)
             {
                 // Node mode sends no device ID. The model tag is queued first, and every later
                 // field depends on the LoRa version radio button.
-                oc.AddSave(Cmd.ModelType, "NODE");
+                oc.AddSave(Cmd.LORAPROT, "NODE");
 
                 //LoRa版本
                 String LoraVer;
@@ -523,7 +523,7 @@ namespace L101_L_H20
                 {
                     LoraVer = "1";
                 }
-                oc.AddSave(Cmd.LoRaVer, LoraVer);
+                oc.AddSave(Cmd.PROTSEL, LoraVer);
                 // This is the version-1 sub-form. Work mode and relay message are optional here:
                 // with no radio button checked, nothing is queued and no warning is given.
                 if (rdbtnVer1.Checked)
@@ -532,12 +532,12 @@ namespace L101_L_H20
                     if (rdbtnPtoPTran.Checked)
                     {
                         String WorkMode = "TRANS";
-                        oc.AddSave(Cmd.WorkMode, WorkMode);
+                        oc.AddSave(Cmd.WMODE, WorkMode);
                     }
                     else if (rdBtnDd.Checked)
                     {
                         String WorkMode = "FP";
-                        oc.AddSave(Cmd.WorkMode, WorkMode);
+                        oc.AddSave(Cmd.WMODE, WorkMode);
                     }
 
                     //继电器上线消息
@@ -545,22 +545,22 @@ namespace L101_L_H20
                     if (rdbtnRun.Checked)
                     {
                         RelayMsg = "RUN";
-                        oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                        oc.AddSave(Cmd.PMODE, RelayMsg);
                     }
                     else if (rdbtnWu.Checked)
                     {
                         RelayMsg = "WU";
-                        oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                        oc.AddSave(Cmd.PMODE, RelayMsg);
                     }
                     else if (rdbtnLSR.Checked)
                     {
                         RelayMsg = "LSR";
-                        oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                        oc.AddSave(Cmd.PMODE, RelayMsg);
                     }
                     else if (rdbtnLR.Checked)
                     {
                         RelayMsg = "LR";
-                        oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                        oc.AddSave(Cmd.PMODE, RelayMsg);
                     }
 
                     //空闲时间
@@ -576,7 +576,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.FreeTime, txtFreeTime.Text);
+                        oc.AddSave(Cmd.ITM, txtFreeTime.Text);
                     }
 
                     //唤醒间隔时间
@@ -592,7 +592,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.WakeupTime, cmbWakeUpTime.Text);
+                        oc.AddSave(Cmd.WTM, cmbWakeUpTime.Text);
                     }
 
                     //接收超时时间
@@ -608,7 +608,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.RcTimeOut, txtRcvTimeout.Text);
+                        oc.AddSave(Cmd.RTO, txtRcvTimeout.Text);
                     }
 
                     //点到点透传
@@ -621,7 +621,7 @@ namespace L101_L_H20
                         if (rdbUpDownOpen.Checked)
                         {
                             IdFlag = "ON";
-                            oc.AddSave(Cmd.UpDown, IdFlag);
+                            oc.AddSave(Cmd.FDMODE, IdFlag);
                             // This check runs only in point-to-point transparent mode with the
                             // up/down flag on. Its warning reuses the generic "Channel" text, so
                             // the focus shows which channel field is meant.
@@ -638,13 +638,13 @@ namespace L101_L_H20
                             else
                             {
                                 // As with the receive channel, only the part before '(' is sent.
-                                oc.AddSave(Cmd.SendChannel, cmbSendChannel.Text.Split('(')[0]);
+                                oc.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
                             }
                         }
                         else if (rdbUpDownClose.Checked)
                         {
                             IdFlag = "OFF";
-                            oc.AddSave(Cmd.UpDown, IdFlag);
+                            oc.AddSave(Cmd.FDMODE, IdFlag);
                         }
                     }
 
@@ -663,7 +663,7 @@ namespace L101_L_H20
                     {
                         // The receive channel is required in every version-1 work mode, not just
                         // in transparent mode.
-                        oc.AddSave(Cmd.RcvChannel, cmbRcvChannel.Text.Split('(')[0]);
+                        oc.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
                     }
 
                     //速率
@@ -679,7 +679,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.Datarate, cmbPtoPRate.Text);
+                        oc.AddSave(Cmd.SPD, cmbPtoPRate.Text);
                     }
 
                     //发射功率
@@ -695,7 +695,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.TranPower, cmbPtoPPwr.Text);
+                        oc.AddSave(Cmd.PWR, cmbPtoPPwr.Text);
                     }
 
                     //FEC
@@ -718,7 +718,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.FecMode, FecFlag);
+                        oc.AddSave(Cmd.FEC, FecFlag);
                     }
 
                     //LBT
@@ -738,7 +738,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.LBTMode, CanFlag);
+                        oc.AddSave(Cmd.LBT, CanFlag);
                     }
 
                     //目的地址
@@ -754,7 +754,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.DesAddr, txtTaAddress.Text);
+                        oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
                     }
 
                     //LRwakeup空闲
@@ -772,7 +772,7 @@ namespace L101_L_H20
                     {
                         // The LR wake idle time is required here for every version-1
                         // configuration, whatever relay message is chosen.
-                        oc.AddSave(Cmd.LRWakeTiker, txtLRIdleTime.Text);
+                        oc.AddSave(Cmd.LRTO, txtLRIdleTime.Text);
                     }
 
                     //串口字符间隔时间
@@ -788,14 +788,14 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.SPByteInterval, txtSPTimeout.Text);
+                        oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
                     }
 
                     //串口参数设置
                     String SerialPortSeting = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
                     // This sub-form reads the shared serial combos. The other sub-form uses its
                     // own PP combos.
-                    oc.AddSave(Cmd.SpPara, SerialPortSeting);
+                    oc.AddSave(Cmd.UART, SerialPortSeting);
 
                     }
 
@@ -806,17 +806,17 @@ namespace L101_L_H20
                     if (rdbtnPPTran.Checked)
                     {
                         String WorkMode = "TRANS";
-                        oc.AddSave(Cmd.WorkMode, WorkMode);
+                        oc.AddSave(Cmd.WMODE, WorkMode);
                     }
                     else if (rdbtnPPFixPoint.Checked)
                     {
                         String WorkMode = "FP";
-                        oc.AddSave(Cmd.WorkMode, WorkMode);
+                        oc.AddSave(Cmd.WMODE, WorkMode);
                     }
                     else if (rdbtnPPMasterSlave.Checked)
                     {
                         String WorkMode = "MS";
-                        oc.AddSave(Cmd.WorkMode, WorkMode);
+                        oc.AddSave(Cmd.WMODE, WorkMode);
                     }
 
                     //主从模块
@@ -827,12 +827,12 @@ namespace L101_L_H20
                         if (rdbtnPPMaster.Checked)
                         {
                             MasterSlaveFlag = "1";
-                            oc.AddSave(Cmd.MasterSalveFlag, MasterSlaveFlag);
+                            oc.AddSave(Cmd.TMODE, MasterSlaveFlag);
                         }
                         else
                         {
                             MasterSlaveFlag = "0";
-                            oc.AddSave(Cmd.MasterSalveFlag, MasterSlaveFlag);
+                            oc.AddSave(Cmd.TMODE, MasterSlaveFlag);
                         }
                     }
 
@@ -844,22 +844,22 @@ namespace L101_L_H20
                         if (rdbtnPPRUN.Checked)
                         {
                             RelayMsg = "RUN";
-                            oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                            oc.AddSave(Cmd.PMODE, RelayMsg);
                         }
                         else if (rdbtnPPWU.Checked)
                         {
                             RelayMsg = "WU";
-                            oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                            oc.AddSave(Cmd.PMODE, RelayMsg);
                         }
                         else if (rdbtnPPLSR.Checked)
                         {
                             RelayMsg = "LSR";
-                            oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                            oc.AddSave(Cmd.PMODE, RelayMsg);
                         }
                         else if (rdbtnPPLR.Checked)
                         {
                             RelayMsg = "LR";
-                            oc.AddSave(Cmd.RelayMsg, RelayMsg);
+                            oc.AddSave(Cmd.PMODE, RelayMsg);
                         }
 
                         //空闲时间
@@ -878,7 +878,7 @@ namespace L101_L_H20
                             }
                             else
                             {
-                                oc.AddSave(Cmd.FreeTime, txtPPFreeTime.Text);
+                                oc.AddSave(Cmd.ITM, txtPPFreeTime.Text);
                             }
                         }
 
@@ -898,7 +898,7 @@ namespace L101_L_H20
                             }
                             else
                             {
-                                oc.AddSave(Cmd.WakeupTime, txtPPWakeupTime.Text);
+                                oc.AddSave(Cmd.WTM, txtPPWakeupTime.Text);
                             }
                         }
 
@@ -918,7 +918,7 @@ namespace L101_L_H20
                             }
                             else
                             {
-                                oc.AddSave(Cmd.RcTimeOut, txtPPRcvTimeOut.Text);
+                                oc.AddSave(Cmd.RTO, txtPPRcvTimeOut.Text);
                             }
                         }
 
@@ -937,7 +937,7 @@ namespace L101_L_H20
                             }
                             else
                             {
-                                oc.AddSave(Cmd.LRWakeTiker, txtPPSendTimeout.Text);
+                                oc.AddSave(Cmd.LRTO, txtPPSendTimeout.Text);
                             }
                         }
                     }
@@ -955,7 +955,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.Datarate, cmbPPRate.Text);
+                        oc.AddSave(Cmd.SPD, cmbPPRate.Text);
                     }
 
                     //信道
@@ -972,7 +972,7 @@ namespace L101_L_H20
                     else
                     {
                         // Only the text before '(' is sent, as with the other channel combos.
-                        oc.AddSave(Cmd.RcvChannel, cmbPPRcbCH.Text.Split('(')[0]);
+                        oc.AddSave(Cmd.CH, cmbPPRcbCH.Text.Split('(')[0]);
                     }
 
                     //发射功率
@@ -988,7 +988,7 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.TranPower, cmbPPPower.Text);
+                        oc.AddSave(Cmd.PWR, cmbPPPower.Text);
                     }
 
                     //目的地址
@@ -1004,11 +1004,11 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.DesAddr, txtPPDesAddr.Text);
+                        oc.AddSave(Cmd.ADDR, txtPPDesAddr.Text);
                     }
 
                     //FEC
-                    oc.AddSave(Cmd.FecMode, cmbPPForCoError.Text);
+                    oc.AddSave(Cmd.FEC, cmbPPForCoError.Text);
 
                     //LBT
                     String CanFlag = "";
@@ -1017,12 +1017,12 @@ namespace L101_L_H20
                     if (rdbtnPPLBTOpen.Checked)
                     {
                         CanFlag = "ON";
-                        oc.AddSave(Cmd.LBTMode, CanFlag);
+                        oc.AddSave(Cmd.LBT, CanFlag);
                     }
                     else if (rdbtnPPLBTClose.Checked)
                     {
                         CanFlag = "OFF";
-                        oc.AddSave(Cmd.LBTMode, CanFlag);
+                        oc.AddSave(Cmd.LBT, CanFlag);
                     }
 
                     //串口字符间隔时间
@@ -1038,14 +1038,14 @@ namespace L101_L_H20
                     }
                     else
                     {
-                        oc.AddSave(Cmd.SPByteInterval, txtPPSpInterval.Text);
+                        oc.AddSave(Cmd.UARTFT, txtPPSpInterval.Text);
                     }
 
                     //串口参数设置
                     String SerialPortSeting = cmbPPBaudRate.Text + "," + cmbPPDate.Text + "," + cmbPPStop.Text + "," + cmbPPCheck.Text + "," + cmbPPFlowCon.Text;
                     // The values are joined in the same baud,data,stop,parity,flow order as the
                     // other modes, but read from the PP combos.
-                    oc.AddSave(Cmd.SpPara, SerialPortSeting);
+                    oc.AddSave(Cmd.UART, SerialPortSeting);
 
                     // Advanced settings are sent only when the advanced box is ticked and RSSI
                     // testing is in the "close" state. Otherwise none of the commands in this
@@ -1055,7 +1055,7 @@ namespace L101_L_H20
                         // The resend count is the combo's SelectedIndex as text, so the first
                         // entry sends "0". With nothing selected, the index is -1 and "-1" is
                         // sent.
-                        oc.AddSave(Cmd.ReSendNum, cmbResendNum.SelectedIndex.ToString());//重发次数
+                        oc.AddSave(Cmd.RESEND, cmbResendNum.SelectedIndex.ToString());//重发次数
                         // The up/down flag and the send channel apply only in transparent mode
                         // with the relay off.
                         if (rdbtnPPTran.Checked && rdbtnRelayClose.Checked)
@@ -1065,12 +1065,12 @@ namespace L101_L_H20
                             if (rdbtnUpDownOpen.Checked)
                             {
                                 IdFlag = "ON";
-                                oc.AddSave(Cmd.UpDown, IdFlag);
+                                oc.AddSave(Cmd.FDMODE, IdFlag);
                             }
                             else if (rdbtnUpDownClose.Checked)
                             {
                                 IdFlag = "OFF";
-                                oc.AddSave(Cmd.UpDown, IdFlag);
+                                oc.AddSave(Cmd.FDMODE, IdFlag);
                             }
                             //发射信道
                             if (rdbtnUpDownOpen.Checked)
@@ -1088,7 +1088,7 @@ namespace L101_L_H20
                                 }
                                 else
                                 {
-                                    oc.AddSave(Cmd.SendChannel, txtPPSendCh.Text.Split('(')[0]);
+                                    oc.AddSave(Cmd.TXCH, txtPPSendCh.Text.Split('(')[0]);
                                 }
                             }
                         }
@@ -1105,13 +1105,13 @@ namespace L101_L_H20
                         {
                             OkFlag = "0";
                         }
-                        oc.AddSave(Cmd.SendOk, OkFlag);
+                        oc.AddSave(Cmd.SENDOK, OkFlag);
 
                         //长包
-                        oc.AddSave(Cmd.LongPacket, cmbLoRaPack.Text);
+                        oc.AddSave(Cmd.MTU, cmbLoRaPack.Text);
 
                         //拼接成功发送间隔符
-                        oc.AddSave(Cmd.PackAdd, cmbAddData.SelectedIndex.ToString());
+                        oc.AddSave(Cmd.DATAMODE, cmbAddData.SelectedIndex.ToString());
 
                         //无数据重启LoRa时间
                         if (txtNoDataRestart.Text == "")//为空
@@ -1126,7 +1126,7 @@ namespace L101_L_H20
                         }
                         else
                         {
-                            oc.AddSave(Cmd.RestartLoraTime, txtNoDataRestart.Text);
+                            oc.AddSave(Cmd.RFTO, txtNoDataRestart.Text);
                         }
 
                         //快速配置使能
@@ -1142,7 +1142,7 @@ namespace L101_L_H20
                         {
                             Ruck = "0";
                         }
-                        oc.AddSave(Cmd.RucEnableFlag, Ruck);
+                        oc.AddSave(Cmd.PFLAG, Ruck);
 
                         //快速配置参数
                         if (rdbtnRelayClose.Checked && rdbtnQuickLowOpen.Checked)
@@ -1162,7 +1162,7 @@ namespace L101_L_H20
                                 // The values are sent as "lowdata,pdata". For example, "10" with
                                 // "A" becomes "10,A".
                                 String RucPara = string.Format("{0},{1}", txtLowData.Text, cmbPdata.Text); ;
-                                oc.AddSave(Cmd.RucPara, RucPara);
+                                oc.AddSave(Cmd.PDATE, RucPara);
                             }
                         }
 
@@ -1178,7 +1178,7 @@ namespace L101_L_H20
                         {
                             RelayEnableFlag = "0";
                         }
-                        oc.AddSave(Cmd.RelayEnableFlag, RelayEnableFlag);
+                        oc.AddSave(Cmd.RELAY, RelayEnableFlag);
                         // The relay group and the relay rules are needed only when the relay is on
                         // and the resend combo is at index 0. Any other resend choice skips them,
                         // even with the relay on.
@@ -1197,7 +1197,7 @@ namespace L101_L_H20
                             }
                             else
                             {
-                                oc.AddSave(Cmd.RelayGroupId, txtRelayGID.Text);
+                                oc.AddSave(Cmd.RELAYGID, txtRelayGID.Text);
                             }
 
                             //转发规则
@@ -1226,7 +1226,7 @@ namespace L101_L_H20
                                 // The rules are sent as "rule1,rule2". For example, "3" and "7"
                                 // become "3,7".
                                 String RelayRules = string.Format("{0},{1}", txtRelayRule1.Text, txtRelayRule2.Text);
-                                oc.AddSave(Cmd.RelayGroupRule, RelayRules);
+                                oc.AddSave(Cmd.RELAYRULE, RelayRules);
                             }
                         }
                     }
@@ -1249,7 +1249,7 @@ namespace L101_L_H20
                         {
                             Way = "2";
                         }
-                        oc.AddSave(Cmd.XcType, Way);
+                        oc.AddSave(Cmd.LORACSQ, Way);
 
                     }
                 }
@@ -1260,8 +1260,8 @@ namespace L101_L_H20
                 // setFlag blocks re-entry until the write completes. Save is queued after every
                 // parameter so the device stores the complete set. The timer handler is called
                 // directly so the first order goes out without waiting for the next tick.
-                this.setFlag = true;
-                oc.AddQuery(Cmd.Save);
+                setFlag = true;
+                oc.AddQuery(Cmd.SAVE);
                 TmrSendTimer_Tick(null, null);
             }
         }

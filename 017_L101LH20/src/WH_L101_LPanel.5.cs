@@ -35,7 +35,7 @@ namespace L101_L_H20
 
             switch (order.ordertype)
             {
-                case orderType.查询类命令:
+                case orderType.QueryOrder:
                     {
                         // The status is stored on the order object itself, so it stays with the
                         // order while the order remains in the queue.
@@ -47,10 +47,10 @@ namespace L101_L_H20
                         {
                             // An inconclusive reply leaves the order at the head of the queue, so
                             // the next reply is matched against it again.
-                            case orderStatus.无效:
+                            case orderStatus.osOther:
                                 break;
 
-                            case orderStatus.成功:
+                            case orderStatus.osSuccess:
                                 {
                                     // sRcv is reassigned with the CR/LF stripped before the
                                     // delegate captures it, so all parsing inside the delegate
@@ -72,7 +72,7 @@ namespace L101_L_H20
                                         string param;
                                         QueryParam queryparam;
                                         // 不是获取所有，并且是无线参数,保存返回的参数
-                                        if (order.ordercmd != Cmd.ALLALL)
+                                        if (order.ordercmd != Cmd.SAVE)
                                         {
                                             // For every command except ALLALL, the value after
                                             // "+CMD:" is recorded in publicFun.lisqueryParams. For
@@ -93,7 +93,7 @@ namespace L101_L_H20
                                             // SetErrParamNum is zero.
                                             if (SetErrParamNum == 0)
                                             {
-                                                this.logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Information);
+                                                this.logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                             }
                                         }
                                         // Most cases below choose their target control from
@@ -107,14 +107,14 @@ namespace L101_L_H20
                                             case Cmd.E:
                                                 ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
                                                 break;
-                                            case Cmd.DEVID:
-                                                ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.DEVID.ToString() + ":");
+                                            case Cmd.NID:
+                                                ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");
                                                 break;
-                                            case Cmd.FWVER:
-                                                ShowTextBox(txtFwVer, sRcv, "+" + Cmd.FWVER.ToString() + ":");
+                                            case Cmd.VER:
+                                                ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER.ToString() + ":");
                                                 break;
-                                            case Cmd.IDMD:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.IDMD.ToString() + ":");
+                                            case Cmd.LORAPROT:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.LORAPROT.ToString() + ":");
                                                 // Model detection is a substring test, with LG220
                                                 // checked before LG210. LG220 maps to protocol index
                                                 // 1, LG210 to index 0, and any other model to index
@@ -125,35 +125,35 @@ namespace L101_L_H20
                                                 {
                                                     this.cmbProtolSelect.SelectedIndex = 1;
 
-                                                    oc.AddQuery(Cmd.APPID);
-                                                    oc.AddQuery(Cmd.PWRLV);
-                                                    oc.AddQuery(Cmd.SPRATE);
-                                                    oc.AddQuery(Cmd.RFBWTH);
-                                                    oc.AddQuery(Cmd.DSHA);
-                                                    oc.AddQuery(Cmd.CADMD);
-                                                    oc.AddQuery(Cmd.WU);
-                                                    oc.AddQuery(Cmd.DPINT);
-                                                    oc.AddQuery(Cmd.SPTF);
-                                                    oc.AddQuery(Cmd.SPPLEN);
-                                                    oc.AddQuery(Cmd.RFRXTO);
-                                                    oc.AddQuery(Cmd.T220SENDTO);
-                                                    oc.AddQuery(Cmd.T220SPTO);
+                                                    oc.AddQuery(Cmd.AID);
+                                                    oc.AddQuery(Cmd.PWR);
+                                                    oc.AddQuery(Cmd.SPD);
+                                                    oc.AddQuery(Cmd.CH);
+                                                    oc.AddQuery(Cmd.FEC);
+                                                    oc.AddQuery(Cmd.CAD);
+                                                    oc.AddQuery(Cmd.MCU);
+                                                    oc.AddQuery(Cmd.MFLAG);
+                                                    oc.AddQuery(Cmd.ITM);
+                                                    oc.AddQuery(Cmd.WTM);
+                                                    oc.AddQuery(Cmd.RTO);
+                                                    oc.AddQuery(Cmd.STM);
+                                                    oc.AddQuery(Cmd.PTM);
                                                 }
                                                 else if (param.Contains("LG210"))
                                                 {
                                                     this.cmbProtolSelect.SelectedIndex = 0;
-                                                    oc.AddQuery(Cmd.PPMODE);
-                                                    oc.AddQuery(Cmd.WS);
-                                                    oc.AddQuery(Cmd.DSHA);
+                                                    oc.AddQuery(Cmd.WMODE);
+                                                    oc.AddQuery(Cmd.GWID);
+                                                    oc.AddQuery(Cmd.FEC);
                                                     oc.AddQuery(Cmd.PNUM);
-                                                    oc.AddQuery(Cmd.PWRLV);
-                                                    oc.AddQuery(Cmd.DSPCR);
-                                                    oc.AddQuery(Cmd.DSCA);
-                                                    oc.AddQuery(Cmd.DSPRA);
-                                                    oc.AddQuery(Cmd.DSCRA);
-                                                    oc.AddQuery(Cmd.CADMD);
-                                                    oc.AddQuery(Cmd.WU);
-                                                    oc.AddQuery(Cmd.DPINT);
+                                                    oc.AddQuery(Cmd.PWR);
+                                                    oc.AddQuery(Cmd.SPD1);
+                                                    oc.AddQuery(Cmd.SPD2);
+                                                    oc.AddQuery(Cmd.CH1);
+                                                    oc.AddQuery(Cmd.CH2);
+                                                    oc.AddQuery(Cmd.CAD);
+                                                    oc.AddQuery(Cmd.MCU);
+                                                    oc.AddQuery(Cmd.MFLAG);
                                                 }
                                                 else
                                                 {
@@ -163,44 +163,44 @@ namespace L101_L_H20
                                                     // which the later SPRATE, RFBWTH, SPTF, TA, PPSTO
                                                     // and UARTF cases read to choose between the version
                                                     // 1 and PP controls.
-                                                    oc.AddQuery(Cmd.PPVER);
-                                                    oc.AddQuery(Cmd.PPMODE);
-                                                    oc.AddQuery(Cmd.PP);
+                                                    oc.AddQuery(Cmd.PROTSEL);
+                                                    oc.AddQuery(Cmd.WMODE);
+                                                    oc.AddQuery(Cmd.TMODE);
+                                                    oc.AddQuery(Cmd.PMODE);
+                                                    oc.AddQuery(Cmd.ITM);
+                                                    oc.AddQuery(Cmd.WTM);
+                                                    oc.AddQuery(Cmd.LRTO);
                                                     oc.AddQuery(Cmd.RTO);
-                                                    oc.AddQuery(Cmd.SPTF);
-                                                    oc.AddQuery(Cmd.SPPLEN);
-                                                    oc.AddQuery(Cmd.PPSTO);
-                                                    oc.AddQuery(Cmd.RFRXTO);
-                                                    oc.AddQuery(Cmd.PPFEC);
-                                                    oc.AddQuery(Cmd.RFBWTH);
-                                                    oc.AddQuery(Cmd.PPSCH);
-                                                    oc.AddQuery(Cmd.SPRATE);
-                                                    oc.AddQuery(Cmd.TA);
-                                                    oc.AddQuery(Cmd.PWRLV);
-                                                    oc.AddQuery(Cmd.DSHA);
-                                                    oc.AddQuery(Cmd.PPFECE);
-                                                    oc.AddQuery(Cmd.SDCNT);
-                                                    oc.AddQuery(Cmd.FACK);
-                                                    oc.AddQuery(Cmd.TRLYEN);
-                                                    oc.AddQuery(Cmd.RLYADDR);
-                                                    oc.AddQuery(Cmd.RLYRULE);
-                                                    oc.AddQuery(Cmd.CSQ);
+                                                    oc.AddQuery(Cmd.FDMODE);
+                                                    oc.AddQuery(Cmd.CH);
                                                     oc.AddQuery(Cmd.TXCH);
-                                                    oc.AddQuery(Cmd.MERTRT);
-                                                    oc.AddQuery(Cmd.FSTC);
-                                                    oc.AddQuery(Cmd.FSTSD);
-                                                    oc.AddQuery(Cmd.IQSEL);
+                                                    oc.AddQuery(Cmd.SPD);
+                                                    oc.AddQuery(Cmd.ADDR);
+                                                    oc.AddQuery(Cmd.PWR);
+                                                    oc.AddQuery(Cmd.FEC);
+                                                    oc.AddQuery(Cmd.LBT);
+                                                    oc.AddQuery(Cmd.RESEND);
+                                                    oc.AddQuery(Cmd.SENDOK);
+                                                    oc.AddQuery(Cmd.RELAY);
+                                                    oc.AddQuery(Cmd.RELAYGID);
+                                                    oc.AddQuery(Cmd.RELAYRULE);
+                                                    oc.AddQuery(Cmd.MTU);
+                                                    oc.AddQuery(Cmd.DATAMODE);
+                                                    oc.AddQuery(Cmd.RFTO);
+                                                    oc.AddQuery(Cmd.PFLAG);
+                                                    oc.AddQuery(Cmd.PDATE);
+                                                    oc.AddQuery(Cmd.LORACSQ);
                                                 }
 
                                                 // SPTIME and UARTF are queued for every model, after
                                                 // the model-specific queries.
-                                                oc.AddQuery(Cmd.SPTIME);
-                                                oc.AddQuery(Cmd.UARTF);
+                                                oc.AddQuery(Cmd.UARTFT);
+                                                oc.AddQuery(Cmd.UART);
 
                                                 break;
-                                            case Cmd.PPMODE://点对点模式
+                                            case Cmd.WMODE://点对点模式
                                                 {
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.PPMODE.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.WMODE.ToString() + ":");
 
                                                     // PPMODE is shown only for index 0 and index 2. With
                                                     // Contains, "TRANS" is tested first, and the index 2
@@ -255,8 +255,8 @@ namespace L101_L_H20
 
                                                 }
                                                 break;
-                                            case Cmd.WS://网关ID
-                                                ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.WS.ToString() + ":");
+                                            case Cmd.GWID://网关ID
+                                                ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID.ToString() + ":");
                                                 break;
 
                                             // Index 0 and index 1 accept only ON or OFF. Index 2
@@ -265,9 +265,9 @@ namespace L101_L_H20
                                             // "+DSHA:2" selects the second item. The comparisons
                                             // are exact, which is why the reply had CR/LF removed
                                             // first.
-                                            case Cmd.DSHA://是否开启前向纠错
+                                            case Cmd.FEC://是否开启前向纠错
                                                 {
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.DSHA.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.FEC.ToString() + ":");
                                                     if (cmbProtolSelect.SelectedIndex == 0)
                                                     {
                                                         if (param == "ON")
@@ -329,43 +329,43 @@ namespace L101_L_H20
                                                 ShowCombox(cmbPnum, sRcv, "+" + Cmd.PNUM.ToString() + ":");
                                                 break;
 
-                                            case Cmd.DSPCR://通道1速率
-                                                ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.DSPCR.ToString() + ":");
+                                            case Cmd.SPD1://通道1速率
+                                                ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1.ToString() + ":");
                                                 break;
-                                            case Cmd.DSCA://通道2速率
-                                                ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.DSCA.ToString() + ":");
+                                            case Cmd.SPD2://通道2速率
+                                                ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2.ToString() + ":");
                                                 break;
-                                            case Cmd.DSPRA:
-                                                ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.DSPRA.ToString() + ":");
+                                            case Cmd.CH1:
+                                                ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.CH1.ToString() + ":");
                                                 break;
-                                            case Cmd.DSCRA:
-                                                ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.DSCRA.ToString() + ":");
+                                            case Cmd.CH2:
+                                                ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.CH2.ToString() + ":");
                                                 break;
-                                            case Cmd.PWRLV:
+                                            case Cmd.PWR:
                                                 if (cmbProtolSelect.SelectedIndex == 0)
                                                 {
-                                                    ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWRLV.ToString() + ":");
+                                                    ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                 }
                                                 else if (cmbProtolSelect.SelectedIndex == 1)
                                                 {
-                                                    ShowCombox(cmbTranPow220, sRcv, "+" + Cmd.PWRLV.ToString() + ":");
+                                                    ShowCombox(cmbTranPow220, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                 }
                                                 else
                                                 {
                                                     if (rdbtnVer1.Checked)
                                                     {
-                                                        ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.PWRLV.ToString() + ":");
+                                                        ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowCombox(cmbPPPower, sRcv, "+" + Cmd.PWRLV.ToString() + ":");
+                                                        ShowCombox(cmbPPPower, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                     }
                                                 }
 
                                                 break;
-                                            case Cmd.CADMD:
+                                            case Cmd.CAD:
 
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.CADMD.ToString() + ":");
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.CAD.ToString() + ":");
 
                                                 // CADMD is shown only for index 0 and index 1, since
                                                 // the index 2 list never queries it. Values
@@ -403,39 +403,39 @@ namespace L101_L_H20
 
 
                                                 break;
-                                            case Cmd.APPID:
-                                                ShowTextBox(this.txtAppId, sRcv, "+" + Cmd.APPID.ToString() + ":");
+                                            case Cmd.AID:
+                                                ShowTextBox(this.txtAppId, sRcv, "+" + Cmd.AID.ToString() + ":");
                                                 break;
-                                            case Cmd.SPRATE:
+                                            case Cmd.SPD:
                                                 // SPRATE is not queued for index 0, so only index 1
                                                 // and index 2 are handled.
                                                 if (this.cmbProtolSelect.SelectedIndex == 1)
                                                 {
-                                                    ShowCombox(this.cmbRate220, sRcv, "+" + Cmd.SPRATE.ToString() + ":");
+                                                    ShowCombox(this.cmbRate220, sRcv, "+" + Cmd.SPD.ToString() + ":");
                                                 }
                                                 else if (this.cmbProtolSelect.SelectedIndex == 2)
                                                 {
                                                     if (this.rdbtnVer1.Checked)
                                                     {
-                                                        ShowCombox(this.cmbPtoPRate, sRcv, "+" + Cmd.SPRATE.ToString() + ":");
+                                                        ShowCombox(this.cmbPtoPRate, sRcv, "+" + Cmd.SPD.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowCombox(this.cmbPPRate, sRcv, "+" + Cmd.SPRATE.ToString() + ":");
+                                                        ShowCombox(this.cmbPPRate, sRcv, "+" + Cmd.SPD.ToString() + ":");
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.RFBWTH:
+                                            case Cmd.CH:
                                                 if (this.cmbProtolSelect.SelectedIndex == 1)
                                                 {
-                                                    ShowCombox(this.cmbChannel220, sRcv, "+" + Cmd.RFBWTH.ToString() + ":");
+                                                    ShowCombox(this.cmbChannel220, sRcv, "+" + Cmd.CH.ToString() + ":");
 
                                                 }
                                                 else if (this.cmbProtolSelect.SelectedIndex == 2)
                                                 {
                                                     if (this.rdbtnVer1.Checked)
                                                     {
-                                                        ShowCombox(this.cmbRcvChannel, sRcv, "+" + Cmd.RFBWTH.ToString() + ":");
+                                                        ShowCombox(this.cmbRcvChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                         // When up/down is off, the send channel mirrors the
                                                         // receive channel. rdbUpDownClose is set by the
                                                         // PPFEC reply, which is queued before RFBWTH. The
@@ -443,79 +443,79 @@ namespace L101_L_H20
                                                         // cmbSendChannel from its own value.
                                                         if (this.rdbUpDownClose.Checked)
                                                         {
-                                                            ShowCombox(this.cmbSendChannel, sRcv, "+" + Cmd.RFBWTH.ToString() + ":");
+                                                            ShowCombox(this.cmbSendChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                         }
 
                                                     }
                                                     else
                                                     {
-                                                        ShowTextBox(this.cmbPPRcbCH, sRcv, "+" + Cmd.RFBWTH.ToString() + ":");
+                                                        ShowTextBox(this.cmbPPRcbCH, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                     }
                                                 }
 
                                                 break;
-                                            case Cmd.SPTF:
+                                            case Cmd.ITM:
                                                 if (this.cmbProtolSelect.SelectedIndex == 2)
                                                 {
                                                     if (this.rdbtnVer1.Checked)
                                                     {
-                                                        ShowTextBox(this.txtFreeTime, sRcv, "+" + Cmd.SPTF.ToString() + ":");
+                                                        ShowTextBox(this.txtFreeTime, sRcv, "+" + Cmd.ITM.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowTextBox(this.txtPPFreeTime, sRcv, "+" + Cmd.SPTF.ToString() + ":");
+                                                        ShowTextBox(this.txtPPFreeTime, sRcv, "+" + Cmd.ITM.ToString() + ":");
                                                     }
 
                                                 }
                                                 else if (this.cmbProtolSelect.SelectedIndex == 1)
                                                 {
-                                                    ShowTextBox(this.txt220FreeTime, sRcv, "+" + Cmd.SPTF.ToString() + ":");
+                                                    ShowTextBox(this.txt220FreeTime, sRcv, "+" + Cmd.ITM.ToString() + ":");
                                                 }
                                                 break;
-                                            case Cmd.SPPLEN:
+                                            case Cmd.WTM:
                                                 if (this.cmbProtolSelect.SelectedIndex == 2)
                                                 {
                                                     if (this.rdbtnVer1.Checked)
                                                     {
-                                                        ShowTextBox(this.cmbWakeUpTime, sRcv, "+" + Cmd.SPPLEN.ToString() + ":");
+                                                        ShowTextBox(this.cmbWakeUpTime, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowTextBox(this.txtPPWakeupTime, sRcv, "+" + Cmd.SPPLEN.ToString() + ":");
+                                                        ShowTextBox(this.txtPPWakeupTime, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                     }
 
                                                 }
                                                 else if (this.cmbProtolSelect.SelectedIndex == 1)
                                                 {
-                                                    ShowTextBox(this.cmb220WakeUp, sRcv, "+" + Cmd.SPPLEN.ToString() + ":");
+                                                    ShowTextBox(this.cmb220WakeUp, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                 }
                                                 break;
-                                            case Cmd.RFRXTO:
+                                            case Cmd.RTO:
                                                 if (this.cmbProtolSelect.SelectedIndex == 2)
                                                 {
                                                     if (this.rdbtnVer1.Checked)
                                                     {
-                                                        ShowTextBox(this.txtRcvTimeout, sRcv, "+" + Cmd.RFRXTO.ToString() + ":");
+                                                        ShowTextBox(this.txtRcvTimeout, sRcv, "+" + Cmd.RTO.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowTextBox(this.txtPPRcvTimeOut, sRcv, "+" + Cmd.RFRXTO.ToString() + ":");
+                                                        ShowTextBox(this.txtPPRcvTimeOut, sRcv, "+" + Cmd.RTO.ToString() + ":");
                                                     }
 
                                                 }
                                                 else if (this.cmbProtolSelect.SelectedIndex == 1)
                                                 {
-                                                    ShowTextBox(this.txt220RcvTO, sRcv, "+" + Cmd.RFRXTO.ToString() + ":");
+                                                    ShowTextBox(this.txt220RcvTO, sRcv, "+" + Cmd.RTO.ToString() + ":");
                                                 }
                                                 break;
-                                            case Cmd.T220SENDTO:
-                                                this.ShowTextBox(this.txt220SendTO, sRcv, "+" + Cmd.T220SENDTO.ToString() + ":");
+                                            case Cmd.STM:
+                                                this.ShowTextBox(this.txt220SendTO, sRcv, "+" + Cmd.STM.ToString() + ":");
                                                 break;
-                                            case Cmd.T220SPTO:
-                                                this.ShowTextBox(this.txt220SpWaitTime, sRcv, "+" + Cmd.T220SPTO.ToString() + ":");
+                                            case Cmd.PTM:
+                                                this.ShowTextBox(this.txt220SpWaitTime, sRcv, "+" + Cmd.PTM.ToString() + ":");
                                                 break;
-                                            case Cmd.PPVER:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PPVER.ToString() + ":");
+                                            case Cmd.PROTSEL:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PROTSEL.ToString() + ":");
 
                                                 if (param == "0")
                                                 {
@@ -527,18 +527,18 @@ namespace L101_L_H20
                                                     // PPVER was queued before them. Any value other than
                                                     // "0" or "1" leaves both the radio buttons and the
                                                     // queue unchanged.
-                                                    this.oc.RemoveQuery(Cmd.PP);
-                                                    this.oc.RemoveQuery(Cmd.SDCNT);
-                                                    this.oc.RemoveQuery(Cmd.FACK);
-                                                    this.oc.RemoveQuery(Cmd.TRLYEN);
-                                                    this.oc.RemoveQuery(Cmd.RLYADDR);
-                                                    this.oc.RemoveQuery(Cmd.RLYRULE);
-                                                    this.oc.RemoveQuery(Cmd.CSQ);
-                                                    this.oc.RemoveQuery(Cmd.TXCH);
-                                                    this.oc.RemoveQuery(Cmd.MERTRT);
-                                                    this.oc.RemoveQuery(Cmd.FSTC);
-                                                    this.oc.RemoveQuery(Cmd.FSTSD);
-                                                    this.oc.RemoveQuery(Cmd.IQSEL);
+                                                    this.oc.RemoveQuery(Cmd.TMODE);
+                                                    this.oc.RemoveQuery(Cmd.RESEND);
+                                                    this.oc.RemoveQuery(Cmd.SENDOK);
+                                                    this.oc.RemoveQuery(Cmd.RELAY);
+                                                    this.oc.RemoveQuery(Cmd.RELAYGID);
+                                                    this.oc.RemoveQuery(Cmd.RELAYRULE);
+                                                    this.oc.RemoveQuery(Cmd.MTU);
+                                                    this.oc.RemoveQuery(Cmd.DATAMODE);
+                                                    this.oc.RemoveQuery(Cmd.RFTO);
+                                                    this.oc.RemoveQuery(Cmd.PFLAG);
+                                                    this.oc.RemoveQuery(Cmd.PDATE);
+                                                    this.oc.RemoveQuery(Cmd.LORACSQ);
 
                                                 }
                                                 else if (param == "1")
@@ -547,8 +547,8 @@ namespace L101_L_H20
 
                                                 }
                                                 break;
-                                            case Cmd.PP:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PP.ToString() + ":");
+                                            case Cmd.TMODE:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.TMODE.ToString() + ":");
                                                 // Only "0" selects slave; every other value,
                                                 // including an empty one, selects master.
                                                 if (param == "0")
@@ -562,8 +562,8 @@ namespace L101_L_H20
 
                                                 }
                                                 break;
-                                            case Cmd.RTO://模式
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.RTO.ToString() + ":");
+                                            case Cmd.PMODE://模式
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PMODE.ToString() + ":");
 
                                                 // Only RUN, WU, LR and LSR are recognised. Anything
                                                 // else leaves the mode buttons as they were.
@@ -615,18 +615,18 @@ namespace L101_L_H20
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.TA:
+                                            case Cmd.ADDR:
                                                 if (rdbtnVer1.Checked)
                                                 {
-                                                    ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.TA.ToString() + ":");
+                                                    ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.ADDR.ToString() + ":");
                                                 }
                                                 else
                                                 {
-                                                    ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.TA.ToString() + ":");
+                                                    ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.ADDR.ToString() + ":");
                                                 }
                                                 break;
-                                            case Cmd.PPSCH://发送和上下行
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PPSCH.ToString() + ":");
+                                            case Cmd.TXCH://发送和上下行
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.TXCH.ToString() + ":");
 
                                                 if (rdbtnVer1.Checked)
                                                 {
@@ -641,18 +641,18 @@ namespace L101_L_H20
                                                 }
 
                                                 break;
-                                            case Cmd.PPSTO:
+                                            case Cmd.LRTO:
                                                 if (rdbtnVer1.Checked)
                                                 {
-                                                    ShowTextBox(txtLRIdleTime, sRcv, "+" + Cmd.PPSTO.ToString() + ":");
+                                                    ShowTextBox(txtLRIdleTime, sRcv, "+" + Cmd.LRTO.ToString() + ":");
                                                 }
                                                 else
                                                 {
-                                                    ShowTextBox(txtPPSendTimeout, sRcv, "+" + Cmd.PPSTO.ToString() + ":");
+                                                    ShowTextBox(txtPPSendTimeout, sRcv, "+" + Cmd.LRTO.ToString() + ":");
                                                 }
                                                 break;
-                                            case Cmd.PPFEC:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PPFEC.ToString() + ":");
+                                            case Cmd.FDMODE:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.FDMODE.ToString() + ":");
                                                 if (rdbtnVer1.Checked)
                                                 {
                                                     if (param == "ON")
@@ -677,9 +677,9 @@ namespace L101_L_H20
                                                 }
 
                                                 break;
-                                            case Cmd.PPFECE:
+                                            case Cmd.LBT:
 
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PPFECE.ToString() + ":");
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.LBT.ToString() + ":");
                                                 // Only an exact ON or OFF is applied, to the version
                                                 // 1 or PP buttons depending on rdbtnVer1.
                                                 if (param == "ON")
@@ -706,9 +706,9 @@ namespace L101_L_H20
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.WU:
+                                            case Cmd.MCU:
                                                 {
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.WU.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.MCU.ToString() + ":");
 
                                                     // Exactly two comma-separated fields are required:
                                                     // the first goes to the text box and the second is
@@ -723,10 +723,10 @@ namespace L101_L_H20
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.DPINT:
+                                            case Cmd.MFLAG:
                                                 {
 
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.DPINT.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.MFLAG.ToString() + ":");
 
                                                     // DPINT is queued only for index 0 and index 1, and
                                                     // both share these radio buttons.
@@ -742,8 +742,8 @@ namespace L101_L_H20
                                                 }
 
                                                 break;
-                                            case Cmd.SDCNT:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.SDCNT.ToString() + ":");
+                                            case Cmd.RESEND:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.RESEND.ToString() + ":");
                                                 // The reply is used directly as the list index, so
                                                 // "3" selects the fourth item. The value must be a
                                                 // decimal integer within the list's range: int.Parse
@@ -751,8 +751,8 @@ namespace L101_L_H20
                                                 // out-of-range values.
                                                 this.cmbResendNum.SelectedIndex = int.Parse(param);
                                                 break;
-                                            case Cmd.FACK:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.FACK.ToString() + ":");
+                                            case Cmd.SENDOK:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.SENDOK.ToString() + ":");
                                                 // "0" means off. Any other value turns the option
                                                 // on. TRLYEN and FSTC follow the same rule.
                                                 if (param == "0")
@@ -764,8 +764,8 @@ namespace L101_L_H20
                                                     rdbtnSendOkOpen.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.TRLYEN:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.TRLYEN.ToString() + ":");
+                                            case Cmd.RELAY:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.RELAY.ToString() + ":");
                                                 if (param == "0")
                                                 {
                                                     rdbtnRelayClose.Checked = true;
@@ -775,13 +775,13 @@ namespace L101_L_H20
                                                     rdbtnRelayOpen.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.RLYADDR:
+                                            case Cmd.RELAYGID:
 
-                                                ShowTextBox(this.txtRelayGID, sRcv, "+" + Cmd.RLYADDR.ToString() + ":");
+                                                ShowTextBox(this.txtRelayGID, sRcv, "+" + Cmd.RELAYGID.ToString() + ":");
                                                 break;
-                                            case Cmd.RLYRULE:
+                                            case Cmd.RELAYRULE:
                                                 {
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.RLYRULE.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.RELAYRULE.ToString() + ":");
                                                     // Exactly two comma-separated fields are required,
                                                     // one per relay rule box. Any other count is
                                                     // ignored.
@@ -795,20 +795,20 @@ namespace L101_L_H20
 
                                                 }
                                                 break;
-                                            case Cmd.CSQ:
-                                                ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.CSQ.ToString() + ":");
+                                            case Cmd.MTU:
+                                                ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.MTU.ToString() + ":");
                                                 break;
-                                            case Cmd.TXCH:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.TXCH.ToString() + ":");
+                                            case Cmd.DATAMODE:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.DATAMODE.ToString() + ":");
                                                 // Same rule as SDCNT: the reply must be a plain
                                                 // integer that is a valid index into cmbAddData.
                                                 this.cmbAddData.SelectedIndex = int.Parse(param);
                                                 break;
-                                            case Cmd.MERTRT:
-                                                ShowTextBox(this.txtNoDataRestart, sRcv, "+" + Cmd.MERTRT.ToString() + ":");
+                                            case Cmd.RFTO:
+                                                ShowTextBox(this.txtNoDataRestart, sRcv, "+" + Cmd.RFTO.ToString() + ":");
                                                 break;
-                                            case Cmd.FSTC:
-                                                param = ParseQueryRcv(sRcv, "+" + Cmd.FSTC.ToString() + ":");
+                                            case Cmd.PFLAG:
+                                                param = ParseQueryRcv(sRcv, "+" + Cmd.PFLAG.ToString() + ":");
                                                 if (param == "0")
                                                 {
                                                     rdbtnQuickLowClose.Checked = true;
@@ -818,9 +818,9 @@ namespace L101_L_H20
                                                     rdbtnQuickLowOpen.Checked = true;
                                                 }
                                                 break;
-                                            case Cmd.FSTSD:
+                                            case Cmd.PDATE:
                                                 {
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.FSTSD.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.PDATE.ToString() + ":");
                                                     // Exactly two comma-separated fields are required.
                                                     // The second is matched with FindString, so an
                                                     // unknown value clears the selection.
@@ -834,9 +834,9 @@ namespace L101_L_H20
 
                                                 }
                                                 break;
-                                            case Cmd.IQSEL:
+                                            case Cmd.LORACSQ:
                                                 {
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.IQSEL.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.LORACSQ.ToString() + ":");
                                                     // "0" and "1" select the first two buttons. Every
                                                     // other value falls through to SNR.
                                                     if (param == "0")
@@ -853,26 +853,26 @@ namespace L101_L_H20
                                                     }
                                                 }
                                                 break;
-                                            case Cmd.SPTIME:
+                                            case Cmd.UARTFT:
                                                 // txtPPSpInterval is used only for index 2 with
                                                 // version 2. Every other combination, including
                                                 // models 0 and 1, shows the value in txtSPTimeout.
                                                 if (rdbtnVer2.Checked && cmbProtolSelect.SelectedIndex == 2)
                                                 {
-                                                    this.ShowTextBox(this.txtPPSpInterval, sRcv, "+" + Cmd.SPTIME.ToString() + ":");
+                                                    this.ShowTextBox(this.txtPPSpInterval, sRcv, "+" + Cmd.UARTFT.ToString() + ":");
                                                 }
                                                 else
                                                 {
-                                                    this.ShowTextBox(this.txtSPTimeout, sRcv, "+" + Cmd.SPTIME.ToString() + ":");
+                                                    this.ShowTextBox(this.txtSPTimeout, sRcv, "+" + Cmd.UARTFT.ToString() + ":");
                                                 }
                                                 break;
-                                            case Cmd.UARTF://串口参数
+                                            case Cmd.UART://串口参数
                                                 {
                                                     // The reply holds baud, data bits, stop bits and
                                                     // parity, plus an optional fifth flow-control field.
                                                     // Any other field count leaves the controls
                                                     // unchanged.
-                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.UARTF.ToString() + ":");
+                                                    param = ParseQueryRcv(sRcv, "+" + Cmd.UART.ToString() + ":");
                                                     string[] list = param.Split(',');
 
                                                     // Only index 2 with version 2 uses the PP serial
@@ -977,7 +977,7 @@ namespace L101_L_H20
                                 }
                                 break;
 
-                            case orderStatus.超时:
+                            case orderStatus.osFailure:
                                 // A timeout empties the whole queue, not only this order. Every
                                 // pending query or save is dropped, so no later reply is matched
                                 // against a stale order.
@@ -987,24 +987,24 @@ namespace L101_L_H20
                             // When the password is rejected, the order is reset to 未发送 so it will
                             // be sent again. A PSW order is inserted at index 0 so the password
                             // goes out first and the original order is retried after it.
-                            case orderStatus.密码错误:
+                            case orderStatus.osERR0:
                                 string psw;
                                 if (MyMessageBox.ShowPasswordDialog(this, out psw))
                                 {
-                                    order.orderstatus = orderStatus.未发送;
+                                    order.orderstatus = orderStatus.osUnExcuted;
 
                                     // If the order that failed is already the PSW order, only its
                                     // text is replaced with the new password. This prevents a
                                     // second PSW order from being stacked in front of it.
-                                    if (order.ordercmd != Cmd.PSW)
+                                    if (order.ordercmd != Cmd.INPUTPSW)
                                     {
                                         orderObject psworder = new orderObject
                                         {
-                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.PSW, psw),
-                                            orderstatus = orderStatus.未发送,
-                                            ordertype = orderType.查询类命令,
+                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, psw),
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
-                                            ordercmd = Cmd.PSW
+                                            ordercmd = Cmd.INPUTPSW
                                         };
                                         // The PSW order is typed as a query, so its reply goes
                                         // through the query path above and is removed from the
@@ -1013,7 +1013,7 @@ namespace L101_L_H20
                                     }
                                     else
                                     {
-                                        order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PSW, psw);
+                                        order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, psw);
                                     }
 
 
@@ -1030,14 +1030,14 @@ namespace L101_L_H20
                                 break;
                             // The reply does not belong to this order, so only this order is
                             // dropped and sending moves on to the next one.
-                            case orderStatus.队列无此命令:
+                            case orderStatus.osERR2:
                                 OrderCmd.lisSendOrders.Remove(order);
                                 TmrSendTimer_Tick(null, null);
                                 break;
                         }
                     }
                     break;
-                case orderType.读写类命令:
+                case orderType.SaveOrder:
                     {
                         // The save path touches no controls, so unlike the query path it is not
                         // marshalled to the UI thread.
@@ -1048,9 +1048,9 @@ namespace L101_L_H20
 
                         switch (order.orderstatus)
                         {
-                            case orderStatus.无效:
+                            case orderStatus.osOther:
                                 break;
-                            case orderStatus.成功:
+                            case orderStatus.osSuccess:
                                 // A confirmed save overwrites the value recorded by the earlier
                                 // query of the same command. If that command was never queried,
                                 // nothing is recorded.
@@ -1067,33 +1067,33 @@ namespace L101_L_H20
                                 OrderCmd.lisSendOrders.Remove(order);
                                 TmrSendTimer_Tick(null, null);
                                 break;
-                            case orderStatus.超时:
+                            case orderStatus.osFailure:
                                
 
                                 OrderCmd.lisSendOrders.Clear();
                                 TmrSendTimer_Tick(null, null);
                                 break;
-                            case orderStatus.密码错误:
+                            case orderStatus.osERR0:
                                 string psw;
                                 if (MyMessageBox.ShowPasswordDialog(this, out psw))
                                 {
-                                    order.orderstatus = orderStatus.未发送;
+                                    order.orderstatus = orderStatus.osUnExcuted;
 
-                                    if (order.ordercmd != Cmd.PSW)
+                                    if (order.ordercmd != Cmd.INPUTPSW)
                                     {
                                         orderObject psworder = new orderObject
                                         {
-                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.PSW, psw),
-                                            orderstatus = orderStatus.未发送,
-                                            ordertype = orderType.查询类命令,
+                                            SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, psw),
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
-                                            ordercmd = Cmd.PSW
+                                            ordercmd = Cmd.INPUTPSW
                                         };
                                         OrderCmd.lisSendOrders.Insert(0, psworder);
                                     }
                                     else
                                     {
-                                        order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PSW, psw);
+                                        order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, psw);
                                     }
 
 
@@ -1105,17 +1105,15 @@ namespace L101_L_H20
                                     OrderCmd.lisSendOrders.Clear();
                                 }
                                 break;
-                            case orderStatus.队列无此命令:
+                            case orderStatus.osERR2:
                                 OrderCmd.lisSendOrders.Remove(order);
                                 TmrSendTimer_Tick(null, null);
 
                                 break;
                             // These statuses mean the exchange is still in progress. The order
                             // stays at the head of the queue and nothing else is sent.
-                            case orderStatus.发送后等待回复:
-                            case orderStatus.等待发送完成:
-                            case orderStatus.未发送:
-                            case orderStatus.等待发送开始:
+                            case orderStatus.osWaitResult:
+                            case orderStatus.osUnExcuted:
                                 break;
                             default:
                                 break;

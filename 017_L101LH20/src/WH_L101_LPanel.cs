@@ -418,7 +418,7 @@ namespace L101_L_H20
                 if (OrderCmd.lisSendOrders.Count > 0) OrderCmd.lisSendOrders.Clear(); //主动发送的时候，需清除之前的命令列表
                 CommandSender.Instance.Write(msg, hex, false);
             }
-            else logger.Trace("", TraceType.SERIAL_NOT_READY);
+            else logger.Trace("", TraceType.SPNotOpen);
         }
 
         #endregion

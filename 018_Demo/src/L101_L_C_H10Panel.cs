@@ -94,7 +94,7 @@ namespace Demo
             }
             else
             {
-                logger.Trace("", TraceType.CloseSerial);
+                logger.Trace("", TraceType.SPNotOpen);
             }
         }
 
@@ -395,11 +395,11 @@ namespace Demo
             if (obj.Contains("ERR"))
             {
                 SetErrParamNum++;
-                logger.Trace(obj, TraceType.SendError);
+                logger.Trace(obj, TraceType.Error);
             }
             else
             {
-                logger.Trace(obj, TraceType.Receive);
+                logger.Trace(obj, TraceType.RX);
             }
 
             // A bare "a" is answered with "a". The exception is when SendManua is set: then the
@@ -447,59 +447,59 @@ namespace Demo
                 publicFun.lisqueryParams.Clear();
 
             queryFlag = true;
-            oc.AddQuery(Cmd.CheckNID);  //查询识别码
+            oc.AddQuery(Cmd.NID);  //查询识别码
 
-            oc.AddQuery(Cmd.CheckVER);  //查询版本号
+            oc.AddQuery(Cmd.VER);  //查询版本号
 
-            oc.AddQuery(Cmd.GetLoRAGW);     //查询网关类型
+            oc.AddQuery(Cmd.LORAGW);     //查询网关类型
 
-            oc.AddQuery(Cmd.PLORAGWMODE); //查询工作模式
+            oc.AddQuery(Cmd.WMODE); //查询工作模式
 
-            oc.AddQuery(Cmd.GetLoRAGWID);   //查询网关ID
+            oc.AddQuery(Cmd.GWID);   //查询网关ID
 
-            oc.AddQuery(Cmd.GetPNUM);   //查询PNUM
+            oc.AddQuery(Cmd.PNUM);   //查询PNUM
 
-            oc.AddQuery(Cmd.PLORAPWR);   //查询发射功率
+            oc.AddQuery(Cmd.PWR);   //查询发射功率
 
-            oc.AddQuery(Cmd.GetFEC);    //查询FEC开关
+            oc.AddQuery(Cmd.FEC);    //查询FEC开关
             
-            oc.AddQuery(Cmd.GetLORASPD1);   //查询PRO实验型波特率1
+            oc.AddQuery(Cmd.SPD1);   //查询PRO实验型波特率1
             
-            oc.AddQuery(Cmd.GetSPD2);   //查询PRO实验型波特率2
+            oc.AddQuery(Cmd.SPD2);   //查询PRO实验型波特率2
 
-            oc.AddQuery(Cmd.GetCH1);    //查询通道1
+            oc.AddQuery(Cmd.CH1);    //查询通道1
 
-            oc.AddQuery(Cmd.Getch2);    //查询通道2
+            oc.AddQuery(Cmd.CH2);    //查询通道2
 
-            oc.AddQuery(Cmd.SP220CAD);      //查询CAD开关
+            oc.AddQuery(Cmd.CAD);      //查询CAD开关
 
-            oc.AddQuery(Cmd.GetAID);    //查询AID
+            oc.AddQuery(Cmd.AID);    //查询AID
 
-            oc.AddQuery(Cmd.SP220SPD);  //查询SP220波特率
+            oc.AddQuery(Cmd.SPD);  //查询SP220波特率
 
-            oc.AddQuery(Cmd.SP220Ch);   //查询SP220信道
+            oc.AddQuery(Cmd.CH);   //查询SP220信道
 
             // SP220CAD and GetFEC are queued twice in this run. Each copy is sent and answered
             // separately.
-            oc.AddQuery(Cmd.SP220CAD);      //查询CAD开关
+            oc.AddQuery(Cmd.CAD);      //查询CAD开关
 
-            oc.AddQuery(Cmd.MCU210); //查询LORA-MCU系列唤醒设置
+            oc.AddQuery(Cmd.MCU); //查询LORA-MCU系列唤醒设置
 
-            oc.AddQuery(Cmd.MCU210Flag);    //查询LORA-MCU系列数据唤醒设置
+            oc.AddQuery(Cmd.MFLAG);    //查询LORA-MCU系列数据唤醒设置
 
-            oc.AddQuery(Cmd.GetFEC);    //查询FEC开关
+            oc.AddQuery(Cmd.FEC);    //查询FEC开关
 
-            oc.AddQuery(Cmd.SP220FREETIME);     //查询软件复位时间
+            oc.AddQuery(Cmd.ITM);     //查询软件复位时间
 
-            oc.AddQuery(Cmd.SP220WAKEMOD);  //查询LORA_E220无线发送延时唤醒设置
+            oc.AddQuery(Cmd.WTM);  //查询LORA_E220无线发送延时唤醒设置
 
-            oc.AddQuery(Cmd.SP220TimeOout1);    //查询SP220收数据超时
+            oc.AddQuery(Cmd.RTO);    //查询SP220收数据超时
 
-            oc.AddQuery(Cmd.SP220TimeOout2);    //查询SP220收数据超时--自动发送
+            oc.AddQuery(Cmd.STM);    //查询SP220收数据超时--自动发送
 
-            oc.AddQuery(Cmd.SP220SPWAITTIME);   //查询串口空闲间隔
+            oc.AddQuery(Cmd.PTM);   //查询串口空闲间隔
 
-            oc.AddQuery(Cmd.GetUART);   //查询串口参数
+            oc.AddQuery(Cmd.UART);   //查询串口参数
 
             // The first tick is called directly so sending starts at once instead of after a full
             // timer interval.
@@ -519,259 +519,260 @@ namespace Demo
 
             if (txtDeviceID.Text == "")
             {
-                logger.Trace(LanguageManager.Instance.getLocaltionStr("DeviceID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                logger.Trace(LanguageManager.Instance.getLocaltionStr("DeviceID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                 txtDeviceID.Focus();
                 return;
             }
 
             // The identity code is always set first. An empty one stops the whole set before
             // anything is queued past the earlier clear.
-            oc.AddSave(Cmd.CheckNID, txtDeviceID.Text);     //设置识别码
+            oc.AddSave(Cmd.NID, txtDeviceID.Text);     //设置识别码
 
             if (rdbtnProLg210.Checked)
             {
-                oc.AddSave(Cmd.GetLoRAGW, "LG210"); //选择LG210网关类型
+                oc.AddSave(Cmd.LORAGW, "LG210"); //选择LG210网关类型
 
                 if (rdBtnTc.Checked)
                 {
-                    oc.AddSave(Cmd.PLORAGWMODE, "TRANS");   //设置透传模式
+                    oc.AddSave(Cmd.WMODE, "TRANS");   //设置透传模式
                 }
                 else if (rdBtnZw.Checked)
                 {
-                    oc.AddSave(Cmd.PLORAGWMODE, "NET");     //设置网络模式
+                    oc.AddSave(Cmd.WMODE, "NET");     //设置网络模式
                 }
                 else
                 {
                     // Any validation return leaves the orders already added in the queue but never
                     // starts the timer. The next QueryParam or SetParam clears them.
-                    logger.Trace("Working mode is not selected", TraceType.Other);
+                    logger.Trace("Working mode is not selected", TraceType.Info);
                     return;
                 }
 
                 if (txtLoraGateWayID.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("GateWayID") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Other); 
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("GateWayID") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Info); 
                     txtLoraGateWayID.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.GetLoRAGWID, txtLoraGateWayID.Text); //设置网关ID
+                oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text); //设置网关ID
 
                 if (rdbtnFecOpen.Checked)
                 {
-                    oc.AddSave(Cmd.GetFEC, "ON");  //设置FEC ON
+                    oc.AddSave(Cmd.FEC, "ON");  //设置FEC ON
                 }
                 else if (rdbtnFecClose.Checked)
                 {
-                    oc.AddSave(Cmd.GetFEC, "OFF"); //设置FEC OFF
+                    oc.AddSave(Cmd.FEC, "OFF"); //设置FEC OFF
                 }
                 else
                 {
-                    logger.Trace("FEC mode is not selected", TraceType.Other);
+                    logger.Trace("FEC mode is not selected", TraceType.Info);
                     return;
                 }
 
                 if (cmbPnum.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("PNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("PNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbPnum.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.GetPNUM, cmbPnum.Text);  //设置PNUM
+                oc.AddSave(Cmd.PNUM, cmbPnum.Text);  //设置PNUM
 
                 if (cmbChannl1Rate.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbChannl1Rate.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.GetLORASPD1, cmbChannl1Rate.Text);   //设置SPD1
+                oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);   //设置SPD1
 
                 if (cmbChannl2Rate.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbChannl2Rate.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.GetSPD2, cmbChannl2Rate.Text);   //设置SPD2
+                oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);   //设置SPD2
 
                 if (cmbchannel1.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbchannel1.Focus();
                     return;
                 }
 
                 // Only the part before "(" is sent. For the label "10(408M)" that is "10"; plain
                 // numbers typed by hand pass through unchanged.
-                oc.AddSave(Cmd.GetCH1, cmbchannel1.Text.Split('(')[0]); //设置通道1
+                oc.AddSave(Cmd.CH1, cmbchannel1.Text.Split('(')[0]); //设置通道1
 
                 if (cmbchannel2.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbchannel2.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.Getch2, cmbchannel2.Text.Split('(')[0]); //设置通道2
+                oc.AddSave(Cmd.CH2, cmbchannel2.Text.Split('(')[0]); //设置通道2
 
                 if (cmbTranPower1.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbTranPower1.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.PLORAPWR, cmbTranPower1.Text);   //设置PRO功率
+                oc.AddSave(Cmd.PWR, cmbTranPower1.Text);   //设置PRO功率
 
                 if (rdbtnCADOpen.Checked)
                 {
-                    oc.AddSave(Cmd.SP220CAD, "ON"); //设置CAD ON
+                    oc.AddSave(Cmd.CAD, "ON"); //设置CAD ON
                 }
                 else if (rdbtnCADClose.Checked)
                 {
-                    oc.AddSave(Cmd.SP220CAD, "OFF");    //设置CAD OFF
+                    oc.AddSave(Cmd.CAD, "OFF");    //设置CAD OFF
                 }
                 else
                 {
-                    logger.Trace("CAD is not selected", TraceType.Other);
+                    logger.Trace("CAD is not selected", TraceType.Info);
                     return;
                 }
 
                 if (txt210WakeUpData.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupData") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupData") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     return;
                 }
 
                 // The wake-up data and style are joined as "data,style". The MCU210 reply and the
                 // INI key use the same two-field form.
-                oc.AddSave(Cmd.MCU210, $"{txt210WakeUpData.Text},{cmb210WakeUpStyle.Text}");   //设置MCU210 唤醒数据
+                oc.AddSave(Cmd.MCU, $"{txt210WakeUpData.Text},{cmb210WakeUpStyle.Text}");   //设置MCU210 唤醒数据
 
                 // If neither wake-up option is checked, no MCU210Flag order is queued and the set
                 // still goes on.
                 if (rdbtn210WakeupDataOpen.Checked)
                 {
-                    oc.AddSave(Cmd.MCU210Flag, "ON");   //设置MCU210 唤醒OPEN
+                    oc.AddSave(Cmd.MFLAG, "ON");   //设置MCU210 唤醒OPEN
                 }
                 else if (rdbtn210WakeupDataOff.Checked)
                 {
-                    oc.AddSave(Cmd.MCU210Flag, "OFF");  //设置MCU210 唤醒OFF
+                    oc.AddSave(Cmd.MFLAG, "OFF");  //设置MCU210 唤醒OFF
                 }
             }
             else if (rdbtnProLg220.Checked)
             {
-                oc.AddSave(Cmd.GetLoRAGW, "LG220"); //选择LG220网关类型
+                oc.AddSave(Cmd.LORAGW, "LG220"); //选择LG220网关类型
 
                 if (txtAppId.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("APPID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("APPID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txtAppId.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.GetAID, txtAppId.Text);  //设置AID
+                oc.AddSave(Cmd.AID, txtAppId.Text);  //设置AID
 
                 if (cmbTranPow220.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Info);
                     cmbTranPow220.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.PLORAPWR, cmbTranPow220.Text);   //设置发射功率
+                oc.AddSave(Cmd.PWR, cmbTranPow220.Text);   //设置发射功率
 
                 if (cmbRate220.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Info);
                     cmbRate220.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.SP220SPD, cmbRate220.Text);  //设置波特率
+                oc.AddSave(Cmd.SPD, cmbRate220.Text);  //设置波特率
 
                 if (cmbChannel220.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbChannel220.Focus();
                     return;
                 }
                 
-                oc.AddSave(Cmd.SP220Ch, cmbChannel220.Text.Split('(')[0]);  //设置信道
+                oc.AddSave(Cmd.CH, cmbChannel220.Text.Split('(')[0]);  //设置信道
 
                 if (rdbtn220FecOpen.Checked)
                 {
-                    oc.AddSave(Cmd.GetFEC, "ON");  //设置FEC ON
+                    oc.AddSave(Cmd.FEC, "ON");  //设置FEC ON
                 }
                 else if (rdbtn220FecOff.Checked)
                 {
-                    oc.AddSave(Cmd.GetFEC, "OFF"); //设置FEC OFF
+                    oc.AddSave(Cmd.FEC, "OFF"); //设置FEC OFF
                 }
                 else
                 {
-                    logger.Trace("FEC mode is not selected", TraceType.Other);
+                    logger.Trace("FEC mode is not selected", TraceType.Info);
                     return;
                 }
 
                 if (rdbtn220CADOpen.Checked)
                 {
-                    oc.AddSave(Cmd.SP220CAD, "ON"); //设置CAD ON
+                    oc.AddSave(Cmd.CAD, "ON"); //设置CAD ON
                 }
                 else if (rdbtn220CADOff.Checked)
                 {
-                    oc.AddSave(Cmd.SP220CAD, "OFF");    //设置CAD OFF
+                    oc.AddSave(Cmd.CAD, "OFF");    //设置CAD OFF
                 }
                 else
                 {
-                    logger.Trace("CAD is not selected", TraceType.Other);
+                    logger.Trace("CAD is not selected", TraceType.Info);
                     return;
                 }
 
                 if (txt220FreeTime.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime220") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime220") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220FreeTime.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.SP220FREETIME, txt220FreeTime.Text);     //设置软件复位时间
+                oc.AddSave(Cmd.ITM, txt220FreeTime.Text);     //设置软件复位时间
+                oc.AddSave(Cmd.WTM, cmb220WakeUp.Text);
 
                 if (txt220RcvTO.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("DataTimeout") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("DataTimeout") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220RcvTO.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.SP220TimeOout1, txt220RcvTO.Text);  //设置SP220收数据超时--接收方超时
+                oc.AddSave(Cmd.RTO, txt220RcvTO.Text);  //设置SP220收数据超时--接收方超时
 
                 if (txt220SendTO.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("SendWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("SendWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220SendTO.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.SP220TimeOout2, txt220SendTO.Text);    //设置SP220收数据超时--自动发送
+                oc.AddSave(Cmd.STM, txt220SendTO.Text);    //设置SP220收数据超时--自动发送
 
                 if (txt220SpWaitTime.Text == "")
                 {
-                    logger.Trace(LanguageManager.Instance.getLocaltionStr("SPWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Other);
+                    logger.Trace(LanguageManager.Instance.getLocaltionStr("SPWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220SpWaitTime.Focus();
                     return;
                 }
 
-                oc.AddSave(Cmd.SP220SPWAITTIME, txt220SpWaitTime.Text);   //设置SP220串口空闲间隔
+                oc.AddSave(Cmd.PTM, txt220SpWaitTime.Text);   //设置SP220串口空闲间隔
             }
 
             // UART is five comma-separated fields in this order: baud, data bits, stop bits,
             // parity, flow. The import and reply parsers read them by position.
             string UARTVal = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
 
-            oc.AddSave(Cmd.GetUART, UARTVal);   //设置串口参数
+            oc.AddSave(Cmd.UART, UARTVal);   //设置串口参数
 
             // CheckNID is always queued before this point, so the block runs whenever validation
             // got this far.
@@ -780,7 +781,7 @@ namespace Demo
                 setFlag = true;
                 // SaveAll is queued last, after every set order. It uses the query type so that
                 // its reply is handled by the query branch.
-                oc.AddQuery(Cmd.SaveAll);   //保存设置
+                oc.AddQuery(Cmd.SAVE);   //保存设置
 
                 TmrSendTimer_Tick(null, null);  //启动发送
             }
@@ -801,7 +802,7 @@ namespace Demo
 
             switch (orderObj.ordertype)
             {
-                case orderType.query:
+                case orderType.QueryOrder:
 
                     // The order's status is set from this reply. The later switch and the timer
                     // both act on that status.
@@ -809,7 +810,7 @@ namespace Demo
                     publicFun.DelRN(orderObj.ordercmd.ToString());
                     switch (orderObj.orderstatus)
                     {
-                        case orderStatus.OK:
+                        case orderStatus.osSuccess:
 
                             sRcv = publicFun.DelRN(sRcv);
 
@@ -821,7 +822,7 @@ namespace Demo
                                     // SaveAll closes a set run. It is not a parameter, so it is
                                     // not cached; it only reports success, and only when no ERR
                                     // was counted during the run.
-                                    if (orderObj.ordercmd != Cmd.SaveAll) //参数查询
+                                    if (orderObj.ordercmd != Cmd.SAVE) //参数查询
                                     {
                                         QueryParam qp = new QueryParam();
                                         string param = ParseQueryRcv(sRcv, "+" + orderObj.ordercmd.ToString() + ":");
@@ -832,25 +833,25 @@ namespace Demo
                                     }
                                     else if (SetErrParamNum == 0)
                                     {
-                                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Other);
+                                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                     }
 
                                     switch (orderObj.ordercmd)
                                     {
-                                        case Cmd.SP220ID:  //查询回显
-                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.SP220ID.ToString() + ":");
+                                        case Cmd.E:  //查询回显
+                                            ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
                                             break;
-                                        case Cmd.CheckNID:     //查询识别码
-                                            ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.CheckNID.ToString() + ":");
-                                            break;
-
-                                        case Cmd.CheckVER:    //查询固件版本
-                                            ShowTextBox(txtFwVer, sRcv, "+" + Cmd.CheckVER.ToString() + ":");
+                                        case Cmd.NID:     //查询识别码
+                                            ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");
                                             break;
 
-                                        case Cmd.GetLoRAGW: //查询网关类型
+                                        case Cmd.VER:    //查询固件版本
+                                            ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER.ToString() + ":");
+                                            break;
+
+                                        case Cmd.LORAGW: //查询网关类型
                                             {
-                                                string selectItem1 = ParseQueryRcv(sRcv, "+" + Cmd.GetLoRAGW.ToString() + ":");
+                                                string selectItem1 = ParseQueryRcv(sRcv, "+" + Cmd.LORAGW.ToString() + ":");
 
                                                 if (selectItem1.Contains("LG220"))
                                                 {
@@ -863,9 +864,9 @@ namespace Demo
                                             }
                                             break;
 
-                                        case Cmd.PLORAGWMODE: //查询工作模式
+                                        case Cmd.WMODE: //查询工作模式
                                             {
-                                                string selectItem2 = ParseQueryRcv(sRcv, "+" + Cmd.PLORAGWMODE.ToString() + ":");
+                                                string selectItem2 = ParseQueryRcv(sRcv, "+" + Cmd.WMODE.ToString() + ":");
 
                                                 if (selectItem2.Contains("TRANS"))
                                                 {
@@ -878,98 +879,98 @@ namespace Demo
                                             }
                                             break;
 
-                                        case Cmd.GetLoRAGWID:     //查询网关ID
-                                            ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GetLoRAGWID.ToString() + ":");
+                                        case Cmd.GWID:     //查询网关ID
+                                            ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID.ToString() + ":");
                                             break;
 
-                                        case Cmd.GetFEC:     //查询FEC
+                                        case Cmd.FEC:     //查询FEC
                                             {
-                                                string selectItem3 = ParseQueryRcv(sRcv, "+" + Cmd.GetFEC.ToString() + ":");
+                                                string selectItem3 = ParseQueryRcv(sRcv, "+" + Cmd.FEC.ToString() + ":");
 
                                                 if (selectItem3 == "ON")
                                                 {
-                                                    rdbtnFecOpen.Checked = true;
+                                                    rdbtnFecOpen.Checked = rdbtn220FecOpen.Checked = true;
                                                 }
                                                 else if (selectItem3 == "OFF")
                                                 {
-                                                    rdbtnFecClose.Checked = true;
+                                                    rdbtnFecClose.Checked = rdbtn220FecOff.Checked = true;
                                                 }
                                             }
                                             break;
 
-                                        case Cmd.GetPNUM: //查询PNUM
-                                            ShowCombox(cmbPnum, sRcv, "+" + Cmd.GetPNUM.ToString() + ":");
+                                        case Cmd.PNUM: //查询PNUM
+                                            ShowCombox(cmbPnum, sRcv, "+" + Cmd.PNUM.ToString() + ":");
                                             break;
 
-                                        case Cmd.GetLORASPD1:     //查询PRO波特率1
-                                            ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.GetLORASPD1.ToString() + ":");
+                                        case Cmd.SPD1:     //查询PRO波特率1
+                                            ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1.ToString() + ":");
                                             break;
 
-                                        case Cmd.GetSPD2:     //查询PRO波特率2
-                                            ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.GetSPD2.ToString() + ":");
+                                        case Cmd.SPD2:     //查询PRO波特率2
+                                            ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2.ToString() + ":");
                                             break;
 
-                                        case Cmd.GetCH1:      //查询通道1
-                                            ShowTextBox(cmbchannel1, sRcv, "+" + Cmd.GetCH1.ToString() + ":");
+                                        case Cmd.CH1:      //查询通道1
+                                            ShowTextBox(cmbchannel1, sRcv, "+" + Cmd.CH1.ToString() + ":");
                                             break;
 
-                                        case Cmd.Getch2:      //查询通道2
-                                            ShowTextBox(cmbchannel2, sRcv, "+" + Cmd.Getch2.ToString() + ":");
+                                        case Cmd.CH2:      //查询通道2
+                                            ShowTextBox(cmbchannel2, sRcv, "+" + Cmd.CH2.ToString() + ":");
                                             break;
 
                                         // A power reply fills both power boxes because the 210 and
                                         // 220 layouts share one power command.
-                                        case Cmd.PLORAPWR:     //查询功率
-                                            ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PLORAPWR.ToString() + ":");
-                                            ShowCombox(cmbTranPow220, sRcv, "+" + Cmd.PLORAPWR.ToString() + ":");
+                                        case Cmd.PWR:     //查询功率
+                                            ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWR.ToString() + ":");
+                                            ShowCombox(cmbTranPow220, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220CAD:      //查询CAD
+                                        case Cmd.CAD:      //查询CAD
                                             {
-                                                string CAD = ParseQueryRcv(sRcv, "+" + Cmd.SP220CAD.ToString() + ":");
+                                                string CAD = ParseQueryRcv(sRcv, "+" + Cmd.CAD.ToString() + ":");
 
                                                 if (CAD.Contains("OFF"))
-                                                    rdbtnCADClose.Checked = true;
+                                                    rdbtnCADClose.Checked = rdbtn220CADOff.Checked = true;
                                                 else if (CAD.Contains("ON"))
-                                                    rdbtnCADOpen.Checked = true;
+                                                    rdbtnCADOpen.Checked = rdbtn220CADOpen.Checked = true;
                                             }
                                             break;
 
-                                        case Cmd.GetAID:      //查询AID
-                                            ShowTextBox(txtAppId, sRcv, "+" + Cmd.GetAID.ToString() + ":");
+                                        case Cmd.AID:      //查询AID
+                                            ShowTextBox(txtAppId, sRcv, "+" + Cmd.AID.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220SPD:     //查询SP220波特率
-                                            ShowCombox(cmbRate220, sRcv, "+" + Cmd.SP220SPD.ToString() + ":");
+                                        case Cmd.SPD:     //查询SP220波特率
+                                            ShowCombox(cmbRate220, sRcv, "+" + Cmd.SPD.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220Ch:      //查询SP220信道
-                                            ShowCombox(cmbChannel220, sRcv, "+" + Cmd.SP220Ch.ToString() + ":");
+                                        case Cmd.CH:      //查询SP220信道
+                                            ShowCombox(cmbChannel220, sRcv, "+" + Cmd.CH.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220FREETIME:       //查询SP220复位时间
-                                            ShowTextBox(txt220FreeTime, sRcv, "+" + Cmd.SP220FREETIME.ToString() + ":");
+                                        case Cmd.ITM:       //查询SP220复位时间
+                                            ShowTextBox(txt220FreeTime, sRcv, "+" + Cmd.ITM.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220WAKEMOD:       //查询SP220发送前导码时间
-                                            ShowCombox(cmb220WakeUp, sRcv, "+" + Cmd.SP220WAKEMOD.ToString() + ":");
+                                        case Cmd.WTM:       //查询SP220发送前导码时间
+                                            ShowCombox(cmb220WakeUp, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220TimeOout1:       //查询SP220接收前导超时
-                                            ShowTextBox(txt220RcvTO, sRcv, "+" + Cmd.SP220TimeOout1.ToString() + ":");
+                                        case Cmd.RTO:       //查询SP220接收前导超时
+                                            ShowTextBox(txt220RcvTO, sRcv, "+" + Cmd.RTO.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220TimeOout2:       //查询SP220自动发送超时
-                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.SP220TimeOout2.ToString() + ":");
+                                        case Cmd.STM:       //查询SP220自动发送超时
+                                            ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.STM.ToString() + ":");
                                             break;
 
-                                        case Cmd.SP220SPWAITTIME:       //查询SP220串口空闲时间
-                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.SP220SPWAITTIME.ToString() + ":");
+                                        case Cmd.PTM:       //查询SP220串口空闲时间
+                                            ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.PTM.ToString() + ":");
                                             break;
 
-                                        case Cmd.MCU210:       //查询MCU210唤醒数据
+                                        case Cmd.MCU:       //查询MCU210唤醒数据
                                             {
-                                                string orgVal210 = ParseQueryRcv(sRcv, "+" + Cmd.MCU210.ToString() + ":");
+                                                string orgVal210 = ParseQueryRcv(sRcv, "+" + Cmd.MCU.ToString() + ":");
 
                                                 var temp = orgVal210.Split(',');
                                                 // The wake-up reply is applied only with exactly two
@@ -983,9 +984,9 @@ namespace Demo
                                             }
                                             break;
 
-                                        case Cmd.MCU210Flag:       //查询MCU210数据唤醒开关
+                                        case Cmd.MFLAG:       //查询MCU210数据唤醒开关
                                             {
-                                                string flag210 = ParseQueryRcv(sRcv, "+" + Cmd.MCU210Flag.ToString() + ":");
+                                                string flag210 = ParseQueryRcv(sRcv, "+" + Cmd.MFLAG.ToString() + ":");
 
                                                 if (flag210.Contains("OFF"))
                                                 {
@@ -998,9 +999,9 @@ namespace Demo
                                             }
                                             break;
 
-                                        case Cmd.GetUART: //查询串口
+                                        case Cmd.UART: //查询串口
                                             {
-                                                string UART = ParseQueryRcv(sRcv, "+" + Cmd.GetUART.ToString() + ":");
+                                                string UART = ParseQueryRcv(sRcv, "+" + Cmd.UART.ToString() + ":");
 
                                                 var temp = UART.Split(',');
 
@@ -1033,31 +1034,31 @@ namespace Demo
                             }
                             break;
 
-                        case orderStatus.Err:   //命令出错
+                        case orderStatus.osFailure:   //命令出错
 
                             OrderCmd.lisSendOrders.Clear();
                             break;
 
-                        case orderStatus.Password:  //需要密码
+                        case orderStatus.osERR0:  //需要密码
 
                             string pwd;
                             if (MyMessageBox.ShowPasswordDialog(this, out pwd))
                             {
                                 //如果是SaveAll，改成加密指令重发
-                                orderObj.orderstatus = orderStatus.Sent;
+                                orderObj.orderstatus = orderStatus.osUnExcuted;
 
                                 // If the rejected order was itself the password command, only its
                                 // text is rewritten with the new password. Otherwise a second
                                 // password command would be queued in front of it.
-                                if (orderObj.ordercmd != Cmd.Encryption)   //不是加密查询指令
+                                if (orderObj.ordercmd != Cmd.INPUTPSW)   //不是加密查询指令
                                 {
                                     orderObject encryptorder = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.Encryption, pwd),
-                                        orderstatus = orderStatus.Sent,
-                                        ordertype = orderType.query,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, pwd),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.Encryption
+                                        ordercmd = Cmd.INPUTPSW
                                     };
 
                                     // The password command goes to the front of the queue, and the
@@ -1069,7 +1070,7 @@ namespace Demo
                                 }
                                 else
                                 {
-                                    orderObj.SentText = string.Format("AT+{0}={1}\r\n", Cmd.Encryption, pwd);
+                                    orderObj.SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, pwd);
 
                                 }
 
@@ -1084,7 +1085,7 @@ namespace Demo
                             }
                             break;
 
-                        case orderStatus.EchoOKSaveFail:
+                        case orderStatus.osERR2:
 
                             OrderCmd.lisSendOrders.Remove(orderObj);
                             TmrSendTimer_Tick(null, null);  //继续发指令
@@ -1096,13 +1097,13 @@ namespace Demo
 
                     break;
 
-                case orderType.set:       
+                case orderType.SaveOrder:       
                     orderObj.orderstatus = oc.GetSaveOrder(sRcv, orderObj.ordercmd.ToString());
                     publicFun.DelRN(orderObj.ordercmd.ToString());
 
                     switch (orderObj.orderstatus)
                     {
-                        case orderStatus.OK:
+                        case orderStatus.osSuccess:
 
                             // Find returns null when that command was never queried in this
                             // session, and then nothing is cached.
@@ -1122,28 +1123,28 @@ namespace Demo
 
                             break;
 
-                        case orderStatus.Err:
+                        case orderStatus.osFailure:
                             OrderCmd.lisSendOrders.Clear();
                             break;
 
-                        case orderStatus.Password:
+                        case orderStatus.osERR0:
 
                             string pwd;
 
                             if (MyMessageBox.ShowPasswordDialog(this, out pwd))
                             {
                                 //如果是SaveAll，改成加密指令重发
-                                orderObj.orderstatus = orderStatus.Sent;
+                                orderObj.orderstatus = orderStatus.osUnExcuted;
 
-                                if (orderObj.ordercmd != Cmd.Encryption)   //不是加密查询指令
+                                if (orderObj.ordercmd != Cmd.INPUTPSW)   //不是加密查询指令
                                 {
                                     orderObject encryptorder = new orderObject
                                     {
-                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.Encryption, pwd),
-                                        orderstatus = orderStatus.Sent,
-                                        ordertype = orderType.query,
+                                        SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, pwd),
+                                        orderstatus = orderStatus.osUnExcuted,
+                                        ordertype = orderType.QueryOrder,
                                         SentNum = 3,
-                                        ordercmd = Cmd.Encryption
+                                        ordercmd = Cmd.INPUTPSW
                                     };
 
                                     // As in the query branch, the password command goes ahead of
@@ -1154,7 +1155,7 @@ namespace Demo
                                 }
                                 else
                                 {
-                                    orderObj.SentText = string.Format("AT+{0}={1}\r\n", Cmd.Encryption, pwd);
+                                    orderObj.SentText = string.Format("AT+{0}={1}\r\n", Cmd.INPUTPSW, pwd);
 
                                 }
 
@@ -1167,13 +1168,13 @@ namespace Demo
 
                             break;
 
-                        case orderStatus.EchoOKSaveFail:
+                        case orderStatus.osERR2:
                             OrderCmd.lisSendOrders.Remove(orderObj);
                             TmrSendTimer_Tick(null, null);  //继续发指令
                             break;
 
-                        case orderStatus.Sent:
-                        case orderStatus.SendFail:
+                        case orderStatus.osUnExcuted:
+                        case orderStatus.osRequestTimeout:
 
                             break;
 
@@ -1213,7 +1214,7 @@ namespace Demo
                     // drains, even though later orders went on being sent.
                     if (SetErrParamNum > 0)
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Err);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Error);
                     }
 
                     // -1 marks that no run is in progress. QueryParam and SetParam reset it to 0
@@ -1229,33 +1230,33 @@ namespace Demo
 
                 switch (orderObj.orderstatus)
                 {
-                    case orderStatus.Sent:
+                    case orderStatus.osUnExcuted:
 
                         // The resend counter is shared by all orders and restarts for each order
                         // that leaves Sent.
                         orderSendNum = 0;
-                        orderObj.orderstatus = orderStatus.Sending;
+                        orderObj.orderstatus = orderStatus.osWaitResult;
                         Thread.Sleep(100);
 
                         CommandSender.Instance.Write(orderObj.SentText);
                         break;
 
-                    case orderStatus.Err:
+                    case orderStatus.osFailure:
                         OrderCmd.lisSendOrders.Clear();
                         break;
 
-                    case orderStatus.OK:
+                    case orderStatus.osSuccess:
                         OrderCmd.lisSendOrders.Remove(orderObj);
                         break;
 
-                    case orderStatus.Sending:
+                    case orderStatus.osWaitResult:
 
                         // Each tick in Sending state is one more resend. With SentNum = 3 the
                         // order is written once from Sent, then resent three times. On the fifth
                         // tick it is marked SendFail, and the tick after that clears the queue and
                         // logs the timeout.
                         if (orderSendNum >= orderObj.SentNum)
-                            orderObj.orderstatus = orderStatus.SendFail;
+                            orderObj.orderstatus = orderStatus.osRequestTimeout;
                         else
                         {
                             orderSendNum++;
@@ -1265,9 +1266,9 @@ namespace Demo
 
                         break;
 
-                    case orderStatus.SendFail:
+                    case orderStatus.osRequestTimeout:
                         OrderCmd.lisSendOrders.Clear();
-                        logger.Trace(orderObj.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"),TraceType.SendError);
+                        logger.Trace(orderObj.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"),TraceType.Error);
                         break;
 
                     default:
@@ -1402,7 +1403,7 @@ namespace Demo
                 return;
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.CloseSerial);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
 
@@ -1424,7 +1425,7 @@ namespace Demo
                 return;
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.CloseSerial);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
 
@@ -1440,7 +1441,7 @@ namespace Demo
                 return;
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.CloseSerial);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
 

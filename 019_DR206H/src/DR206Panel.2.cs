@@ -46,7 +46,7 @@ namespace DR206_H
                 }
 
                 ini.IniWriteValue("DR206_H", "GWID", txtLoraGateWayID.Text);
-                ini.IniWriteValue("LG207_H", "FEC", (cmbFec210.SelectedIndex + 1).ToString());
+                ini.IniWriteValue("DR206_H", "FEC", (cmbFec210.SelectedIndex + 1).ToString());
                 ini.IniWriteValue("DR206_H", "PNUM", this.cmbPnum.Text);
                 ini.IniWriteValue("DR206_H", "PWR", this.cmbTranPower1.Text);
                 ini.IniWriteValue("DR206_H", "SPD1", this.cmbChannl1Rate.Text);
@@ -343,8 +343,8 @@ namespace DR206_H
                 this.txtLoraGateWayID.Text = ini.IniReadValue("DR206_H", "GWID");
                 // FindString does a case-insensitive prefix match and returns -1 when nothing
                 // matches. Setting SelectedIndex to -1 clears the selection instead of throwing.
-                int index = this.cmbPnum.FindString(ini.IniReadValue("DR206_H", "FEC"));
-                this.cmbFec210.SelectedIndex = index - 1;
+                int index = this.cmbFec210.FindString(ini.IniReadValue("DR206_H", "FEC"));
+                this.cmbFec210.SelectedIndex = index;
                 index = this.cmbPnum.FindString(ini.IniReadValue("DR206_H", "PNUM"));
                 this.cmbPnum.SelectedIndex = index;
 

@@ -355,10 +355,10 @@ namespace DR206_H
                     // seen while querying are logged but not counted.
                     if (setFlag)
                         SetErrParamNum++;
-                    logger.Trace(obj, TraceType.ERROR);
+                    logger.Trace(obj, TraceType.Error);
                 }
                 else
-                    logger.Trace(obj, TraceType.RECEIVED);
+                    logger.Trace(obj, TraceType.RX);
 
                 // In remote mode the reply is routed by the last command sent, and local display
                 // and parsing are skipped entirely.
@@ -501,11 +501,12 @@ namespace DR206_H
             // guard above.
             queryFlag = true;
 
-            // Queries are added in this order: work status, transmit power, protocol, then AFC.
-            orderBuilder.AddQuery(ContentCore.Models.Cmd.WORKSTATUS);//工作状态
-            orderBuilder.AddQuery(ContentCore.Models.Cmd.FREQUENCYVPP);//发射功率
+            // Queries are added in this order: echo, node ID, protocol, then version. The
+            // protocol reply queues the rest.
+            orderBuilder.AddQuery(ContentCore.Models.Cmd.E);//回显
+            orderBuilder.AddQuery(ContentCore.Models.Cmd.NID);//节点ID
             orderBuilder.AddQuery(ContentCore.Models.Cmd.LORAPROT);//查询协议
-            orderBuilder.AddQuery(ContentCore.Models.Cmd.AFC);//Lora AFC读取
+            orderBuilder.AddQuery(ContentCore.Models.Cmd.VER);//版本
 
 
             // Calls the timer tick directly, so the first command goes out at once instead of

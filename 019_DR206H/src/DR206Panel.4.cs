@@ -49,16 +49,16 @@ namespace DR206_H
                     return;
                 }
 
-                orderBuilder.AddSave(Cmd.CmdDA, txtDeviceID.Text);
-                orderBuilder.AddSave(Cmd.CmdPt, "LG210");
+                orderBuilder.AddSave(Cmd.NID, txtDeviceID.Text);
+                orderBuilder.AddSave(Cmd.LORAPROT, "LG210");
 
                 if (rdBtnTc.Checked)
                 {
-                    orderBuilder.AddSave(Cmd.CmdWo, "TRANS");
+                    orderBuilder.AddSave(Cmd.WMODE, "TRANS");
                 }
                 else if (rdBtnZw.Checked)
                 {
-                    orderBuilder.AddSave(Cmd.CmdWo, "NET");
+                    orderBuilder.AddSave(Cmd.WMODE, "NET");
                 }
                 else
                 {
@@ -77,7 +77,7 @@ namespace DR206_H
                     return;
                 }
 
-                orderBuilder.AddSave(Cmd.CmdGW, txtLoraGateWayID.Text);
+                orderBuilder.AddSave(Cmd.GWID, txtLoraGateWayID.Text);
 
                 if (cmbFec210.Text == "")
                 {
@@ -85,7 +85,7 @@ namespace DR206_H
                     return;
                 }
 
-                orderBuilder.AddSave(Cmd.CmdFC, cmbFec210.Text);
+                orderBuilder.AddSave(Cmd.FEC, cmbFec210.Text);
 
                 if (cmbPnum.Text == "")
                 {
@@ -98,7 +98,7 @@ namespace DR206_H
                     return;
                 }
 
-                orderBuilder.AddSave(Cmd.CmdPN, cmbPnum.Text);
+                orderBuilder.AddSave(Cmd.PNUM, cmbPnum.Text);
 
                 // Channel 1 and channel 2 must differ in rate or in channel value. If all four
                 // fields are empty they also compare equal, so the user sees the Ch1Ch2Set error
@@ -127,7 +127,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdC1, cmbChannl1Rate.Text);
+                    orderBuilder.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
 
                     if (cmbChannl2Rate.Text == "")
                     {
@@ -140,7 +140,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdC2, cmbChannl2Rate.Text);
+                    orderBuilder.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
 
                     if (txtChannel1Rate.Text == "")
                     {
@@ -153,7 +153,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdH1, txtChannel1Rate.Text);
+                    orderBuilder.AddSave(Cmd.CH1, txtChannel1Rate.Text);
 
                     if (txtChannel2Rate.Text == "")
                     {
@@ -166,7 +166,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdH2, txtChannel2Rate.Text);
+                    orderBuilder.AddSave(Cmd.CH2, txtChannel2Rate.Text);
                 }
 
                 if (cmbTranPower1.Text == "")
@@ -180,15 +180,15 @@ namespace DR206_H
                     return;
                 }
 
-                orderBuilder.AddSave(Cmd.CmdTP, cmbTranPower1.Text);
+                orderBuilder.AddSave(Cmd.PWR, cmbTranPower1.Text);
 
                 if (rdbtnCADOpen.Checked)
                 {
-                    orderBuilder.AddSave(Cmd.CmdCD, "ON");
+                    orderBuilder.AddSave(Cmd.CAD, "ON");
                 }
                 else if (rdbtnCADClose.Checked)
                 {
-                    orderBuilder.AddSave(Cmd.CmdCD, "OFF");
+                    orderBuilder.AddSave(Cmd.CAD, "OFF");
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace DR206_H
                 // The wake-up order carries data and style joined by a comma. For example, data 10
                 // with style X becomes "10,X". Only the data field is checked, so an empty style
                 // still yields "10,".
-                orderBuilder.AddSave(Cmd.CmdWU, $"{txt210WakeUpData.Text},{cmb210WakeUpStyle.Text}");
+                orderBuilder.AddSave(Cmd.MCU, $"{txt210WakeUpData.Text},{cmb210WakeUpStyle.Text}");
 
                 if (txtSPTimeout.Text == "")
                 {
@@ -222,16 +222,16 @@ namespace DR206_H
                     return;
                 }
 
-                orderBuilder.AddSave(Cmd.CmdSN, txtSPTimeout.Text);
+                orderBuilder.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
                 // The serial settings go as one value in the fixed order baud, data bits, stop
                 // bits, parity, flow control. For example, "9600,8,1,NONE,NONE". None of these
                 // combos is checked, so a blank one leaves an empty field between commas.
                 string tagsi = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
-                orderBuilder.AddSave(Cmd.CmdSI, tagsi);
+                orderBuilder.AddSave(Cmd.UART, tagsi);
             }
             else if (cmbProtolSelect.SelectedIndex == 1)
             {
-                orderBuilder.AddSave(Cmd.CmdPt, "NODE");
+                orderBuilder.AddSave(Cmd.LORAPROT, "NODE");
 
                 string ctag210;
 
@@ -246,7 +246,7 @@ namespace DR206_H
                     ctag210 = "1";
                 }
 
-                orderBuilder.AddSave(Cmd.CmdPX, ctag210);
+                orderBuilder.AddSave(Cmd.PROTSEL, ctag210);
 
                 // Ver1 branch: the work mode, sleep mode, FEC and LBT each need one of their radio
                 // buttons checked. Otherwise the method returns with the earlier orders still in
@@ -258,17 +258,17 @@ namespace DR206_H
                     if (rdbtnPtoPTran.Checked)
                     {
                         ctag1 = "TRANS";
-                        orderBuilder.AddSave(Cmd.CmdWo, ctag1);
+                        orderBuilder.AddSave(Cmd.WMODE, ctag1);
                     }
                     else if (rdBtnDd.Checked)
                     {
                         ctag1 = "FP";
-                        orderBuilder.AddSave(Cmd.CmdWo, ctag1);
+                        orderBuilder.AddSave(Cmd.WMODE, ctag1);
                     }
                     else if (rdbMS.Checked)
                     {
                         ctag1 = "MS";
-                        orderBuilder.AddSave(Cmd.CmdWo, ctag1);
+                        orderBuilder.AddSave(Cmd.WMODE, ctag1);
 
                         // In master/slave mode the repeat count, repeat interval and master/slave
                         // role are required, in that order. They are queued right after the WO
@@ -280,7 +280,7 @@ namespace DR206_H
                             return;
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdRT, txtRepeatNo.Text);
+                        orderBuilder.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
                         if (txtRepeatInterval.Text == "")
                         {
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
@@ -288,7 +288,7 @@ namespace DR206_H
                             return;
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdRI, txtRepeatInterval.Text);
+                        orderBuilder.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
 
                         string ctag21 = "";
                         if (rdbtnMaster.Checked)
@@ -306,7 +306,7 @@ namespace DR206_H
                             return;
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdMS, ctag21);
+                        orderBuilder.AddSave(Cmd.TMODE, ctag21);
                     }
 
                     // This check comes after the MS block, so a missing work mode is only reported
@@ -322,12 +322,12 @@ namespace DR206_H
                     if (rdbtnSleepRun.Checked)
                     {
                         ctag2 = "RUN";
-                        orderBuilder.AddSave(Cmd.CmdSP, ctag2);
+                        orderBuilder.AddSave(Cmd.PMODE, ctag2);
                     }
                     else if (rdbtnSleepWu.Checked)
                     {
                         ctag2 = "WU";
-                        orderBuilder.AddSave(Cmd.CmdSP, ctag2);
+                        orderBuilder.AddSave(Cmd.PMODE, ctag2);
 
                         // The wake-up interval is only required and sent in WU sleep mode. RUN
                         // mode sends SP alone.
@@ -342,7 +342,7 @@ namespace DR206_H
                             return;
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdWT, txtWakeupInterval.Text);
+                        orderBuilder.AddSave(Cmd.WTM, txtWakeupInterval.Text);
                     }
 
                     if (ctag2 == "")
@@ -359,7 +359,7 @@ namespace DR206_H
                         if (rdbUpDownOpen.Checked)
                         {
                             ctag3 = "ON";
-                            orderBuilder.AddSave(Cmd.CmdHP, ctag3);
+                            orderBuilder.AddSave(Cmd.FDMODE, ctag3);
                             if (cmbSendChannel.Text == "")
                             {
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
@@ -369,12 +369,12 @@ namespace DR206_H
 
                             // Only the text before the first '(' is sent, so "5(470MHz)" becomes
                             // "5". Text with no '(' is sent whole.
-                            orderBuilder.AddSave(Cmd.CmdSC, cmbSendChannel.Text.Split('(')[0]);
+                            orderBuilder.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
                         }
                         else if (rdbUpDownClose.Checked)
                         {
                             ctag3 = "OFF";
-                            orderBuilder.AddSave(Cmd.CmdHP, ctag3);
+                            orderBuilder.AddSave(Cmd.FDMODE, ctag3);
                         }
                     }
 
@@ -389,7 +389,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdRC, cmbRcvChannel.Text.Split('(')[0]);
+                    orderBuilder.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
 
                     if (cmbPtoPRate.Text == "")
                     {
@@ -401,7 +401,7 @@ namespace DR206_H
                         }
                         return;
                     }
-                    orderBuilder.AddSave(Cmd.CmdWR, cmbPtoPRate.Text);
+                    orderBuilder.AddSave(Cmd.SPD, cmbPtoPRate.Text);
 
                     if (cmbPtoPPwr.Text == "")
                     {
@@ -414,7 +414,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdTP, cmbPtoPPwr.Text);
+                    orderBuilder.AddSave(Cmd.PWR, cmbPtoPPwr.Text);
 
                     // Unlike the gateway branch, FEC here comes from a pair of radio buttons as
                     // ON/OFF, not from a combo's text.
@@ -433,7 +433,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdFC, ctag4);
+                    orderBuilder.AddSave(Cmd.FEC, ctag4);
 
                     string ctag5 = "";
                     if (rdbLBTOpen.Checked)
@@ -450,7 +450,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdLB, ctag5);
+                    orderBuilder.AddSave(Cmd.LBT, ctag5);
 
                     if (txtTaAddress.Text == "")
                     {
@@ -462,7 +462,7 @@ namespace DR206_H
                         }
                         return;
                     }
-                    orderBuilder.AddSave(Cmd.CmdTA, txtTaAddress.Text);
+                    orderBuilder.AddSave(Cmd.ADDR, txtTaAddress.Text);
 
                     if (txtSPTimeout.Text == "")
                     {
@@ -474,10 +474,10 @@ namespace DR206_H
                         }
                         return;
                     }
-                    orderBuilder.AddSave(Cmd.CmdSN, txtSPTimeout.Text);
+                    orderBuilder.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
 
                     string ctag6 = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
-                    orderBuilder.AddSave(Cmd.CmdSI, ctag6);
+                    orderBuilder.AddSave(Cmd.UART, ctag6);
                 }
                 else
                 {
@@ -487,17 +487,17 @@ namespace DR206_H
                     if (rdbtnPPTran.Checked)
                     {
                         ctag1 = "TRANS";
-                        orderBuilder.AddSave(Cmd.CmdWo, ctag1);
+                        orderBuilder.AddSave(Cmd.WMODE, ctag1);
                     }
                     else if (rdbtnPPFixPoint.Checked)
                     {
                         ctag1 = "FP";
-                        orderBuilder.AddSave(Cmd.CmdWo, ctag1);
+                        orderBuilder.AddSave(Cmd.WMODE, ctag1);
                     }
                     else if (rdbtnPPMasterSlave.Checked)
                     {
                         ctag1 = "MS";
-                        orderBuilder.AddSave(Cmd.CmdWo, ctag1);
+                        orderBuilder.AddSave(Cmd.WMODE, ctag1);
                     }
 
                     // When master/slave mode is set, the role is "1" for master and "0" in every
@@ -508,12 +508,12 @@ namespace DR206_H
                         if (rdbtnPPMaster.Checked)
                         {
                             ctag21 = "1";
-                            orderBuilder.AddSave(Cmd.CmdMS, ctag21);
+                            orderBuilder.AddSave(Cmd.TMODE, ctag21);
                         }
                         else
                         {
                             ctag21 = "0";
-                            orderBuilder.AddSave(Cmd.CmdMS, ctag21);
+                            orderBuilder.AddSave(Cmd.TMODE, ctag21);
                         }
                     }
 
@@ -524,12 +524,12 @@ namespace DR206_H
                         if (rdbtnPPRUN.Checked)
                         {
                             ctag2 = "RUN";
-                            orderBuilder.AddSave(Cmd.CmdSP, ctag2);
+                            orderBuilder.AddSave(Cmd.PMODE, ctag2);
                         }
                         else if (rdbtnPPWU.Checked)
                         {
                             ctag2 = "WU";
-                            orderBuilder.AddSave(Cmd.CmdSP, ctag2);
+                            orderBuilder.AddSave(Cmd.PMODE, ctag2);
                         }
 
                         if (rdbtnPPWU.Checked)
@@ -545,7 +545,7 @@ namespace DR206_H
                                 return;
                             }
 
-                            orderBuilder.AddSave(Cmd.CmdWT, txtPPWakeupTime.Text);
+                            orderBuilder.AddSave(Cmd.WTM, txtPPWakeupTime.Text);
                         }
                     }
 
@@ -561,7 +561,7 @@ namespace DR206_H
                     }
                     else
                     {
-                        orderBuilder.AddSave(Cmd.CmdWR, cmbPPRate.Text);
+                        orderBuilder.AddSave(Cmd.SPD, cmbPPRate.Text);
                     }
 
                     if (cmbPPRcbCH.Text == "")
@@ -574,7 +574,7 @@ namespace DR206_H
                         }
                         return;
                     }
-                    orderBuilder.AddSave(Cmd.CmdRC, cmbPPRcbCH.Text.Split('(')[0]);
+                    orderBuilder.AddSave(Cmd.CH, cmbPPRcbCH.Text.Split('(')[0]);
 
                     if (cmbPPPower.Text == "")
                     {
@@ -587,7 +587,7 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdTP, cmbPPPower.Text);
+                    orderBuilder.AddSave(Cmd.PWR, cmbPPPower.Text);
 
                     if (txtPPDesAddr.Text == "")
                     {
@@ -600,21 +600,21 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdTA, txtPPDesAddr.Text);
+                    orderBuilder.AddSave(Cmd.ADDR, txtPPDesAddr.Text);
 
                     // The FEC value is taken from the combo text as-is, with no emptiness check.
-                    orderBuilder.AddSave(Cmd.CmdFC, cmbPPForCoError.Text);
+                    orderBuilder.AddSave(Cmd.FEC, cmbPPForCoError.Text);
 
                     string ctag5 = "";
                     if (rdbtnPPLBTOpen.Checked)
                     {
                         ctag5 = "ON";
-                        orderBuilder.AddSave(Cmd.CmdLB, ctag5);
+                        orderBuilder.AddSave(Cmd.LBT, ctag5);
                     }
                     else if (rdbtnPPLBTClose.Checked)
                     {
                         ctag5 = "OFF";
-                        orderBuilder.AddSave(Cmd.CmdLB, ctag5);
+                        orderBuilder.AddSave(Cmd.LBT, ctag5);
                     }
 
                     if (txtPPSpInterval.Text == "")
@@ -628,10 +628,10 @@ namespace DR206_H
                         return;
                     }
 
-                    orderBuilder.AddSave(Cmd.CmdSN, txtPPSpInterval.Text);
+                    orderBuilder.AddSave(Cmd.UARTFT, txtPPSpInterval.Text);
 
                     string ctag6 = cmbPPBaudRate.Text + "," + cmbPPDate.Text + "," + cmbPPStop.Text + "," + cmbPPCheck.Text + "," + cmbPPFlowCon.Text;
-                    orderBuilder.AddSave(Cmd.CmdSI, ctag6);
+                    orderBuilder.AddSave(Cmd.UART, ctag6);
 
                     // The advanced block runs only when advanced settings are on and RSSI is
                     // closed. Everything from RL to RU depends on both conditions.
@@ -639,7 +639,7 @@ namespace DR206_H
                     {
                         // RL sends the combo's index, not its text. For example, the third entry
                         // gives "2", and no selection gives "-1". The same applies to AD below.
-                        orderBuilder.AddSave(Cmd.CmdRL, cmbResendNum.SelectedIndex.ToString());
+                        orderBuilder.AddSave(Cmd.RESEND, cmbResendNum.SelectedIndex.ToString());
 
                         // The HP/SC pair is repeated here for transparent mode with the relay
                         // closed. The send channel is required only when up/down is open.
@@ -648,12 +648,12 @@ namespace DR206_H
                             if (rdbtnUpDownOpen.Checked)
                             {
                                 string ctagO = "ON";
-                                orderBuilder.AddSave(Cmd.CmdHP, ctagO);
+                                orderBuilder.AddSave(Cmd.FDMODE, ctagO);
                             }
                             else if (rdbtnUpDownClose.Checked)
                             {
                                 string ctagOff = "OFF";
-                                orderBuilder.AddSave(Cmd.CmdHP, ctagOff);
+                                orderBuilder.AddSave(Cmd.FDMODE, ctagOff);
                             }
 
                             if (rdbtnUpDownOpen.Checked)
@@ -669,7 +669,7 @@ namespace DR206_H
                                     return;
                                 }
 
-                                orderBuilder.AddSave(Cmd.CmdSC, txtPPSendCh.Text.Split('(')[0]);
+                                orderBuilder.AddSave(Cmd.TXCH, txtPPSendCh.Text.Split('(')[0]);
                             }
                         }
 
@@ -685,11 +685,11 @@ namespace DR206_H
                             ctag7 = "0";
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdTS, ctag7);
+                        orderBuilder.AddSave(Cmd.SENDOK, ctag7);
 
-                        orderBuilder.AddSave(Cmd.CmdWM, cmbLoRaPack.Text);
+                        orderBuilder.AddSave(Cmd.MTU, cmbLoRaPack.Text);
 
-                        orderBuilder.AddSave(Cmd.CmdAD, cmbAddData.SelectedIndex.ToString());
+                        orderBuilder.AddSave(Cmd.DATAMODE, cmbAddData.SelectedIndex.ToString());
 
                         if (txtNoDataRestart.Text == "")
                         {
@@ -702,7 +702,7 @@ namespace DR206_H
                             return;
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdTT, txtNoDataRestart.Text);
+                        orderBuilder.AddSave(Cmd.RFTO, txtNoDataRestart.Text);
 
                         string ctag8;
                         if (rdbtnRelayOpen.Checked)
@@ -714,7 +714,7 @@ namespace DR206_H
                             ctag8 = "0";
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdRY, ctag8);
+                        orderBuilder.AddSave(Cmd.RELAY, ctag8);
 
                         // The relay group and rules are required only when the resend count index
                         // is 0 and the relay is open. In every other case ER and RU are not sent.
@@ -731,7 +731,7 @@ namespace DR206_H
                                 return;
                             }
 
-                            orderBuilder.AddSave(Cmd.CmdER, txtRelayGID.Text);
+                            orderBuilder.AddSave(Cmd.RELAYGID, txtRelayGID.Text);
 
                             if ((txtRelayRule1.Text == "") || (txtRelayRule2.Text == ""))
                             {
@@ -764,7 +764,7 @@ namespace DR206_H
                             // The rules are sent as one comma-joined value. For example, 3 and 5
                             // become "3,5".
                             string tstr = $"{txtRelayRule1.Text},{txtRelayRule2.Text}";
-                            orderBuilder.AddSave(Cmd.CmdRU, tstr);
+                            orderBuilder.AddSave(Cmd.RELAYRULE, tstr);
                         }
                     }
 
@@ -785,7 +785,7 @@ namespace DR206_H
                             tagTSR = "2";
                         }
 
-                        orderBuilder.AddSave(Cmd.CmdTSR, tagTSR);
+                        orderBuilder.AddSave(Cmd.LORACSQ, tagTSR);
                     }
                 }
             }
@@ -796,7 +796,7 @@ namespace DR206_H
             if (OrderCmd.lisSendOrders.Count > 0)
             {
                 setFlag = true;
-                orderBuilder.AddQuery(Cmd.CmdCF);
+                orderBuilder.AddQuery(Cmd.SAVE);
                 TmrSendTimer_Tick(null, null);
             }
         }

@@ -33,10 +33,10 @@ namespace DR206_H
                 // and is tagged as a query so its reply comes back through the query branch.
                 orderObject nOrder = new orderObject
                 {
-                    SentText = string.Format("AT+{0}=a\r\n", Cmd.Config_Enter),
-                    ordercmd = Cmd.Config_Enter,
-                    orderstatus = orderStatus.sending,
-                    ordertype = orderType.query,
+                    SentText = string.Format("AT+{0}=a\r\n", Cmd.PASSLOGIN),
+                    ordercmd = Cmd.PASSLOGIN,
+                    orderstatus = orderStatus.osUnExcuted,
+                    ordertype = orderType.QueryOrder,
                     SentNum = 3,
 
                 };
@@ -60,7 +60,7 @@ namespace DR206_H
             orderObject Order = OrderCmd.lisSendOrders[0];
             switch (Order.ordertype)
             {
-                case orderType.query:
+                case orderType.QueryOrder:
                     {
                         // GetQueryOrder sets the order's new status from the reply text. Each
                         // status in the switch below must either return or move the queue forward,
@@ -73,11 +73,11 @@ namespace DR206_H
                         {
                             // A waiting status leaves the order at the head so the next chunk of
                             // the reply is matched against it.
-                            case orderStatus.waiting: return;
-                            case orderStatus.success:
+                            case orderStatus.osWaitResult: return;
+                            case orderStatus.osSuccess:
                                 {
                                     // Line breaks are stripped from the reply before parsing, so
-                                    // the Query_MPIDMode case finds no "\r\n" left to replace.
+                                    // the PASSTIME case finds no "\r\n" left to replace.
                                     sRcv = publicFun.DelRN(sRcv);
                                     // If the control handle is gone, the order is never removed
                                     // from the queue and the timer is not pumped, so the queue
@@ -89,7 +89,7 @@ namespace DR206_H
                                             // in publicFun.lisqueryParams. The set branches later
                                             // look up that list by command and overwrite the entry
                                             // with the value they sent.
-                                            if (Order.ordercmd != Cmd.Config_Save)
+                                            if (Order.ordercmd != Cmd.SAVE)
                                             {
                                                 // The prefix has the form "+<command name>:", taken
                                                 // from the enum name, so command names must match
@@ -110,86 +110,86 @@ namespace DR206_H
                                                 // The success message is logged only when
                                                 // SetErrParamNum is 0, which means no setting failed
                                                 // during that save.
-                                                logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Success);
+                                                logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                             }
                                             switch (Order.ordercmd)
                                             {
-                                                case Cmd.Config_Baud:
-                                                    ShowCheckBox(chbE, sRcv, "+" + Cmd.Config_Baud.ToString() + ":");
+                                                case Cmd.E:
+                                                    ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_DeviceID:
-                                                    ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.Query_DeviceID.ToString() + ":");
+                                                case Cmd.NID:
+                                                    ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_FwVer:
-                                                    ShowTextBox(txtFwVer, sRcv, "+" + Cmd.Query_FwVer.ToString() + ":");
+                                                case Cmd.VER:
+                                                    ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER.ToString() + ":");
                                                     break;
                                                 // The chip reply decides which query set is queued.
                                                 // Replies containing "LG210" choose protocol index 0
                                                 // and the remaining chip replies choose index 1.
                                                 // Several cases below read cmbProtolSelect to pick a
                                                 // control, so this case must be handled before them.
-                                                case Cmd.Query_LoRaChip:
+                                                case Cmd.LORAPROT:
                                                     {
                                                         // Contains is used instead of equality, so any reply
                                                         // that carries "LG210" anywhere counts as that chip.
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_LoRaChip.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.LORAPROT.ToString() + ":");
                                                         if (chip.Contains("LG210"))
                                                         {
                                                             cmbProtolSelect.SelectedIndex = 0;
-                                                            orderBuilder.AddQuery(Cmd.Query_PPVersion);
-                                                            orderBuilder.AddQuery(Cmd.Query_LoraPN);
-                                                            orderBuilder.AddQuery(Cmd.Query_FecMode);
-                                                            orderBuilder.AddQuery(Cmd.Query_Pnum);
-                                                            orderBuilder.AddQuery(Cmd.Query_SendPower);
-                                                            orderBuilder.AddQuery(Cmd.Query_Channel1Rate);
-                                                            orderBuilder.AddQuery(Cmd.Query_Channel2Rate);
-                                                            orderBuilder.AddQuery(Cmd.Query_SplitFre1);
-                                                            orderBuilder.AddQuery(Cmd.Query_SplitFre2);
-                                                            orderBuilder.AddQuery(Cmd.Query_CADCheck);
-                                                            orderBuilder.AddQuery(Cmd.Query_WakeUpMode);
+                                                            orderBuilder.AddQuery(Cmd.WMODE);
+                                                            orderBuilder.AddQuery(Cmd.GWID);
+                                                            orderBuilder.AddQuery(Cmd.FEC);
+                                                            orderBuilder.AddQuery(Cmd.PNUM);
+                                                            orderBuilder.AddQuery(Cmd.PWR);
+                                                            orderBuilder.AddQuery(Cmd.SPD1);
+                                                            orderBuilder.AddQuery(Cmd.SPD2);
+                                                            orderBuilder.AddQuery(Cmd.CH1);
+                                                            orderBuilder.AddQuery(Cmd.CH2);
+                                                            orderBuilder.AddQuery(Cmd.CAD);
+                                                            orderBuilder.AddQuery(Cmd.MCU);
                                                         }
                                                         else
                                                         {
-                                                            // For protocol 1, Query_PPVer is queued first. Its
+                                                            // For protocol 1, PROTSEL is queued first. Its
                                                             // reply removes the queries that do not apply to the
                                                             // detected version, and this only works while those
                                                             // queries are still waiting in the queue.
                                                             cmbProtolSelect.SelectedIndex = 1;
-                                                            orderBuilder.AddQuery(Cmd.Query_PPVer);
-                                                            orderBuilder.AddQuery(Cmd.Query_PPVersion);
-                                                            orderBuilder.AddQuery(Cmd.Query_WorkMode);
-                                                            orderBuilder.AddQuery(Cmd.Query_WorkState);
-                                                            orderBuilder.AddQuery(Cmd.Query_RepeatCount);
-                                                            orderBuilder.AddQuery(Cmd.Query_RepeatInterval);
-                                                            orderBuilder.AddQuery(Cmd.Query_WakeUpInterval);
-                                                            orderBuilder.AddQuery(Cmd.Query_CheckCh);
-                                                            orderBuilder.AddQuery(Cmd.Query_SpreaFactor);
-                                                            orderBuilder.AddQuery(Cmd.Query_SendCh);
-                                                            orderBuilder.AddQuery(Cmd.Query_824num);
-                                                            orderBuilder.AddQuery(Cmd.Query_TaAddress);
-                                                            orderBuilder.AddQuery(Cmd.Query_SendPower);
-                                                            orderBuilder.AddQuery(Cmd.Query_FecMode);
-                                                            orderBuilder.AddQuery(Cmd.Query_LBT);
-                                                            orderBuilder.AddQuery(Cmd.Query_ReSendData);
-                                                            orderBuilder.AddQuery(Cmd.Query_DataError);
-                                                            orderBuilder.AddQuery(Cmd.Query_RelayMode);
-                                                            orderBuilder.AddQuery(Cmd.Query_RelayID);
-                                                            orderBuilder.AddQuery(Cmd.Query_RelayKV);
-                                                            orderBuilder.AddQuery(Cmd.Query_DataMode);
-                                                            orderBuilder.AddQuery(Cmd.Query_ListMode);
-                                                            orderBuilder.AddQuery(Cmd.Query_RestartTime);
-                                                            orderBuilder.AddQuery(Cmd.Query_210version);
+                                                            orderBuilder.AddQuery(Cmd.PROTSEL);
+                                                            orderBuilder.AddQuery(Cmd.WMODE);
+                                                            orderBuilder.AddQuery(Cmd.TMODE);
+                                                            orderBuilder.AddQuery(Cmd.PMODE);
+                                                            orderBuilder.AddQuery(Cmd.RSNUM);
+                                                            orderBuilder.AddQuery(Cmd.SLOT);
+                                                            orderBuilder.AddQuery(Cmd.WTM);
+                                                            orderBuilder.AddQuery(Cmd.FDMODE);
+                                                            orderBuilder.AddQuery(Cmd.CH);
+                                                            orderBuilder.AddQuery(Cmd.TXCH);
+                                                            orderBuilder.AddQuery(Cmd.SPD);
+                                                            orderBuilder.AddQuery(Cmd.ADDR);
+                                                            orderBuilder.AddQuery(Cmd.PWR);
+                                                            orderBuilder.AddQuery(Cmd.FEC);
+                                                            orderBuilder.AddQuery(Cmd.LBT);
+                                                            orderBuilder.AddQuery(Cmd.RESEND);
+                                                            orderBuilder.AddQuery(Cmd.SENDOK);
+                                                            orderBuilder.AddQuery(Cmd.RELAY);
+                                                            orderBuilder.AddQuery(Cmd.RELAYGID);
+                                                            orderBuilder.AddQuery(Cmd.RELAYRULE);
+                                                            orderBuilder.AddQuery(Cmd.MTU);
+                                                            orderBuilder.AddQuery(Cmd.DATAMODE);
+                                                            orderBuilder.AddQuery(Cmd.RFTO);
+                                                            orderBuilder.AddQuery(Cmd.LORACSQ);
                                                         }
                                                         // These two queries are added for both chips. Their
                                                         // cases choose a control based on the protocol and
                                                         // version already set.
-                                                        orderBuilder.AddQuery(Cmd.Query_230);
-                                                        orderBuilder.AddQuery(Cmd.Query_SerialSet);
+                                                        orderBuilder.AddQuery(Cmd.UARTFT);
+                                                        orderBuilder.AddQuery(Cmd.UART);
                                                         break;
                                                     }
-                                                case Cmd.Query_MPIDMode:
+                                                case Cmd.PASSTIME:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_MPIDMode.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.PASSTIME.ToString() + ":");
                                                         chip = chip.Replace("\r\n", "");
                                                         // The reply is parsed as a 1-based value, so "1"
                                                         // selects index 0. A reply that is not a number
@@ -198,9 +198,9 @@ namespace DR206_H
                                                         combLockTime.SelectedIndex = int.Parse(chip) - 1;
                                                     }
                                                     break;
-                                                case Cmd.Query_PPVersion:
+                                                case Cmd.WMODE:
                                                     {
-                                                        String Mode = ParseQueryRcv(sRcv, "+" + Cmd.Query_PPVersion.ToString() + ":");
+                                                        String Mode = ParseQueryRcv(sRcv, "+" + Cmd.WMODE.ToString() + ":");
 
                                                         // The same reply text fills different radio buttons
                                                         // depending on the protocol, so the selected
@@ -255,13 +255,13 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_LoraPN:
-                                                    ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.Query_LoraPN.ToString() + ":");
+                                                case Cmd.GWID:
+                                                    ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID.ToString() + ":");
 
                                                     break;
-                                                case Cmd.Query_FecMode:
+                                                case Cmd.FEC:
                                                     {
-                                                        String Mode = ParseQueryRcv(sRcv, "+" + Cmd.Query_FecMode.ToString() + ":");
+                                                        String Mode = ParseQueryRcv(sRcv, "+" + Cmd.FEC.ToString() + ":");
                                                         if (cmbProtolSelect.SelectedIndex == 0)
                                                         {
                                                             // On the protocol 0 chip, FEC comes back as a
@@ -298,45 +298,45 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_Pnum:
-                                                    ShowCombox(cmbPnum, sRcv, "+" + Cmd.Query_Pnum.ToString() + ":");
+                                                case Cmd.PNUM:
+                                                    ShowCombox(cmbPnum, sRcv, "+" + Cmd.PNUM.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_Channel1Rate:
-                                                    ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.Query_Channel1Rate.ToString() + ":");
+                                                case Cmd.SPD1:
+                                                    ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_Channel2Rate:
-                                                    ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.Query_Channel2Rate.ToString() + ":");
+                                                case Cmd.SPD2:
+                                                    ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_SplitFre1:
-                                                    ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.Query_SplitFre1.ToString() + ":");
+                                                case Cmd.CH1:
+                                                    ShowTextBox(txtChannel1Rate, sRcv, "+" + Cmd.CH1.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_SplitFre2:
+                                                case Cmd.CH2:
 
-                                                    ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.Query_SplitFre2.ToString() + ":");
+                                                    ShowTextBox(txtChannel2Rate, sRcv, "+" + Cmd.CH2.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_SendPower:
+                                                case Cmd.PWR:
                                                     // The transmit power reply goes to one of three
                                                     // combo boxes: the protocol 0 box, the version 1 box
                                                     // or the version 2 box.
                                                     if (cmbProtolSelect.SelectedIndex == 0)
                                                     {
-                                                        ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.Query_SendPower.ToString() + ":");
+                                                        ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                     }
                                                     else
                                                     {
                                                         if (rdbtnVer1.Checked == true)
                                                         {
-                                                            ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.Query_SendPower.ToString() + ":");
+                                                            ShowCombox(cmbPtoPPwr, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                         }
                                                         else
                                                         {
-                                                            ShowCombox(cmbPPPower, sRcv, "+" + Cmd.Query_SendPower.ToString() + ":");
+                                                            ShowCombox(cmbPPPower, sRcv, "+" + Cmd.PWR.ToString() + ":");
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.Query_CADCheck:
+                                                case Cmd.CAD:
                                                     {
-                                                        String Mode = ParseQueryRcv(sRcv, "+" + Cmd.Query_CADCheck.ToString() + ":");
+                                                        String Mode = ParseQueryRcv(sRcv, "+" + Cmd.CAD.ToString() + ":");
                                                         if (cmbProtolSelect.SelectedIndex == 0)
                                                         {
                                                             if (Mode.Contains("OFF"))
@@ -351,23 +351,23 @@ namespace DR206_H
 
                                                         break;
                                                     }
-                                                case Cmd.Query_AppId:
-                                                    ShowTextBox(txtAppId, sRcv, "+" + Cmd.Query_AppId.ToString() + ":");
+                                                case Cmd.AID:
+                                                    ShowTextBox(txtAppId, sRcv, "+" + Cmd.AID.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_RepeatCount:
+                                                case Cmd.RSNUM:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_RepeatCount.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.RSNUM.ToString() + ":");
                                                         txtRepeatNo.Text = chip;
                                                     }
                                                     break;
 
-                                                case Cmd.Query_RepeatInterval:
+                                                case Cmd.SLOT:
 
-                                                    ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.Query_RepeatInterval.ToString() + ":");
+                                                    ShowTextBox(txtRepeatInterval, sRcv, "+" + Cmd.SLOT.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_WorkMode:
+                                                case Cmd.TMODE:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_WorkMode.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.TMODE.ToString() + ":");
                                                         if (rdbtnVer1.Checked == true)
                                                         {
                                                             // In version 1, only "0" and "1" are recognised. In
@@ -395,9 +395,9 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_WorkState:
+                                                case Cmd.PMODE:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_WorkState.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.PMODE.ToString() + ":");
                                                         if (chip == "RUN")
                                                         {
                                                             if (rdbtnVer1.Checked == true)
@@ -424,69 +424,69 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_824num:
+                                                case Cmd.SPD:
                                                     // This reply is only shown for protocol 1 and is
                                                     // ignored on protocol 0.
                                                     if (cmbProtolSelect.SelectedIndex == 1)
                                                     {
                                                         if (rdbtnVer1.Checked == true)
-                                                        { ShowCombox(cmbPtoPRate, sRcv, "+" + Cmd.Query_824num.ToString() + ":"); }
+                                                        { ShowCombox(cmbPtoPRate, sRcv, "+" + Cmd.SPD.ToString() + ":"); }
                                                         else
-                                                        { ShowCombox(cmbPPRate, sRcv, "+" + Cmd.Query_824num.ToString() + ":"); }
+                                                        { ShowCombox(cmbPPRate, sRcv, "+" + Cmd.SPD.ToString() + ":"); }
                                                     }
                                                     break;
-                                                case Cmd.Query_SpreaFactor:
+                                                case Cmd.CH:
                                                     {
                                                         if (cmbProtolSelect.SelectedIndex == 1)
                                                         {
                                                             if (rdbtnVer1.Checked == true)
                                                             {
-                                                                ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.Query_SpreaFactor.ToString() + ":");
+                                                                ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                                 // With the up/down option closed, the receive value
                                                                 // is copied into the send channel as well. This
-                                                                // relies on Query_CheckCh being answered earlier,
+                                                                // relies on FDMODE being answered earlier,
                                                                 // which it is in the protocol 1 queue order.
                                                                 if (rdbUpDownClose.Checked == true)
                                                                 {
-                                                                    ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.Query_SpreaFactor.ToString() + ":");
+                                                                    ShowCombox(cmbSendChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                                 }
 
                                                             }
                                                             else
                                                             {
-                                                                ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.Query_SpreaFactor.ToString() + ":");
+                                                                ShowTextBox(cmbPPRcbCH, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                             }
 
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_seqFwdErrorCount:
+                                                case Cmd.RLYSDL:
                                                     break;
-                                                case Cmd.Query_WakeUpInterval:
+                                                case Cmd.WTM:
                                                     if (cmbProtolSelect.SelectedIndex == 1)
                                                     {
                                                         if (rdbtnVer1.Checked == true)
                                                         {
 
-                                                            ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.Query_WakeUpInterval.ToString() + ":");
+                                                            ShowTextBox(txtWakeupInterval, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                         }
                                                         else
                                                         {
-                                                            ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.Query_WakeUpInterval.ToString() + ":");
+                                                            ShowTextBox(txtPPWakeupTime, sRcv, "+" + Cmd.WTM.ToString() + ":");
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.Query_Uplink:
+                                                case Cmd.REPORT:
                                                     break;
-                                                case Cmd.Query_220:
-                                                    ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.Query_220.ToString() + ":");
+                                                case Cmd.RTO:
+                                                    ShowTextBox(txt220SendTO, sRcv, "+" + Cmd.RTO.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_150:
-                                                    ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.Query_150.ToString() + ":");
+                                                case Cmd.ITM:
+                                                    ShowTextBox(txt220SpWaitTime, sRcv, "+" + Cmd.ITM.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_PPVer:
+                                                case Cmd.PROTSEL:
                                                     {
-                                                        String vmode = ParseQueryRcv(sRcv, "+" + Cmd.Query_PPVer.ToString() + ":");
+                                                        String vmode = ParseQueryRcv(sRcv, "+" + Cmd.PROTSEL.ToString() + ":");
                                                         // The version reply selects version 1 or 2 and
                                                         // removes the queued queries that belong only to the
                                                         // other version. A reply other than "0" or "1"
@@ -494,38 +494,38 @@ namespace DR206_H
                                                         if (vmode == "0")
                                                         {
                                                             this.rdbtnVer1.Checked = true;
-                                                            orderBuilder.RemoveQuery(Cmd.Query_ReSendData);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_DataError);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_RelayMode);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_RelayID);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_RelayKV);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_DataMode);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_ListMode);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_RestartTime);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_210version);
+                                                            orderBuilder.RemoveQuery(Cmd.RESEND);
+                                                            orderBuilder.RemoveQuery(Cmd.SENDOK);
+                                                            orderBuilder.RemoveQuery(Cmd.RELAY);
+                                                            orderBuilder.RemoveQuery(Cmd.RELAYGID);
+                                                            orderBuilder.RemoveQuery(Cmd.RELAYRULE);
+                                                            orderBuilder.RemoveQuery(Cmd.MTU);
+                                                            orderBuilder.RemoveQuery(Cmd.DATAMODE);
+                                                            orderBuilder.RemoveQuery(Cmd.RFTO);
+                                                            orderBuilder.RemoveQuery(Cmd.LORACSQ);
                                                         }
                                                         else if (vmode == "1")
                                                         {
                                                             this.rdbtnVer2.Checked = true;
-                                                            orderBuilder.RemoveQuery(Cmd.Query_RepeatCount);
-                                                            orderBuilder.RemoveQuery(Cmd.Query_RepeatInterval);
+                                                            orderBuilder.RemoveQuery(Cmd.RSNUM);
+                                                            orderBuilder.RemoveQuery(Cmd.SLOT);
                                                         }
 
                                                         break;
                                                     }
-                                                case Cmd.Query_TaAddress:
+                                                case Cmd.ADDR:
                                                     if (rdbtnVer1.Checked == true)
                                                     {
-                                                        ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.Query_TaAddress.ToString() + ":");
+                                                        ShowTextBox(txtTaAddress, sRcv, "+" + Cmd.ADDR.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.Query_TaAddress.ToString() + ":");
+                                                        ShowTextBox(txtPPDesAddr, sRcv, "+" + Cmd.ADDR.ToString() + ":");
                                                     }
                                                     break;
-                                                case Cmd.Query_SendCh:
+                                                case Cmd.TXCH:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_SendCh.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.TXCH.ToString() + ":");
                                                         if (rdbtnVer1.Checked == true)
                                                         {
                                                             // FindString returns -1 when no item starts with the
@@ -539,9 +539,9 @@ namespace DR206_H
                                                     }
 
                                                     break;
-                                                case Cmd.Query_CheckCh:
+                                                case Cmd.FDMODE:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_CheckCh.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.FDMODE.ToString() + ":");
                                                         if (rdbtnVer1.Checked == true)
                                                         {
                                                             if (chip == "ON")
@@ -569,9 +569,9 @@ namespace DR206_H
 
                                                         break;
                                                     }
-                                                case Cmd.Query_LBT:
+                                                case Cmd.LBT:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_LBT.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.LBT.ToString() + ":");
                                                         if (chip == "ON")
                                                         {
                                                             if (rdbtnVer1.Checked == true)
@@ -597,17 +597,17 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_ReSendData:
+                                                case Cmd.RESEND:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_ReSendData.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.RESEND.ToString() + ":");
                                                         // The reply is used directly as a 0-based index, so
                                                         // "0" selects the first item.
                                                         cmbResendNum.SelectedIndex = int.Parse(chip);
                                                         break;
                                                     }
-                                                case Cmd.Query_DataError:
+                                                case Cmd.SENDOK:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_DataError.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.SENDOK.ToString() + ":");
                                                         // Only "0" means closed. Any other reply counts as
                                                         // open.
                                                         if (chip == "0")
@@ -620,9 +620,9 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_RelayMode:
+                                                case Cmd.RELAY:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_RelayMode.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.RELAY.ToString() + ":");
                                                         if (chip == "0")
                                                         {
                                                             rdbtnRelayClose.Checked = true;
@@ -633,12 +633,12 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_RelayID:
-                                                    ShowTextBox(txtRelayGID, sRcv, "+" + Cmd.Query_RelayID.ToString() + ":");
+                                                case Cmd.RELAYGID:
+                                                    ShowTextBox(txtRelayGID, sRcv, "+" + Cmd.RELAYGID.ToString() + ":");
                                                     break;
-                                                case Cmd.Query_RelayKV:
+                                                case Cmd.RELAYRULE:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_RelayKV.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.RELAYRULE.ToString() + ":");
                                                         String[] arr2 = chip.Split(new char[] { ',' });
                                                         // Only a reply with exactly two comma-separated
                                                         // parts is shown. Any other shape leaves the text
@@ -650,25 +650,25 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_DataMode:
+                                                case Cmd.MTU:
                                                     {
-                                                        ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.Query_DataMode.ToString() + ":");
+                                                        ShowCombox(cmbLoRaPack, sRcv, "+" + Cmd.MTU.ToString() + ":");
                                                         break;
                                                     }
-                                                case Cmd.Query_ListMode:
+                                                case Cmd.DATAMODE:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_ListMode.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.DATAMODE.ToString() + ":");
                                                         cmbAddData.SelectedIndex = int.Parse(chip);
                                                         break;
                                                     }
-                                                case Cmd.Query_RestartTime:
+                                                case Cmd.RFTO:
                                                     {
-                                                        ShowTextBox(txtNoDataRestart, sRcv, "+" + Cmd.Query_RestartTime.ToString() + ":");
+                                                        ShowTextBox(txtNoDataRestart, sRcv, "+" + Cmd.RFTO.ToString() + ":");
                                                         break;
                                                     }
-                                                case Cmd.Query_210version://测试单元Lora信号
+                                                case Cmd.LORACSQ://测试单元Lora信号
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_210version.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.LORACSQ.ToString() + ":");
                                                         // "0" and "1" map to the first two options, and
                                                         // every other reply selects SNR.
                                                         if (chip == "0")
@@ -685,9 +685,9 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_WakeUpMode:
+                                                case Cmd.MCU:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_WakeUpMode.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.MCU.ToString() + ":");
                                                         String[] arr2 = chip.Split(new char[] { ',' });
                                                         if (arr2.Length == 2)
                                                         {
@@ -696,21 +696,21 @@ namespace DR206_H
                                                         }
                                                         break;
                                                     }
-                                                case Cmd.Query_230:
+                                                case Cmd.UARTFT:
                                                     // This one value fills a version 2 box on protocol 1
                                                     // and a different box in every other case.
                                                     if (rdbtnVer2.Checked == true && cmbProtolSelect.SelectedIndex == 1)
                                                     {
-                                                        ShowTextBox(txtPPSpInterval, sRcv, "+" + Cmd.Query_230.ToString() + ":");
+                                                        ShowTextBox(txtPPSpInterval, sRcv, "+" + Cmd.UARTFT.ToString() + ":");
                                                     }
                                                     else
                                                     {
-                                                        ShowTextBox(txtSPTimeout, sRcv, "+" + Cmd.Query_230.ToString() + ":");
+                                                        ShowTextBox(txtSPTimeout, sRcv, "+" + Cmd.UARTFT.ToString() + ":");
                                                     }
                                                     break;
-                                                case Cmd.Query_SerialSet:
+                                                case Cmd.UART:
                                                     {
-                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.Query_SerialSet.ToString() + ":");
+                                                        String chip = ParseQueryRcv(sRcv, "+" + Cmd.UART.ToString() + ":");
                                                         String[] arr2 = chip.Split(new char[] { ',' });
 
                                                         // The serial reply takes the form
@@ -825,39 +825,39 @@ namespace DR206_H
                                 }
 
                             // An unauthorized reply drops every pending order.
-                            case orderStatus.Unauthorized:
+                            case orderStatus.osFailure:
                                 {
                                     OrderCmd.lisSendOrders.Clear();
                                     return;
                                 }
-                            case orderStatus.pswd:
+                            case orderStatus.osERR0:
                                 {
                                     // The password dialog is modal and is opened from this
                                     // handler. Cancelling it clears the whole queue.
                                     String pswd;
                                     if (MyMessageBox.ShowPasswordDialog(this, out pswd) == true)
                                     {
-                                        Order.orderstatus = orderStatus.sending;
+                                        Order.orderstatus = orderStatus.osUnExcuted;
                                         // If the failed order is itself the enter command, its
                                         // text is rewritten with the password and sent again.
                                         // Otherwise a new enter order goes to the head, and the
                                         // failed order stays queued behind it with its status
                                         // reset to sending so it is retried.
-                                        if (Order.ordercmd != Cmd.Config_Enter)
+                                        if (Order.ordercmd != Cmd.PASSLOGIN)
                                         {
                                             orderObject nOrder = new orderObject
                                             {
-                                                SentText = string.Format("AT+{0}={1}\r\n", Cmd.Config_Enter, pswd),
-                                                ordercmd = Cmd.Config_Enter,
-                                                orderstatus = orderStatus.sending,
-                                                ordertype = orderType.query,
+                                                SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pswd),
+                                                ordercmd = Cmd.PASSLOGIN,
+                                                orderstatus = orderStatus.osUnExcuted,
+                                                ordertype = orderType.QueryOrder,
                                                 SentNum = 3,
                                             };
                                             OrderCmd.lisSendOrders.Insert(0, nOrder);
                                         }
                                         else
                                         {
-                                            Order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.Config_Enter, pswd);
+                                            Order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pswd);
                                         }
                                         TmrSendTimer_Tick(null, null);
                                     }
@@ -867,7 +867,7 @@ namespace DR206_H
                                     }
                                     return;
                                 }
-                            case orderStatus.error:
+                            case orderStatus.osERR2:
                                 {
                                     // A failed order is dropped without retrying, and the next
                                     // order is sent.
@@ -881,14 +881,14 @@ namespace DR206_H
                     }
                 // Set orders are matched by GetSaveOrder instead of GetQueryOrder. Unlike the
                 // query branch, this branch runs on the calling thread with no UI callback.
-                case orderType.set_save:
+                case orderType.SaveOrder:
                     {
                         Order.orderstatus = orderBuilder.GetSaveOrder(sRcv, Order.ordercmd.ToString());
                         publicFun.DelRN(Order.ordercmd.ToString());
                         switch (Order.orderstatus)
                         {
-                            case orderStatus.waiting: return;
-                            case orderStatus.success:
+                            case orderStatus.osWaitResult: return;
+                            case orderStatus.osSuccess:
                                 {
                                     QueryParam qp = publicFun.lisqueryParams.Find(tx => { return tx.cmd == Order.ordercmd; });
                                     if (qp != null)
@@ -903,32 +903,32 @@ namespace DR206_H
                                     // them.
                                     break;
                                 }
-                            case orderStatus.Unauthorized:
+                            case orderStatus.osFailure:
                                 {
                                     OrderCmd.lisSendOrders.Clear();
                                     return;
                                 }
-                            case orderStatus.pswd:
+                            case orderStatus.osERR0:
                                 {
                                     String pswd;
                                     if (MyMessageBox.ShowPasswordDialog(this, out pswd) == true)
                                     {
-                                        Order.orderstatus = orderStatus.sending;
-                                        if (Order.ordercmd != Cmd.Config_Enter)
+                                        Order.orderstatus = orderStatus.osUnExcuted;
+                                        if (Order.ordercmd != Cmd.PASSLOGIN)
                                         {
                                             orderObject nOrder = new orderObject
                                             {
-                                                SentText = string.Format("AT+{0}={1}\r\n", Cmd.Config_Enter, pswd),
-                                                ordercmd = Cmd.Config_Enter,
-                                                orderstatus = orderStatus.sending,
-                                                ordertype = orderType.query,
+                                                SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pswd),
+                                                ordercmd = Cmd.PASSLOGIN,
+                                                orderstatus = orderStatus.osUnExcuted,
+                                                ordertype = orderType.QueryOrder,
                                                 SentNum = 3,
                                             };
                                             OrderCmd.lisSendOrders.Insert(0, nOrder);
                                         }
                                         else
                                         {
-                                            Order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.Config_Enter, pswd);
+                                            Order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pswd);
                                         }
                                         TmrSendTimer_Tick(null, null);
                                     }
@@ -938,7 +938,7 @@ namespace DR206_H
                                     }
                                     return;
                                 }
-                            case orderStatus.error:
+                            case orderStatus.osERR2:
                                 {
                                     OrderCmd.lisSendOrders.Remove(Order);
                                     TmrSendTimer_Tick(null, null);
@@ -948,14 +948,14 @@ namespace DR206_H
                         break;
                     }
                 // This branch handles replies exactly as the set_save branch does.
-                case orderType.set_noSave:
+                case orderType.CommandOrder:
                     {
                         Order.orderstatus = orderBuilder.GetSaveOrder(sRcv, Order.ordercmd.ToString());
                         publicFun.DelRN(Order.ordercmd.ToString());
                         switch (Order.orderstatus)
                         {
-                            case orderStatus.waiting: return;
-                            case orderStatus.success:
+                            case orderStatus.osWaitResult: return;
+                            case orderStatus.osSuccess:
                                 {
                                     QueryParam qp = publicFun.lisqueryParams.Find(tx => { return tx.cmd == Order.ordercmd; });
                                     if (qp != null)
@@ -966,32 +966,32 @@ namespace DR206_H
                                     TmrSendTimer_Tick(null, null);
                                     break;
                                 }
-                            case orderStatus.Unauthorized:
+                            case orderStatus.osFailure:
                                 {
                                     OrderCmd.lisSendOrders.Clear();
                                     return;
                                 }
-                            case orderStatus.pswd:
+                            case orderStatus.osERR0:
                                 {
                                     String pswd;
                                     if (MyMessageBox.ShowPasswordDialog(this, out pswd) == true)
                                     {
-                                        Order.orderstatus = orderStatus.sending;
-                                        if (Order.ordercmd != Cmd.Config_Enter)
+                                        Order.orderstatus = orderStatus.osUnExcuted;
+                                        if (Order.ordercmd != Cmd.PASSLOGIN)
                                         {
                                             orderObject nOrder = new orderObject
                                             {
-                                                SentText = string.Format("AT+{0}={1}\r\n", Cmd.Config_Enter, pswd),
-                                                ordercmd = Cmd.Config_Enter,
-                                                orderstatus = orderStatus.sending,
-                                                ordertype = orderType.query,
+                                                SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pswd),
+                                                ordercmd = Cmd.PASSLOGIN,
+                                                orderstatus = orderStatus.osUnExcuted,
+                                                ordertype = orderType.QueryOrder,
                                                 SentNum = 3,
                                             };
                                             OrderCmd.lisSendOrders.Insert(0, nOrder);
                                         }
                                         else
                                         {
-                                            Order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.Config_Enter, pswd);
+                                            Order.SentText = string.Format("AT+{0}={1}\r\n", Cmd.PASSLOGIN, pswd);
                                         }
                                         TmrSendTimer_Tick(null, null);
                                     }
@@ -1001,7 +1001,7 @@ namespace DR206_H
                                     }
                                     return;
                                 }
-                            case orderStatus.error:
+                            case orderStatus.osERR2:
                                 {
                                     OrderCmd.lisSendOrders.Remove(Order);
                                     TmrSendTimer_Tick(null, null);

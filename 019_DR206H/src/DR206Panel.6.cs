@@ -1,7 +1,6 @@
 using ContentCore;
 using ContentCore.Abstracts;
 using ContentCore.Communication;
-using ContentCore.Enums;
 using ContentCore.Events;
 using ContentCore.Models;
 using ContentCore.Util;
@@ -12,7 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ContentCore.Properties;
 using System.Threading.Tasks;
-using static UserControls.TextToSpeech;
 
 namespace DR206_H
 {
@@ -48,10 +46,10 @@ namespace DR206_H
                 {
                     // First send of an order resets the retry count, so each order gets its own
                     // SentNum retries and does not inherit the count of the one before.
-                    case orderStatus.orderUnSend:
+                    case orderStatus.osUnExcuted:
                         {
                             orderSendNum = 0;
-                            orderObject.orderstatus = orderStatus.orderSending;
+                            orderObject.orderstatus = orderStatus.osWaitResult;
                             // The 100 ms pause comes before every write, so consecutive commands
                             // reach the module at least 100 ms apart.
                             Thread.Sleep(100);
@@ -60,23 +58,23 @@ namespace DR206_H
                         }
                     // A finished reply ends the whole batch, so any orders still queued behind it
                     // are dropped and not sent.
-                    case orderStatus.orderReceiveFinish:
+                    case orderStatus.osFailure:
                         {
                             OrderCmd.lisSendOrders.Clear();
                             break;
                         }
-                    case orderStatus.orderReceiveSuccess:
+                    case orderStatus.osSuccess:
                         {
                             OrderCmd.lisSendOrders.Remove(orderObject);
                             break;
                         }
                     // Still marked as sending on a later tick means no reply has moved the order
                     // on yet, so this branch handles retry and timeout.
-                    case orderStatus.orderSending:
+                    case orderStatus.osWaitResult:
                         {
                             // Orders of type orderRe are dropped here after one send and are never
                             // retried or timed out.
-                            if (orderObject.ordertype == orderType.orderRe)
+                            if (orderObject.ordertype == orderType.CommandOrder)
                             {
                                 OrderCmd.lisSendOrders.Remove(orderObject);
                                 break;
@@ -86,7 +84,7 @@ namespace DR206_H
                             // after that.
                             if (orderSendNum >= orderObject.SentNum)
                             {
-                                orderObject.orderstatus = orderStatus.orderSendTimeout;
+                                orderObject.orderstatus = orderStatus.osRequestTimeout;
                             }
                             else
                             {
@@ -99,7 +97,7 @@ namespace DR206_H
                     // A timeout clears the whole queue, so no later command in the batch is sent.
                     // The carriage return and line feed are stripped so the log line stays on one
                     // line.
-                    case orderStatus.orderSendTimeout:
+                    case orderStatus.osRequestTimeout:
                         {
                             OrderCmd.lisSendOrders.Clear();
                             logger.Trace(orderObject.SentText.Replace("\r", "").Replace("\n", "") + (LanguageManager.Instance.getLocaltionStr("SendTimeout")), TraceType.Info);
@@ -197,7 +195,7 @@ namespace DR206_H
             if (CommandSender.Instance == null) { return; }
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.NoOpen);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbE.Checked)
@@ -359,7 +357,7 @@ namespace DR206_H
                     }
                     if (!CommandSender.Instance.IsOpen)
                     {
-                        logger.Trace("", ContentCore.Events.TraceType.NoOpen);
+                        logger.Trace("", ContentCore.Events.TraceType.SPNotOpen);
                         return;
                     }
                     if (cmbProtolSelect.SelectedIndex == 0)
@@ -448,7 +446,7 @@ namespace DR206_H
             if (CommandSender.Instance == null) { return; }
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("", TraceType.NoOpen);
+                logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
             if (chbPPEcho.Checked)
@@ -595,7 +593,7 @@ namespace DR206_H
                 chbAdvSet.Enabled = true;
             }
         }
-        public async Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout)
+        public override async Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout = 5000)
         {
             try
             {
@@ -631,7 +629,7 @@ namespace DR206_H
         {
             if (!CommandSender.Instance.IsOpen)
             {
-                logger.Trace("串口未打开", TraceType.NoOpen);
+                logger.Trace("串口未打开", TraceType.SPNotOpen);
                 return;
             }
 

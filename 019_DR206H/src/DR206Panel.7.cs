@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ContentCore;
 using ContentCore.Abstracts;
 using ContentCore.Communication;
-using ContentCore.EnumType;
 using ContentCore.Events;
 using ContentCore.Models;
 using ContentCore.Util;

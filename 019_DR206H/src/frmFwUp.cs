@@ -1,7 +1,6 @@
 using ContentCore;
 using ContentCore.Abstracts;
 using ContentCore.Communication;
-using ContentCore.EnumType;
 using ContentCore.Events;
 using ContentCore.Models;
 using ContentCore.Util;

@@ -8,6 +8,7 @@ using ContentCore.Communication;
 using ContentCore.Events;
 using ContentCore.Log;
 using ContentCore.Models;
+using ContentCore.Util;
 using GalvoNex.Models;
 
 namespace GalvoNex
@@ -144,7 +145,7 @@ namespace GalvoNex
             var config = ConnectConfig.Instance;
             if ((string)cmbComm.SelectedItem == nameof(ConnectType.Socket))
             {
-                using (var search = new NetConnectForm())
+                using (var search = new NetConnectForm(new BroadcastManager(), OperateIniFile.ReadInIPara("BasicSet", "SearchPro")))
                     if (search.ShowDialog(this) != DialogResult.OK || NetConnectForm.currentDev == null) return;
                 config.Type = ConnectType.Socket;
                 Panel.ConnectNet();

@@ -9,7 +9,7 @@ namespace GalvoNex
     /// <summary>
     /// Maps each product name of devices.json to its panel and to the device's own forms.
     /// </summary>
-    internal class Product
+    public class Product
     {
         public Func<ISimpleLogger, BaseContent> CreatePanel;
         public List<KeyValuePair<string, Func<BaseContent, ISimpleLogger, Form>>> Forms = new List<KeyValuePair<string, Func<BaseContent, ISimpleLogger, Form>>>();
@@ -21,12 +21,21 @@ namespace GalvoNex
         }
     }
 
-    internal static class Products
+    public static class Products
     {
         public static readonly Dictionary<string, Product> All = new Dictionary<string, Product>
         {
             ["DR124"] = new Product { CreatePanel = logger => new DR124.DR124Panel(logger) }
                 .Form("Firmware upgrade", (panel, logger) => new DR124.frmFwUp(logger)),
+            ["L101-L-P-H10"] = new Product { CreatePanel = logger => new App.Bootstrap.L101_L_P_H10Panel(logger) },
+            ["DR206-H"] = new Product { CreatePanel = logger => new DR206_H.DR206Panel(logger) }
+                .Form("Firmware upgrade", (panel, logger) => new DR206_H.frmFwUp(logger)),
+            ["LG206-L-C-H10"] = new Product { CreatePanel = logger => new Placeholder.LG206V2Panel(logger) },
+            ["LG206-L-P-H10"] = new Product { CreatePanel = logger => new LG206V2.LG206_L_P_H10Panel(logger) },
+            ["LG206-L-H20"] = new Product { CreatePanel = logger => new LG206_L_H20.FENRINIX_LG206_LPanel(logger) },
+            ["L101-L-C-H10"] = new Product { CreatePanel = logger => new Demo.L101_L_C_H10Panel(logger) },
+            ["L101-L-H20"] = new Product { CreatePanel = logger => new L101_L_H20.WH_L101_LPanel(logger) },
+            ["LG210-H"] = new Product { CreatePanel = logger => new LG210_H.LG210PanelNew(logger, new ContentCore.Network.UdpSocketDeviceManager(), Microsoft.Extensions.Logging.Abstractions.NullLogger<LG210_H.LG210PanelNew>.Instance) },
         };
     }
 }

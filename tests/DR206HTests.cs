@@ -1,0 +1,200 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ContentCore.Communication;
+using Localization;
+using Tests.Support;
+using Xunit;
+
+/// <summary>
+/// The DR206-H jobs, run from the program's start (MainForm) against the device stand-in.
+/// </summary>
+public class DR206HTests
+{
+    private static void Set(Gui app, Form form, string name, string text) => app.Ui(() => { form.Controls.Find(name, true).First().Text = text; });
+
+    private static string Get(Gui app, Form form, string name) => app.Ui(() => form.Controls.Find(name, true).First().Text);
+
+    private static void Press(Form form, string name) => form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(name, true).First()).PerformClick()));
+
+    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
+
+    private static void Select(Gui app, Control owner, string combo, int index) => app.Ui(() => { ((ComboBox)owner.Controls.Find(combo, true).First()).SelectedIndex = index; });
+
+    private static void Query(Gui app, string lastBox)
+    {
+        app.Click("btnQuery");
+        Assert.True(Gui.WaitUntil(() => app.Text(lastBox) == "10" && !DR206_H.DR206Panel.queryFlag, 30000), "query did not fill the panel");
+    }
+
+    [Fact]
+    public void ReadBothBranchesWriteAndSwitches()
+    {
+        using (var device = new StandIn("dr206h"))
+        using (var app = new Gui("DR206-H"))
+        {
+            app.Open(device);
+            Query(app, "txtPPSpInterval"); // NODE branch, version 2
+            Assert.Equal("0001", app.Text("txtDeviceID"));
+            Assert.Equal("V1.0.0", app.Text("txtFwVer"));
+            Assert.Equal("8680", app.Text("cmbPPRcbCH"));
+            Assert.Equal("10", app.Text("cmbPPRate"));
+
+            Select(app, app.Form, "cmbProtolSelect", 0);
+            Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
+            app.Ui(() => app.Find<CheckBox>("chbE").Checked = true);
+            Assert.True(device.Received("RX AT+E=ON\\r\\n"), device.Log());
+
+            Query(app, "txtSPTimeout"); // LG210 branch
+            Assert.Equal("00000001", app.Text("txtLoraGateWayID"));
+            Assert.Equal("2", app.Text("cmbFec210"));
+            Assert.Equal("8690", app.Text("txtChannel2Rate"));
+
+            app.SetText("txtLoraGateWayID", "0000ABCD");
+            app.Click("btnSet");
+            Assert.True(device.Received("RX AT+SAVE?"), device.Log());
+            Assert.Equal("0000ABCD", device.State()["GWID"]);
+            Assert.True(app.TraceHas(Loc("SetSuc")));
+
+            device.ClearLog();
+            app.SetText("txtLoraGateWayID", "");
+            app.Click("btnSet");
+            Assert.True(app.TraceHas(Loc("GateWayID") + Loc("ControlNull")));
+            Assert.False(device.Received("RX AT+", 1500), device.Log());
+
+            app.Click("btnOpen");
+            Assert.True(Gui.WaitUntil(() => app.Text("btnOpen") == "Open"));
+            Assert.False(CommandSender.Instance.IsOpen);
+        }
+    }
+
+    [Fact]
+    public void ExportImportKeepsFec()
+    {
+        var path = Path.Combine(Path.GetTempPath(), "dr206h-" + Guid.NewGuid().ToString("N") + ".ini");
+        using (var app = new Gui("DR206-H"))
+        {
+            Select(app, app.Form, "cmbProtolSelect", 0);
+            Select(app, app.Form, "cmbFec210", 2);
+            app.Form.BeginInvoke(new Action(() => app.Form.Panel.ExportParams(path)));
+            var box = app.Dialog("MessageBoxForm");
+            app.Ui(() => box.Close());
+            Assert.Contains("FEC=3", File.ReadAllText(path));
+            Assert.DoesNotContain("[LG207_H]", File.ReadAllText(path));
+
+            Select(app, app.Form, "cmbFec210", 0);
+            app.Ui(() => app.Form.Panel.ImportParams(path));
+            Assert.Equal("3", app.Text("cmbFec210"));
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void SendCommandLockTimeAndPassword()
+    {
+        using (var device = new StandIn("dr206h"))
+        using (var app = new Gui("DR206-H"))
+        {
+            app.Open(device);
+            app.SetText("txtSend", "AT+VER?\r\n");
+            app.Click("btnSend");
+            Assert.True(device.Received("RX AT+VER?"), device.Log());
+
+            Select(app, app.Form, "combLockTime", 29);
+            app.Click("btnChangeLockTime");
+            Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
+
+            app.Click("btnChangePassword");
+            var dialog = app.Dialog("ChangePassword");
+            Set(app, dialog, "txtOldPassword", "123456");
+            Set(app, dialog, "txtNewPassword", "654321");
+            Press(dialog, "btnOk");
+            Assert.True(device.Received("RX AT+PASSWRITE=654321\\r\\n"), device.Log());
+            Assert.Equal("654321", device.State()["@password"]);
+        }
+    }
+
+    [Fact]
+    public void RemoteSetReadScanWriteReboot()
+    {
+        using (var device = new StandIn("dr206h"))
+        using (var app = new Gui("DR206-H"))
+        {
+            app.Open(device);
+            app.Click("btnRemoteSet");
+            var form = app.Dialog("frmRemoteSet");
+            Assert.True(device.Received("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
+            System.Threading.Thread.Sleep(1000); // the switch's own wait ends before the next command
+            Select(app, form, "cmbSetType", 0);
+            Set(app, form, "txtDevID", "0002");
+            Press(form, "btnRead");
+            Assert.True(Gui.WaitUntil(() => Get(app, form, "txtPPDesAddr") == "0001" && Get(app, form, "txtSCANWORD") == "DR206SCAN", 20000), device.Log());
+            Assert.Equal("10", Get(app, form, "txtUARTFT"));
+
+            Select(app, form, "cmbSetType", 1);
+            Set(app, form, "txtTimeOutTime", "1");
+            Press(form, "btnSearch");
+            Assert.True(Gui.WaitUntil(() => app.Ui(() => ((DataGridView)form.Controls.Find("dgvSCANList", true)[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)) == 2), device.Log());
+
+            Select(app, form, "cmbSetType", 0);
+            Set(app, form, "txtUARTFT", "25");
+            Press(form, "btnSave");
+            var box = app.Dialog("MessageBoxForm", 20000);
+            Assert.NotNull(box);
+            app.Ui(() => box.Close());
+            Assert.Contains("UARTFT:25", device.State()["@node.0002"]);
+            Assert.Contains("@restarts:1", device.State()["@node.0002"]);
+            app.Ui(() => form.Close());
+        }
+    }
+
+    [Fact]
+    public void LockedDevicePromptsAndContinues()
+    {
+        using (var device = new StandIn("dr206h", "--lock", "123456"))
+        using (var app = new Gui("DR206-H"))
+        {
+            app.Open(device);
+            app.Click("btnQuery");
+            var dialog = app.Dialog("PasswordDialog");
+            Assert.NotNull(dialog);
+            Set(app, dialog, "txtPassword", "123456");
+            Press(dialog, "btnOk");
+            Assert.True(device.Received("RX AT+PASSLOGIN=123456\\r\\n"), device.Log());
+            Assert.True(Gui.WaitUntil(() => app.Text("txtPPSpInterval") == "10", 30000), device.Log());
+            Assert.Equal("V1.0.0", app.Text("txtFwVer"));
+        }
+    }
+
+    [Fact]
+    public void FirmwareUpgradeThroughFlasher()
+    {
+        // What the program's run script provides: the flasher stand-in beside the exe and the
+        // runtime file the form checks for in the working directory.
+        Process.Start("sh", $"\"{Path.Combine(StandIn.Root, "stubs", "STMFlashLoader", "install.sh")}\" \"{AppDomain.CurrentDomain.BaseDirectory}\" \"{Environment.CurrentDirectory}\"").WaitForExit();
+        var bin = Path.GetTempFileName();
+        File.WriteAllBytes(bin, new byte[2048]);
+        using (var device = new StandIn("dr206h"))
+        using (var app = new Gui("DR206-H"))
+        {
+            app.Click("btnFirmwareupgrade");
+            var form = app.Dialog("frmFwUp");
+            app.Ui(() =>
+            {
+                var port = (ComboBox)form.Controls.Find("cmb_Port", true)[0];
+                port.SelectedIndex = port.Items.Add(device.PcPort);
+            });
+            Set(app, form, "txtBinPath", bin);
+            Press(form, "btnStartFwUp");
+            Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("Your code is running...")), Get(app, form, "richTxtLog"));
+
+            Set(app, form, "txtBinPath", bin + ".missing");
+            Press(form, "btnStartFwUp");
+            Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("file does not exist")), Get(app, form, "richTxtLog"));
+            app.Ui(() => form.Close());
+        }
+        File.Delete(bin);
+    }
+}

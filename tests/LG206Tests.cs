@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ContentCore.Communication;
+using ContentCore.Util;
+using Localization;
+using Tests.Support;
+using Xunit;
+
+/// <summary>
+/// The LG206 jobs (010 LG206-L-C-H10, 013 LG206-L-P-H10, 016 LG206-L-H20), run from the program's
+/// start (MainForm) against the device stand-in.
+/// </summary>
+public class LG206Tests
+{
+    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
+
+    /// <summary>Waits until the panel's run (its static queryFlag/setFlag) has ended.</summary>
+    private static void Idle(Gui app, StandIn device)
+    {
+        var type = app.Form.Panel.GetType();
+        Assert.True(Gui.WaitUntil(() => !(bool)type.GetField("queryFlag").GetValue(null) && !(bool)type.GetField("setFlag").GetValue(null), 30000), device.Log());
+    }
+
+    private static void Query(Gui app, StandIn device)
+    {
+        device.ClearLog();
+        app.Click("btnQuery");
+        Assert.True(device.Received("RX AT+UART?", 30000), device.Log());
+        Idle(app, device);
+    }
+
+    private static bool Checked(Gui app, string name) => app.Ui(() => app.Find<CheckBox>(name).Checked);
+
+    /// <summary>Set, then a required field left empty (warning, nothing sent), then INI export and import.</summary>
+    private static void SetEmptyExportImport(StandIn device, Gui app, string field, string value, string key, string iniLine)
+    {
+        app.SetText(field, value);
+        app.Click("btnSet");
+        Assert.True(device.Received("RX AT+" + key + "=" + value), device.Log());
+        Assert.True(app.TraceHas(Loc("SetSuc"), 30000), device.Log());
+        Idle(app, device);
+        Assert.Equal(value, device.State()[key]);
+
+        app.SetText(field, "");
+        device.ClearLog();
+        app.Click("btnSet");
+        Assert.True(app.TraceHas(Loc("ControlNull")));
+        Assert.False(device.Received("AT+", 1500), device.Log());
+
+        var ini = Path.Combine(device.Dir, "lg206.ini");
+        app.SetText(field, value);
+        app.Form.BeginInvoke(new Action(() => app.Form.Panel.ExportParams(ini)));
+        var box = app.Dialog("MessageBoxForm");
+        Assert.NotNull(box);
+        app.Ui(() => box.Close());
+        Assert.Contains(iniLine, File.ReadAllText(ini));
+        app.SetText(field, "FFFF");
+        app.Ui(() => app.Form.Panel.ImportParams(ini));
+        Assert.Equal(value, app.Text(field));
+    }
+
+    private static void ClosePort(Gui app)
+    {
+        app.Click("btnOpen");
+        Assert.True(Gui.WaitUntil(() => app.Text("btnOpen") == "Open"));
+        Assert.False(CommandSender.Instance.IsOpen);
+    }
+
+    [Fact]
+    public void CollectorReadWriteExportImport()
+    {
+        using (var device = new StandIn("lg206c"))
+        using (var app = new Gui("LG206-L-C-H10"))
+        {
+            app.Open(device);
+            Query(app, device);
+            Assert.Equal("00A1", app.Text("txtDeviceID"));
+            Assert.Equal("V1.0.0", app.Text("txtFwVer"));
+            Assert.Equal("12(410M)", app.Text("cmbchannel1"));
+            Assert.True(app.Ui(() => app.Find<RadioButton>("rdBtnZw").Checked));
+            SetEmptyExportImport(device, app, "txtLoraGateWayID", "0000FFFF", "GWID", "GWID=0000FFFF");
+            Assert.True(device.Received("RX AT+SAVE?"), device.Log());
+            Assert.Equal("12", device.State()["CH1"]);
+            ClosePort(app);
+        }
+    }
+
+    [Fact]
+    public void NodeReadWriteExportImport()
+    {
+        using (var device = new StandIn("lg206p"))
+        using (var app = new Gui("LG206-L-P-H10"))
+        {
+            app.Open(device);
+            Query(app, device);
+            Assert.Equal("00B2", app.Text("txtDeviceID"));
+            Assert.Equal("72(470M)", app.Text("cmbchannel1"));
+            Assert.Equal("485", app.Text("cmbFlow"));
+            Assert.True(app.Ui(() => app.Find<RadioButton>("rdbMS").Checked && app.Find<RadioButton>("rdbtnMaster").Checked));
+            SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009");
+            Assert.True(device.Received("RX AT+Z?"), device.Log());
+            ClosePort(app);
+        }
+    }
+
+    [Fact]
+    public void H20ProtocolsReadWriteExportImport()
+    {
+        using (var device = new StandIn("lg206h20"))
+        using (var app = new Gui("LG206-L-H20"))
+        {
+            app.Open(device);
+            Query(app, device);
+            Assert.Equal("LG210", app.Text("cmbProtolSelect"));
+            Assert.Equal("0000BEEF", app.Text("txtLoraGateWayID"));
+            Assert.Equal("20", app.Text("txtChannel1Rate"));
+
+            // The protocol switch writes LORAPROT at once; the next read takes that branch.
+            app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 1);
+            Assert.True(device.Received("RX AT+LORAPROT=LG220"), device.Log());
+            Query(app, device);
+            Assert.Equal("30(428M)", app.Text("cmbChannel220"));
+
+            app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 2);
+            Assert.True(device.Received("RX AT+LORAPROT=NODE"), device.Log());
+            Query(app, device);
+            Assert.Equal("30(428M)", app.Text("cmbRcvChannel"));
+            Assert.Equal("8", app.Text("cmbPtoPRate"));
+            Assert.Equal("3000", app.Text("txtWakeupInterval"));
+            SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009");
+            Assert.True(device.Received("RX AT+Z?"), device.Log());
+            Assert.Equal("FP", device.State()["WMODE"]);
+            ClosePort(app);
+        }
+    }
+
+    [Theory]
+    [InlineData("lg206c", "LG206-L-C-H10", "cmbchannel1", "chbdontModify", "LG206")]
+    [InlineData("lg206p", "LG206-L-P-H10", "cmbchannel1", "chbdontModify", "LG206")]
+    [InlineData("lg206h20", "LG206-L-H20", "cmbRcvChannel", "checkBox1", "LG206LH20")]
+    public void TypedCommandEchoChannelWarning(string profile, string product, string channel, string dontModify, string section)
+    {
+        OperateIniFile.WriteIniPara(section, "dontModify", "False");
+        using (var device = new StandIn(profile))
+        using (var app = new Gui(product))
+        {
+            app.Open(device);
+            app.SetText("txtSend", "AT+VER?\r\n");
+            app.Click("btnSend");
+            Assert.True(app.TraceHas("+VER:V"), device.Log());
+
+            bool echo = Checked(app, "chbE");
+            app.Ui(() => app.Find<CheckBox>("chbE").Checked = !echo);
+            Assert.True(device.Received("RX AT+E=" + (echo ? "OFF" : "ON")), device.Log());
+
+            app.Form.BeginInvoke(new Action(() => app.Find<ComboBox>(channel).SelectedIndex = 5));
+            var box = app.Dialog("MessageBoxEx");
+            Assert.NotNull(box);
+            app.Ui(() => box.Close());
+
+            app.Ui(() => app.Find<CheckBox>(dontModify).Checked = true);
+            Assert.Equal("True", OperateIniFile.ReadInIPara(section, "dontModify"));
+            app.Form.BeginInvoke(new Action(() => app.Find<ComboBox>(channel).SelectedIndex = 6));
+            Assert.Null(app.Dialog("MessageBoxEx", 1500));
+        }
+        OperateIniFile.WriteIniPara(section, "dontModify", "False");
+    }
+
+    [Theory]
+    [InlineData("lg206c", "LG206-L-C-H10", "00A1")]
+    [InlineData("lg206p", "LG206-L-P-H10", "00B2")]
+    [InlineData("lg206h20", "LG206-L-H20", "00C3")]
+    public void PasswordPromptThenRead(string profile, string product, string id)
+    {
+        using (var device = new StandIn(profile, "--lock", "123456"))
+        using (var app = new Gui(product))
+        {
+            app.Open(device);
+            app.Click("btnQuery");
+            var dialog = app.Dialog("PasswordDialog");
+            Assert.NotNull(dialog);
+            app.Ui(() => dialog.Controls.Find("txtPassword", true)[0].Text = "123456");
+            dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("btnOk", true)[0]).PerformClick()));
+            Assert.True(device.Received("RX AT+PASSLOGIN=123456"), device.Log());
+            Assert.True(device.Received("RX AT+UART?", 30000), device.Log());
+            Idle(app, device);
+            Assert.Equal(id, app.Text("txtDeviceID"));
+        }
+    }
+}
