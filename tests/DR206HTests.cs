@@ -23,10 +23,12 @@ public class DR206HTests
 
     private static void Select(Gui app, Control owner, string combo, int index) => app.Ui(() => { ((ComboBox)owner.Controls.Find(combo, true).First()).SelectedIndex = index; });
 
+    private static string Trace(Gui app) => string.Join("\n", app.Ui(() => app.Form.TraceLines.Cast<object>().Select(o => o.ToString()).ToArray()));
+
     private static void Query(Gui app, string lastBox)
     {
         app.Click("btnQuery");
-        Assert.True(Gui.WaitUntil(() => app.Text(lastBox) == "10" && !DR206_H.DR206Panel.queryFlag, 30000), "query did not fill the panel");
+        Assert.True(Gui.WaitUntil(() => app.Text(lastBox) == "10" && !DR206_H.DR206Panel.queryFlag, 30000), "query did not fill the panel" + Trace(app));
     }
 
     [Fact]
@@ -44,8 +46,8 @@ public class DR206HTests
 
             Select(app, app.Form, "cmbProtolSelect", 0);
             Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
-            app.Ui(() => app.Find<CheckBox>("chbE").Checked = true);
-            Assert.True(device.Received("RX AT+E=ON\\r\\n"), device.Log());
+            app.Ui(() => app.Find<CheckBox>("chbE").Checked = false);
+            Assert.True(device.Received("RX AT+E=OFF\\r\\n"), device.Log());
 
             Query(app, "txtSPTimeout"); // LG210 branch
             Assert.Equal("00000001", app.Text("txtLoraGateWayID"));
@@ -54,7 +56,7 @@ public class DR206HTests
 
             app.SetText("txtLoraGateWayID", "0000ABCD");
             app.Click("btnSet");
-            Assert.True(device.Received("RX AT+SAVE?"), device.Log());
+            Assert.True(device.Received("RX AT+SAVE?"), device.Log() + Trace(app));
             Assert.Equal("0000ABCD", device.State()["GWID"]);
             Assert.True(app.TraceHas(Loc("SetSuc")));
 
@@ -102,6 +104,7 @@ public class DR206HTests
             app.Click("btnSend");
             Assert.True(device.Received("RX AT+VER?"), device.Log());
 
+            app.Ui(() => app.Find<TabControl>("tabConn").SelectedIndex = 1); // buttons on a hidden tab do not click
             Select(app, app.Form, "combLockTime", 29);
             app.Click("btnChangeLockTime");
             Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
@@ -163,17 +166,22 @@ public class DR206HTests
             Set(app, dialog, "txtPassword", "123456");
             Press(dialog, "btnOk");
             Assert.True(device.Received("RX AT+PASSLOGIN=123456\\r\\n"), device.Log());
-            Assert.True(Gui.WaitUntil(() => app.Text("txtPPSpInterval") == "10", 30000), device.Log());
-            Assert.Equal("V1.0.0", app.Text("txtFwVer"));
+            Assert.True(Gui.WaitUntil(() => app.Text("txtPPSpInterval") == "10" && !DR206_H.DR206Panel.queryFlag, 30000), device.Log());
+            Assert.True(app.Text("txtFwVer") == "V1.0.0", device.Log());
         }
     }
 
     [Fact]
     public void FirmwareUpgradeThroughFlasher()
     {
-        // What the program's run script provides: the flasher stand-in beside the exe and the
-        // runtime file the form checks for in the working directory.
-        Process.Start("sh", $"\"{Path.Combine(StandIn.Root, "stubs", "STMFlashLoader", "install.sh")}\" \"{AppDomain.CurrentDomain.BaseDirectory}\" \"{Environment.CurrentDirectory}\"").WaitForExit();
+        // What the program's run script provides: the flasher stand-in where the form runs it
+        // (the test host's base directory has no trailing slash) and the runtime file the form
+        // checks for in the working directory.
+        var dir = Path.Combine(Path.GetTempPath(), "dr206h-fw");
+        Process.Start("sh", $"\"{Path.Combine(StandIn.Root, "stubs", "STMFlashLoader", "install.sh")}\" \"{dir}\" \"{Environment.CurrentDirectory}\"").WaitForExit();
+        var flasher = (AppDomain.CurrentDomain.BaseDirectory + "LoraFwUp\\STMFlashLoader.exe").Replace('\\', '/');
+        Directory.CreateDirectory(Path.GetDirectoryName(flasher));
+        File.Copy(Path.Combine(dir, "LoraFwUp", "STMFlashLoader.exe"), flasher, true);
         var bin = Path.GetTempFileName();
         File.WriteAllBytes(bin, new byte[2048]);
         using (var device = new StandIn("dr206h"))
@@ -181,19 +189,25 @@ public class DR206HTests
         {
             app.Click("btnFirmwareupgrade");
             var form = app.Dialog("frmFwUp");
-            app.Ui(() =>
+            try
             {
-                var port = (ComboBox)form.Controls.Find("cmb_Port", true)[0];
-                port.SelectedIndex = port.Items.Add(device.PcPort);
-            });
-            Set(app, form, "txtBinPath", bin);
-            Press(form, "btnStartFwUp");
-            Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("Your code is running...")), Get(app, form, "richTxtLog"));
+                app.Ui(() =>
+                {
+                    var port = (ComboBox)form.Controls.Find("cmb_Port", true)[0];
+                    port.SelectedIndex = port.Items.Add(device.PcPort);
+                });
+                Set(app, form, "txtBinPath", bin);
+                Press(form, "btnStartFwUp");
+                Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("Your code is running...")), Get(app, form, "richTxtLog"));
 
-            Set(app, form, "txtBinPath", bin + ".missing");
-            Press(form, "btnStartFwUp");
-            Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("file does not exist")), Get(app, form, "richTxtLog"));
-            app.Ui(() => form.Close());
+                Set(app, form, "txtBinPath", bin + ".missing");
+                Press(form, "btnStartFwUp");
+                Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("file does not exist")), Get(app, form, "richTxtLog"));
+            }
+            finally
+            {
+                app.Ui(() => form.Close());
+            }
         }
         File.Delete(bin);
     }

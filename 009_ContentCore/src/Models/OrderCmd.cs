@@ -127,7 +127,9 @@ namespace ContentCore.Models
             start += marker.Length;
             int end = text.IndexOf("OK", start);
             string value = end < 0 ? text.Substring(start) : text.Substring(start, end - start);
-            rcv.paramData = value.TrimEnd('\r', '\n', '+');
+            if (value.EndsWith("+"))
+                value = value.Substring(0, value.Length - 1);
+            rcv.paramData = value.EndsWith("\r\n") ? value.Substring(0, value.Length - 2) : value;
             return rcv;
         }
 
