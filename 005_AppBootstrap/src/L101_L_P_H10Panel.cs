@@ -853,7 +853,7 @@ namespace App.Bootstrap
                                             }
                                             #endregion
                                         };//定义一个方法Action委托对象，这个方法（匿名方法）就是用来修改UI界面上控件的值
-                                        this.BeginInvoke(act);
+                                        this.Invoke(act);
                                     }
                                     // Removed before the next send, so the head of the queue is
                                     // always the command awaiting a reply.
