@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ContentCore.Communication;
 using ContentCore.Util;
@@ -16,11 +17,17 @@ public class LG206Tests
 {
     private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
 
-    /// <summary>Waits until the panel's run (its static queryFlag/setFlag) has ended.</summary>
+    /// <summary>
+    /// Waits until the panel's run has ended: its static queryFlag/setFlag are down and its last
+    /// tick has turned the send timer back on (010/013 do that from the receive thread).
+    /// </summary>
     private static void Idle(Gui app, StandIn device)
     {
-        var type = app.Form.Panel.GetType();
-        Assert.True(Gui.WaitUntil(() => !(bool)type.GetField("queryFlag").GetValue(null) && !(bool)type.GetField("setFlag").GetValue(null), 30000), device.Log());
+        var panel = app.Form.Panel;
+        var type = panel.GetType();
+        var timer = (Timer)type.GetField("tmrSendTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+        Assert.True(Gui.WaitUntil(() => !(bool)type.GetField("queryFlag").GetValue(null) && !(bool)type.GetField("setFlag").GetValue(null)
+            && app.Ui(() => timer.Enabled), 30000), device.Log());
     }
 
     private static void Query(Gui app, StandIn device)
@@ -34,7 +41,7 @@ public class LG206Tests
     private static bool Checked(Gui app, string name) => app.Ui(() => app.Find<CheckBox>(name).Checked);
 
     /// <summary>Set, then a required field left empty (warning, nothing sent), then INI export and import.</summary>
-    private static void SetEmptyExportImport(StandIn device, Gui app, string field, string value, string key, string iniLine)
+    private static void SetEmptyExportImport(StandIn device, Gui app, string field, string value, string key, string iniLine, string end)
     {
         app.SetText(field, value);
         app.Click("btnSet");
@@ -42,6 +49,7 @@ public class LG206Tests
         Assert.True(app.TraceHas(Loc("SetSuc"), 30000), device.Log());
         Idle(app, device);
         Assert.Equal(value, device.State()[key]);
+        Assert.True(device.Received("RX AT+" + end + "?"), device.Log());
 
         app.SetText(field, "");
         device.ClearLog();
@@ -79,9 +87,9 @@ public class LG206Tests
             Assert.Equal("00A1", app.Text("txtDeviceID"));
             Assert.Equal("V1.0.0", app.Text("txtFwVer"));
             Assert.Equal("12(410M)", app.Text("cmbchannel1"));
+            Assert.Equal("9600", app.Text("cmbBaudRate"));
             Assert.True(app.Ui(() => app.Find<RadioButton>("rdBtnZw").Checked));
-            SetEmptyExportImport(device, app, "txtLoraGateWayID", "0000FFFF", "GWID", "GWID=0000FFFF");
-            Assert.True(device.Received("RX AT+SAVE?"), device.Log());
+            SetEmptyExportImport(device, app, "txtLoraGateWayID", "0000FFFF", "GWID", "GWID=0000FFFF", "SAVE");
             Assert.Equal("12", device.State()["CH1"]);
             ClosePort(app);
         }
@@ -98,9 +106,9 @@ public class LG206Tests
             Assert.Equal("00B2", app.Text("txtDeviceID"));
             Assert.Equal("72(470M)", app.Text("cmbchannel1"));
             Assert.Equal("485", app.Text("cmbFlow"));
+            Assert.Equal("19200", app.Text("cmbBaudRate"));
             Assert.True(app.Ui(() => app.Find<RadioButton>("rdbMS").Checked && app.Find<RadioButton>("rdbtnMaster").Checked));
-            SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009");
-            Assert.True(device.Received("RX AT+Z?"), device.Log());
+            SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009", "Z");
             ClosePort(app);
         }
     }
@@ -116,11 +124,13 @@ public class LG206Tests
             Assert.Equal("LG210", app.Text("cmbProtolSelect"));
             Assert.Equal("0000BEEF", app.Text("txtLoraGateWayID"));
             Assert.Equal("20", app.Text("txtChannel1Rate"));
+            Assert.Equal("57600", app.Text("cmbBaudRate"));
 
             // The protocol switch writes LORAPROT at once; the next read takes that branch.
             app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 1);
             Assert.True(device.Received("RX AT+LORAPROT=LG220"), device.Log());
             Query(app, device);
+            Assert.Equal("0101", app.Text("txtAppId"));
             Assert.Equal("30(428M)", app.Text("cmbChannel220"));
 
             app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 2);
@@ -129,8 +139,7 @@ public class LG206Tests
             Assert.Equal("30(428M)", app.Text("cmbRcvChannel"));
             Assert.Equal("8", app.Text("cmbPtoPRate"));
             Assert.Equal("3000", app.Text("txtWakeupInterval"));
-            SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009");
-            Assert.True(device.Received("RX AT+Z?"), device.Log());
+            SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009", "Z");
             Assert.Equal("FP", device.State()["WMODE"]);
             ClosePort(app);
         }
@@ -164,6 +173,10 @@ public class LG206Tests
             Assert.Equal("True", OperateIniFile.ReadInIPara(section, "dontModify"));
             app.Form.BeginInvoke(new Action(() => app.Find<ComboBox>(channel).SelectedIndex = 6));
             Assert.Null(app.Dialog("MessageBoxEx", 1500));
+
+            // Disposing the panel lets the device's port go (016 never made its components).
+            app.Ui(() => app.Form.Panel.Dispose());
+            Assert.False(CommandSender.Instance.IsOpen);
         }
         OperateIniFile.WriteIniPara(section, "dontModify", "False");
     }

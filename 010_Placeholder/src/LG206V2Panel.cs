@@ -644,6 +644,7 @@ namespace Placeholder
                     {
                         case orderStatus.osSuccess://正常优先级的命令执行成功
                             sRcv = publicFun.DelRN(sRcv);
+                            bool setSuc = SetErrParamNum == 0; // read before the queue moves on below and resets the count
                             if (IsHandleCreated)
                             {
                                 // The receive event is not assumed to run on the UI thread, so
@@ -666,7 +667,7 @@ namespace Placeholder
                                     }
                                     else
                                     {
-                                        if(SetErrParamNum == 0)
+                                        if(setSuc)
                                         {
                                             logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Warning);
                                         }

@@ -527,6 +527,7 @@ namespace LG206V2 {
                         case orderStatus.osSuccess:
                             //-------------------------------------
                             sRcv = publicFun.DelRN(sRcv);
+                            bool setSuc = SetErrParamNum == 0; // read before the queue moves on below and resets the count
                             // UI controls are only touched through BeginInvoke, because this runs
                             // on the receive thread. If the handle is not created, the reply is
                             // still consumed and the queue still moves on, but nothing is shown.
@@ -547,7 +548,7 @@ namespace LG206V2 {
                                         qp.cmd = curOrder.ordercmd;
                                         qp.param = Param;
                                         publicFun.lisqueryParams.Add(qp);
-                                    } else if (SetErrParamNum == 0){
+                                    } else if (setSuc){
                                         logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                     }
                                     switch (curOrder.ordercmd) {
