@@ -143,7 +143,8 @@ namespace Tests.Support
 
         public void Dispose()
         {
-            try { Ui(() => Form.Close()); } catch (Exception) { }
+            // Not Invoke: a window that hangs on close must not hang the test run.
+            try { Form.BeginInvoke(new Action(() => Form.Close())); } catch (Exception) { }
             ui.Join(10000);
         }
     }
