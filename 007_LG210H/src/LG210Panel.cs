@@ -146,7 +146,7 @@ namespace LG210_H
             }
             else
             {
-                logger.Trace(obj, TraceType.Receive);
+                logger.Trace(obj, TraceType.RX);
             }
             // A bare "a" from the device is answered with "a". The one exception is when SendManua
             // is set; then the flag is cleared and no reply is sent, so a manual send is not
@@ -282,44 +282,44 @@ namespace LG210_H
 
 
             queryFlag = true;
-            oc.AddQuery(Cmd.VR);
+            oc.AddQuery(Cmd.INMDL);
             oc.AddQuery(Cmd.VER);
             // Order matters for parsing. WMODE comes before AT_NETWORK, and PT comes before
             // MQSERV_REG and MQSERV_REGMSG, because those handlers check controls set by the
             // earlier replies.
             oc.AddQuery(Cmd.WANN);
-            oc.AddQuery(Cmd.IP);
-            oc.AddQuery(Cmd.GNI);
-            oc.AddQuery(Cmd.TIME);
+            oc.AddQuery(Cmd.GWIP);
+            oc.AddQuery(Cmd.GWID);
+            oc.AddQuery(Cmd.LTIME);
             oc.AddQuery(Cmd.NID);
             oc.AddQuery(Cmd.WMODE);
             oc.AddQuery(Cmd.TMODE);
-            oc.AddQuery(Cmd.BCTS);
-            oc.AddQuery(Cmd.WMODBUS);
+            oc.AddQuery(Cmd.TTMODE);
+            oc.AddQuery(Cmd.RTO);
             oc.AddQuery(Cmd.FEC);
-            oc.AddQuery(Cmd.CSF1);
-            oc.AddQuery(Cmd.CSF2);
-            oc.AddQuery(Cmd.CSW1);
-            oc.AddQuery(Cmd.CSW2);
-            oc.AddQuery(Cmd.TPWR1);
-            oc.AddQuery(Cmd.TPWR2);
-            oc.AddQuery(Cmd.LST);
-            oc.AddQuery(Cmd.SERV_IPMODE);
-            oc.AddQuery(Cmd.SERV_NETMASK);
-            oc.AddQuery(Cmd.SERV_GW);
+            oc.AddQuery(Cmd.SPD1);
+            oc.AddQuery(Cmd.SPD2);
+            oc.AddQuery(Cmd.CH1);
+            oc.AddQuery(Cmd.CH2);
+            oc.AddQuery(Cmd.PWR1);
+            oc.AddQuery(Cmd.PWR2);
+            oc.AddQuery(Cmd.NLISUP);
+            oc.AddQuery(Cmd.DHCP);
+            oc.AddQuery(Cmd.MASK);
+            oc.AddQuery(Cmd.GW);
             oc.AddQuery(Cmd.UART);
-            oc.AddQuery(Cmd.AT_NETWORK);
-            oc.AddQuery(Cmd.PT);
-            oc.AddQuery(Cmd.CAT);
-            oc.AddQuery(Cmd.MQSERV_DIP);
-            oc.AddQuery(Cmd.MQSERV_DP);
-            oc.AddQuery(Cmd.MQSERV_CID);
-            oc.AddQuery(Cmd.MQSERV_SUB);
-            oc.AddQuery(Cmd.MQSERV_PUB);
-            oc.AddQuery(Cmd.MQSERV_ACC);
-            oc.AddQuery(Cmd.MQSERV_PSW);
-            oc.AddQuery(Cmd.MQSERV_REG);
-            oc.AddQuery(Cmd.MQSERV_REGMSG);
+            oc.AddQuery(Cmd.NWMODE);
+            oc.AddQuery(Cmd.SOCKA);
+            oc.AddQuery(Cmd.NETMODE);
+            oc.AddQuery(Cmd.SEVIP);
+            oc.AddQuery(Cmd.PORT);
+            oc.AddQuery(Cmd.MQTTID);
+            oc.AddQuery(Cmd.MQTTSUB);
+            oc.AddQuery(Cmd.MQTTPUB);
+            oc.AddQuery(Cmd.MQTTUSR);
+            oc.AddQuery(Cmd.MQTTPWD);
+            oc.AddQuery(Cmd.REGEN);
+            oc.AddQuery(Cmd.REGDT);
             TmrSendTimer_Tick(null, null);
         }
 
@@ -327,7 +327,7 @@ namespace LG210_H
 
         /// <summary>
         /// Writes back only the settings whose control value differs from the last read or saved
-        /// value. When anything is queued, a final Cmd.S is appended and the batch is started. A
+        /// value. When anything is queued, a final Cmd.SAVE is appended and the batch is started. A
         /// prior read is required, because without cached values every setting would be sent.
         /// </summary>
         public override void SetParam()
@@ -361,7 +361,7 @@ namespace LG210_H
                     oc.AddSave(Cmd.WMODE, "ON");
                 }
 
-                queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.AT_NETWORK);
+                queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.NWMODE);
                 string netWorkValue = "";
                 if (rdbtnNetWorkOpen.Checked == true)
                 {
@@ -373,17 +373,17 @@ namespace LG210_H
                 }
                 if (queryParam == null)
                 {
-                    oc.AddSave(Cmd.AT_NETWORK, netWorkValue);
+                    oc.AddSave(Cmd.NWMODE, netWorkValue);
                 }
                 else if (queryParam.param != netWorkValue)
                 {
-                    oc.AddSave(Cmd.AT_NETWORK, netWorkValue);
+                    oc.AddSave(Cmd.NWMODE, netWorkValue);
                 }
 
 
                 if (chbGj.Checked)
                 {
-                    queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.BCTS);
+                    queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.TTMODE);
 
                     // BCTS 0 is broadcast and 1 is by ID. These are the same codes the BCTS reply
                     // is read with.
@@ -391,22 +391,22 @@ namespace LG210_H
                     {
                         if (queryParam == null)
                         {
-                            oc.AddSave(Cmd.BCTS, "0");
+                            oc.AddSave(Cmd.TTMODE, "0");
                         }
                         else if (queryParam.param != "0")
                         {
-                            oc.AddSave(Cmd.BCTS, "0");
+                            oc.AddSave(Cmd.TTMODE, "0");
                         }
                     }
                     else
                     {
                         if (queryParam == null)
                         {
-                            oc.AddSave(Cmd.BCTS, "1");
+                            oc.AddSave(Cmd.TTMODE, "1");
                         }
                         else if (queryParam.param != "1")
                         {
-                            oc.AddSave(Cmd.BCTS, "1");
+                            oc.AddSave(Cmd.TTMODE, "1");
                         }
                     }
                 }
@@ -452,7 +452,7 @@ namespace LG210_H
 
                         // The wait time is sent only in point-to-point mode. txtOrderSave skips it
                         // and logs a message if the box is empty.
-                        txtOrderSave(txtWaitTime, LanguageManager.Instance.getLocaltionStr("WaitReplyTime"), Cmd.WMODBUS);
+                        txtOrderSave(txtWaitTime, LanguageManager.Instance.getLocaltionStr("WaitReplyTime"), Cmd.RTO);
                     }
 
                 }
@@ -460,7 +460,7 @@ namespace LG210_H
 
             }
 
-            txtOrderSave(txtLoraGateWayID, LanguageManager.Instance.getLocaltionStr("GateWayID"), Cmd.GNI);
+            txtOrderSave(txtLoraGateWayID, LanguageManager.Instance.getLocaltionStr("GateWayID"), Cmd.GWID);
 
             queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.FEC);
             string fecValue = "";
@@ -481,16 +481,16 @@ namespace LG210_H
                 oc.AddSave(Cmd.FEC, fecValue);
             }
 
-            cmbOrderSave(cmbChannl1Rate, LanguageManager.Instance.getLocaltionStr("Rate1"), Cmd.CSF1);
-            cmbOrderSave(cmbChannl2Rate, LanguageManager.Instance.getLocaltionStr("Rate2"), Cmd.CSF2);
+            cmbOrderSave(cmbChannl1Rate, LanguageManager.Instance.getLocaltionStr("Rate1"), Cmd.SPD1);
+            cmbOrderSave(cmbChannl2Rate, LanguageManager.Instance.getLocaltionStr("Rate2"), Cmd.SPD2);
 
-            cmbOrderSave(cmbchannel1, LanguageManager.Instance.getLocaltionStr("Channel1"), Cmd.CSW1);
-            cmbOrderSave(cmbchannel2, LanguageManager.Instance.getLocaltionStr("Channel2"), Cmd.CSW2);
+            cmbOrderSave(cmbchannel1, LanguageManager.Instance.getLocaltionStr("Channel1"), Cmd.CH1);
+            cmbOrderSave(cmbchannel2, LanguageManager.Instance.getLocaltionStr("Channel2"), Cmd.CH2);
 
-            cmbOrderSave(cmbTranPower1, LanguageManager.Instance.getLocaltionStr("Power1"), Cmd.TPWR1);
-            cmbOrderSave(cmbTranPower2, LanguageManager.Instance.getLocaltionStr("Power2"), Cmd.TPWR2);
+            cmbOrderSave(cmbTranPower1, LanguageManager.Instance.getLocaltionStr("Power1"), Cmd.PWR1);
+            cmbOrderSave(cmbTranPower2, LanguageManager.Instance.getLocaltionStr("Power2"), Cmd.PWR2);
 
-            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CAT);
+            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.NETMODE);
             string typeValue = "";
             if (rdbtnNet.Checked == true)
             {
@@ -506,14 +506,14 @@ namespace LG210_H
             }
             if (queryParam == null)
             {
-                oc.AddSave(Cmd.CAT, typeValue);
+                oc.AddSave(Cmd.NETMODE, typeValue);
             }
             else if (queryParam.param != typeValue)
             {
-                oc.AddSave(Cmd.CAT, typeValue);
+                oc.AddSave(Cmd.NETMODE, typeValue);
             }
 
-            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SERV_IPMODE);
+            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.DHCP);
             string ip_value = "";
             // Index 1 (static) sends OFF and index 0 sends ON. The static address, mask and
             // gateway are written only in the static case.
@@ -527,17 +527,17 @@ namespace LG210_H
             }
             if (queryParam == null)
             {
-                oc.AddSave(Cmd.SERV_IPMODE, ip_value);
+                oc.AddSave(Cmd.DHCP, ip_value);
             }
             else if (queryParam.param != ip_value)
             {
-                oc.AddSave(Cmd.SERV_IPMODE, ip_value);
+                oc.AddSave(Cmd.DHCP, ip_value);
             }
             if (cmbIPAddrType.SelectedIndex == 1)
             {
-                txtOrderSave(txtStaticIP, LanguageManager.Instance.getLocaltionStr("ModuleStaticIP"), Cmd.IP);
-                txtOrderSave(txtSubnetMask, LanguageManager.Instance.getLocaltionStr("SubnetMask"), Cmd.SERV_NETMASK);
-                txtOrderSave(txtGateWayAddr, LanguageManager.Instance.getLocaltionStr("GatewayAddress"), Cmd.SERV_GW);
+                txtOrderSave(txtStaticIP, LanguageManager.Instance.getLocaltionStr("ModuleStaticIP"), Cmd.GWIP);
+                txtOrderSave(txtSubnetMask, LanguageManager.Instance.getLocaltionStr("SubnetMask"), Cmd.MASK);
+                txtOrderSave(txtGateWayAddr, LanguageManager.Instance.getLocaltionStr("GatewayAddress"), Cmd.GW);
             }
 
             queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.UART);
@@ -554,18 +554,18 @@ namespace LG210_H
                 oc.AddSave(Cmd.UART, serial);
             }
 
-            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.PT);
+            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SOCKA);
             string protocoltypevalue = "";
             if (cmbProtocolType.SelectedIndex == 0)
             {
                 protocoltypevalue = "MQTT";
-                txtOrderSave(txtMqttDeviceID, LanguageManager.Instance.getLocaltionStr("MqttDeviceID"), Cmd.MQSERV_CID);
-                txtOrderSave(txtPublishTopic, LanguageManager.Instance.getLocaltionStr("Publish-SubcribeTopic"), Cmd.MQSERV_PUB);
-                txtOrderSave(txtServerAddr, LanguageManager.Instance.getLocaltionStr("ServerIpAddress"), Cmd.MQSERV_DIP);
-                txtOrderSave(txtServerPort, LanguageManager.Instance.getLocaltionStr("ServerPort"), Cmd.MQSERV_DP);
-                txtOrderSave(txtRecivTopic, LanguageManager.Instance.getLocaltionStr("Receive-SubscribeTopic"), Cmd.MQSERV_SUB);
-                txtOrderSave(txtMQTTAccount, LanguageManager.Instance.getLocaltionStr("MqttAccount"), Cmd.MQSERV_ACC);
-                txtOrderSave(txtMqttServerPwd, LanguageManager.Instance.getLocaltionStr("MqttPwd"), Cmd.MQSERV_PSW);
+                txtOrderSave(txtMqttDeviceID, LanguageManager.Instance.getLocaltionStr("MqttDeviceID"), Cmd.MQTTID);
+                txtOrderSave(txtPublishTopic, LanguageManager.Instance.getLocaltionStr("Publish-SubcribeTopic"), Cmd.MQTTPUB);
+                txtOrderSave(txtServerAddr, LanguageManager.Instance.getLocaltionStr("ServerIpAddress"), Cmd.SEVIP);
+                txtOrderSave(txtServerPort, LanguageManager.Instance.getLocaltionStr("ServerPort"), Cmd.PORT);
+                txtOrderSave(txtRecivTopic, LanguageManager.Instance.getLocaltionStr("Receive-SubscribeTopic"), Cmd.MQTTSUB);
+                txtOrderSave(txtMQTTAccount, LanguageManager.Instance.getLocaltionStr("MqttAccount"), Cmd.MQTTUSR);
+                txtOrderSave(txtMqttServerPwd, LanguageManager.Instance.getLocaltionStr("MqttPwd"), Cmd.MQTTPWD);
 
 
                 string tcpRegValue = "";
@@ -577,25 +577,25 @@ namespace LG210_H
                 {
                     tcpRegValue = "OFF";
                 }
-                QueryParam queryParam1 = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.MQSERV_REG);
+                QueryParam queryParam1 = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.REGEN);
                 if (queryParam1 == null)
                 {
-                    oc.AddSave(Cmd.MQSERV_REG, tcpRegValue);
+                    oc.AddSave(Cmd.REGEN, tcpRegValue);
                 }
                 else if (queryParam1.param != tcpRegValue)
                 {
-                    oc.AddSave(Cmd.MQSERV_REG, tcpRegValue);
+                    oc.AddSave(Cmd.REGEN, tcpRegValue);
                 }
                 if (rdbtnMqttRegOpen.Checked)
                 {
-                    txtOrderSave(txtMqttReg, LanguageManager.Instance.getLocaltionStr("MQTTReg"), Cmd.MQSERV_REGMSG);
+                    txtOrderSave(txtMqttReg, LanguageManager.Instance.getLocaltionStr("MQTTReg"), Cmd.REGDT);
                 }
             }
             else if (cmbProtocolType.SelectedIndex == 1)
             {
                 protocoltypevalue = "TCPC";
-                txtOrderSave(txtClientServerIpAddr, LanguageManager.Instance.getLocaltionStr("ServerIpAddress"), Cmd.MQSERV_DIP);
-                txtOrderSave(txtClientServerPort, LanguageManager.Instance.getLocaltionStr("ServerPort"), Cmd.MQSERV_DP);
+                txtOrderSave(txtClientServerIpAddr, LanguageManager.Instance.getLocaltionStr("ServerIpAddress"), Cmd.SEVIP);
+                txtOrderSave(txtClientServerPort, LanguageManager.Instance.getLocaltionStr("ServerPort"), Cmd.PORT);
 
                 string tcpRegValue = "";
                 if (rdbtnRegOpen.Checked)
@@ -606,43 +606,43 @@ namespace LG210_H
                 {
                     tcpRegValue = "OFF";
                 }
-                QueryParam queryParam1 = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.MQSERV_REG);
+                QueryParam queryParam1 = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.REGEN);
                 if (queryParam1 == null)
                 {
-                    oc.AddSave(Cmd.MQSERV_REG, tcpRegValue);
+                    oc.AddSave(Cmd.REGEN, tcpRegValue);
                 }
                 else if (queryParam1.param != tcpRegValue)
                 {
-                    oc.AddSave(Cmd.MQSERV_REG, tcpRegValue);
+                    oc.AddSave(Cmd.REGEN, tcpRegValue);
                 }
                 if (rdbtnRegOpen.Checked)
                 {
-                    txtOrderSave(txtOnlineReg, LanguageManager.Instance.getLocaltionStr("MQTTReg"), Cmd.MQSERV_REGMSG);
+                    txtOrderSave(txtOnlineReg, LanguageManager.Instance.getLocaltionStr("MQTTReg"), Cmd.REGDT);
                 }
             }
             else if (cmbProtocolType.SelectedIndex == 2)
             {
                 // Index 2 sends the same protocol value and address commands as index 1.
                 protocoltypevalue = "TCPC";
-                txtOrderSave(txtClientServerIpAddr, LanguageManager.Instance.getLocaltionStr("ServerIpAddress"), Cmd.MQSERV_DIP);
-                txtOrderSave(txtClientServerPort, LanguageManager.Instance.getLocaltionStr("ServerPort"), Cmd.MQSERV_DP);
+                txtOrderSave(txtClientServerIpAddr, LanguageManager.Instance.getLocaltionStr("ServerIpAddress"), Cmd.SEVIP);
+                txtOrderSave(txtClientServerPort, LanguageManager.Instance.getLocaltionStr("ServerPort"), Cmd.PORT);
             }
             // PT is compared and queued after the protocol-specific settings, so it is sent after
             // them.
             if (queryParam == null)
             {
-                oc.AddSave(Cmd.PT, protocoltypevalue);
+                oc.AddSave(Cmd.SOCKA, protocoltypevalue);
             }
             else if (queryParam.param != protocoltypevalue)
             {
-                oc.AddSave(Cmd.PT, protocoltypevalue);
+                oc.AddSave(Cmd.SOCKA, protocoltypevalue);
             }
             // Nothing queued means nothing changed, so no save command is sent and setFlag stays
             // clear.
             if (OrderCmd.lisSendOrders.Count > 0)
             {
                 setFlag = true;
-                oc.AddQuery(Cmd.S);
+                oc.AddQuery(Cmd.SAVE);
                 TmrSendTimer_Tick(null, null);
             }
 
@@ -709,8 +709,8 @@ namespace LG210_H
                 orderObject tempOrder = new orderObject()
                 {
                     SentText = string.Format("AT+{0}={1}\r\n", Cmd.CFGTF, 'a'),
-                    orderstatus = orderStatus.Init,
-                    ordertype = orderType.Query,
+                    orderstatus = orderStatus.osUnExcuted,
+                    ordertype = orderType.QueryOrder,
                     SentNum = 3,
                     ordercmd = Cmd.CFGTF
                 };
@@ -734,14 +734,14 @@ namespace LG210_H
                 rcv = sRcv;
                 switch (SendCurOrder.ordertype)
                 {
-                    case orderType.Query:
+                    case orderType.QueryOrder:
                         SendCurOrder.orderstatus = oc.GetQueryOrder(sRcv, SendCurOrder.ordercmd.ToString());
                         // The return value is discarded, so this call does not change the command
                         // name used below.
                         publicFun.DelRN(SendCurOrder.ordercmd.ToString());
                         switch (SendCurOrder.orderstatus)
                         {
-                            case orderStatus.Suc:
+                            case orderStatus.osSuccess:
                                 {
                                     sRcv = publicFun.DelRN(sRcv);
                                     // Control updates and the lisqueryParams add are posted to the
@@ -750,10 +750,10 @@ namespace LG210_H
                                     if (IsHandleCreated)
                                         BeginInvoke(new Action(() =>
                                         {
-                                            // Cmd.S closes a save batch, so it is not cached as a
+                                            // Cmd.SAVE closes a save batch, so it is not cached as a
                                             // read value. It only reports success when no reply in
                                             // the batch contained ERR.
-                                            if (SendCurOrder.ordercmd != Cmd.S)
+                                            if (SendCurOrder.ordercmd != Cmd.SAVE)
                                             {
                                                 // Every successful query adds a cached value.
                                                 // SetParam compares the controls against these
@@ -771,9 +771,9 @@ namespace LG210_H
                                             }
                                             switch (SendCurOrder.ordercmd)
                                             {
-                                                case Cmd.VR:
+                                                case Cmd.INMDL:
 
-                                                    ShowTextBox(txtProductVer, sRcv, "+" + Cmd.VR + ":");
+                                                    ShowTextBox(txtProductVer, sRcv, "+" + Cmd.INMDL + ":");
                                                     // The 4G transport option is shown or hidden by the
                                                     // product string in the VR reply. Any other string
                                                     // leaves its visibility as it was.
@@ -786,8 +786,8 @@ namespace LG210_H
                                                         rdbtn4G.Visible = true;
                                                     }
                                                     break;
-                                                case Cmd.SENDE:
-                                                    ShowCheckBox(chbE, sRcv, "+" + Cmd.SENDE + ":");
+                                                case Cmd.E:
+                                                    ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");
                                                     break;
                                                 case Cmd.VER:
                                                     ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER + ":");
@@ -795,21 +795,21 @@ namespace LG210_H
                                                 case Cmd.WANN:
                                                     ShowTextBox(txtMacAddr, sRcv, "+" + Cmd.WANN + ":");
                                                     break;
-                                                case Cmd.IP:
-                                                    ShowTextBox(txtIPAddr, sRcv, "+" + Cmd.IP + ":");
-                                                    ShowTextBox(txtStaticIP, sRcv, "+" + Cmd.IP + ":");
+                                                case Cmd.GWIP:
+                                                    ShowTextBox(txtIPAddr, sRcv, "+" + Cmd.GWIP + ":");
+                                                    ShowTextBox(txtStaticIP, sRcv, "+" + Cmd.GWIP + ":");
                                                     break;
-                                                case Cmd.GNI:
+                                                case Cmd.GWID:
                                                     // The ID is upper-cased before display, so the text
                                                     // boxes always hold upper case. The cached value
                                                     // from line 2127 is taken from the text before this
                                                     // conversion.
                                                     sRcv = sRcv.ToUpper();
-                                                    ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GNI + ":");
-                                                    ShowTextBox(txtGateWayID, sRcv, "+" + Cmd.GNI + ":");
+                                                    ShowTextBox(txtLoraGateWayID, sRcv, "+" + Cmd.GWID + ":");
+                                                    ShowTextBox(txtGateWayID, sRcv, "+" + Cmd.GWID + ":");
                                                     break;
-                                                case Cmd.TIME:
-                                                    ShowTextBox(txtDeviceTime, sRcv, "+" + Cmd.TIME + ":");
+                                                case Cmd.LTIME:
+                                                    ShowTextBox(txtDeviceTime, sRcv, "+" + Cmd.LTIME + ":");
                                                     break;
                                                 case Cmd.WMODE:
                                                     {
@@ -824,14 +824,14 @@ namespace LG210_H
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.AT_NETWORK:
+                                                case Cmd.NWMODE:
                                                     // The network setting is shown only when the
                                                     // networking mode radio is already checked. This
                                                     // relies on WMODE being queried before AT_NETWORK in
                                                     // QueryParam.
                                                     if (rdBtnZw.Checked)
                                                     {
-                                                        string result1 = ParseQueryRcv(sRcv, "+" + Cmd.AT_NETWORK + ":");
+                                                        string result1 = ParseQueryRcv(sRcv, "+" + Cmd.NWMODE + ":");
                                                         if (result1.Contains("OFF"))
                                                         {
                                                             rdbtnNetWorkClose.Checked = true;
@@ -842,9 +842,9 @@ namespace LG210_H
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.BCTS:
+                                                case Cmd.TTMODE:
                                                     {
-                                                        string result1 = ParseQueryRcv(sRcv, "+" + Cmd.BCTS + ":");
+                                                        string result1 = ParseQueryRcv(sRcv, "+" + Cmd.TTMODE + ":");
                                                         if (result1 == "0")
                                                         {
                                                             rdbtnbroadcast.Checked = true;
@@ -869,12 +869,12 @@ namespace LG210_H
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.CSF1:
+                                                case Cmd.SPD1:
                                                     // The rate list is refilled before selecting, so the
                                                     // reply can be found even if the items were changed
                                                     // since start-up.
                                                     new publicFun().cmbInit(4, 11, cmbChannl1Rate);
-                                                    ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.CSF1 + ":");
+                                                    ShowCombox(cmbChannl1Rate, sRcv, "+" + Cmd.SPD1 + ":");
                                                     break;
                                                 case Cmd.TMODE:
                                                     {
@@ -901,31 +901,31 @@ namespace LG210_H
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.WMODBUS:
-                                                    ShowTextBox(txtWaitTime, sRcv, "+" + Cmd.WMODBUS + ":");
+                                                case Cmd.RTO:
+                                                    ShowTextBox(txtWaitTime, sRcv, "+" + Cmd.RTO + ":");
                                                     break;
-                                                case Cmd.CSF2:
+                                                case Cmd.SPD2:
                                                     new publicFun().cmbInit(4, 11, cmbChannl2Rate);
-                                                    ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.CSF2 + ":");
+                                                    ShowCombox(cmbChannl2Rate, sRcv, "+" + Cmd.SPD2 + ":");
                                                     break;
-                                                case Cmd.CSW1:
-                                                    ShowCombox(cmbchannel1, sRcv, "+" + Cmd.CSW1 + ":");
+                                                case Cmd.CH1:
+                                                    ShowCombox(cmbchannel1, sRcv, "+" + Cmd.CH1 + ":");
                                                     break;
-                                                case Cmd.CSW2:
-                                                    ShowCombox(cmbchannel2, sRcv, "+" + Cmd.CSW2 + ":");
+                                                case Cmd.CH2:
+                                                    ShowCombox(cmbchannel2, sRcv, "+" + Cmd.CH2 + ":");
                                                     break;
-                                                case Cmd.TPWR1:
-                                                    ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.TPWR1 + ":");
+                                                case Cmd.PWR1:
+                                                    ShowCombox(cmbTranPower1, sRcv, "+" + Cmd.PWR1 + ":");
                                                     break;
-                                                case Cmd.TPWR2:
-                                                    ShowCombox(cmbTranPower2, sRcv, "+" + Cmd.TPWR2 + ":");
-                                                    break;
-
-                                                case Cmd.LST:
-                                                    ShowRadioButton(rdbtnNodeListReportOpen, rdbtnNodeListReportClose, sRcv, "+" + Cmd.LST + ":");
+                                                case Cmd.PWR2:
+                                                    ShowCombox(cmbTranPower2, sRcv, "+" + Cmd.PWR2 + ":");
                                                     break;
 
-                                                case Cmd.CAT:
+                                                case Cmd.NLISUP:
+                                                    ShowRadioButton(rdbtnNodeListReportOpen, rdbtnNodeListReportClose, sRcv, "+" + Cmd.NLISUP + ":");
+                                                    break;
+
+                                                case Cmd.NETMODE:
                                                     if (sRcv.Contains("ETH"))
                                                     {
                                                         rdbtnNet.Checked = true;
@@ -940,7 +940,7 @@ namespace LG210_H
                                                     }
 
                                                     break;
-                                                case Cmd.SERV_IPMODE:
+                                                case Cmd.DHCP:
                                                     // "OFF" must be tested before "ON" because Contains
                                                     // is used. The two are mapped the opposite way round
                                                     // to the combo: index 1 (static fields enabled) is
@@ -954,11 +954,11 @@ namespace LG210_H
                                                         cmbIPAddrType.SelectedIndex = 0;
                                                     }
                                                     break;
-                                                case Cmd.SERV_NETMASK:
-                                                    ShowTextBox(txtSubnetMask, sRcv, "+" + Cmd.SERV_NETMASK + ":");
+                                                case Cmd.MASK:
+                                                    ShowTextBox(txtSubnetMask, sRcv, "+" + Cmd.MASK + ":");
                                                     break;
-                                                case Cmd.SERV_GW:
-                                                    ShowTextBox(txtGateWayAddr, sRcv, "+" + Cmd.SERV_GW + ":");
+                                                case Cmd.GW:
+                                                    ShowTextBox(txtGateWayAddr, sRcv, "+" + Cmd.GW + ":");
                                                     break;
                                                 case Cmd.UART:
                                                     {
@@ -977,7 +977,7 @@ namespace LG210_H
                                                         cmbCheck.SelectedIndex = cmbCheck.FindString(Arr[3]);
                                                     }
                                                     break;
-                                                case Cmd.PT:
+                                                case Cmd.SOCKA:
                                                     // Only MQTT and TCPC are mapped back. Any other
                                                     // protocol leaves the combo unchanged.
                                                     if (sRcv.Contains("MQTT"))
@@ -989,7 +989,7 @@ namespace LG210_H
                                                         cmbProtocolType.SelectedIndex = 1;
                                                     }
                                                     break;
-                                                case Cmd.MQSERV_REG:
+                                                case Cmd.REGEN:
                                                     // The registration reply is shown for whichever
                                                     // protocol is already selected. This relies on PT
                                                     // being queried before MQSERV_REG.
@@ -1016,41 +1016,41 @@ namespace LG210_H
                                                         }
                                                     }
                                                     break;
-                                                case Cmd.MQSERV_REGMSG:
+                                                case Cmd.REGDT:
                                                     if (cmbProtocolType.SelectedIndex == 0)
                                                     {
-                                                        ShowTextBox(txtMqttReg, sRcv, "+" + Cmd.MQSERV_REGMSG + ":");
+                                                        ShowTextBox(txtMqttReg, sRcv, "+" + Cmd.REGDT + ":");
                                                     }
                                                     else if (cmbProtocolType.SelectedIndex == 1)
                                                     {
-                                                        ShowTextBox(txtOnlineReg, sRcv, "+" + Cmd.MQSERV_REGMSG + ":");
+                                                        ShowTextBox(txtOnlineReg, sRcv, "+" + Cmd.REGDT + ":");
                                                     }
                                                     break;
-                                                case Cmd.MQSERV_DIP:
+                                                case Cmd.SEVIP:
                                                     // The MQTT and TCP client pages share the same
                                                     // server address and port commands, so both sets of
                                                     // boxes are filled from one reply.
-                                                    ShowTextBox(txtClientServerIpAddr, sRcv, "+" + Cmd.MQSERV_DIP + ":");
-                                                    ShowTextBox(txtServerAddr, sRcv, "+" + Cmd.MQSERV_DIP + ":");
+                                                    ShowTextBox(txtClientServerIpAddr, sRcv, "+" + Cmd.SEVIP + ":");
+                                                    ShowTextBox(txtServerAddr, sRcv, "+" + Cmd.SEVIP + ":");
                                                     break;
-                                                case Cmd.MQSERV_DP:
-                                                    ShowTextBox(txtClientServerPort, sRcv, "+" + Cmd.MQSERV_DP + ":");
-                                                    ShowTextBox(txtServerPort, sRcv, "+" + Cmd.MQSERV_DP + ":");
+                                                case Cmd.PORT:
+                                                    ShowTextBox(txtClientServerPort, sRcv, "+" + Cmd.PORT + ":");
+                                                    ShowTextBox(txtServerPort, sRcv, "+" + Cmd.PORT + ":");
                                                     break;
-                                                case Cmd.MQSERV_CID:
-                                                    ShowTextBox(txtMqttDeviceID, sRcv, "+" + Cmd.MQSERV_CID + ":");
+                                                case Cmd.MQTTID:
+                                                    ShowTextBox(txtMqttDeviceID, sRcv, "+" + Cmd.MQTTID + ":");
                                                     break;
-                                                case Cmd.MQSERV_SUB:
-                                                    ShowTextBox(txtRecivTopic, sRcv, "+" + Cmd.MQSERV_SUB + ":");
+                                                case Cmd.MQTTSUB:
+                                                    ShowTextBox(txtRecivTopic, sRcv, "+" + Cmd.MQTTSUB + ":");
                                                     break;
-                                                case Cmd.MQSERV_PUB:
-                                                    ShowTextBox(txtPublishTopic, sRcv, "+" + Cmd.MQSERV_PUB + ":");
+                                                case Cmd.MQTTPUB:
+                                                    ShowTextBox(txtPublishTopic, sRcv, "+" + Cmd.MQTTPUB + ":");
                                                     break;
-                                                case Cmd.MQSERV_ACC:
-                                                    ShowTextBox(txtMQTTAccount, sRcv, "+" + Cmd.MQSERV_ACC + ":");
+                                                case Cmd.MQTTUSR:
+                                                    ShowTextBox(txtMQTTAccount, sRcv, "+" + Cmd.MQTTUSR + ":");
                                                     break;
-                                                case Cmd.MQSERV_PSW:
-                                                    ShowTextBox(txtMqttServerPwd, sRcv, "+" + Cmd.MQSERV_PSW + ":");
+                                                case Cmd.MQTTPWD:
+                                                    ShowTextBox(txtMqttServerPwd, sRcv, "+" + Cmd.MQTTPWD + ":");
                                                     break;
                                             }
                                         }));
@@ -1062,7 +1062,7 @@ namespace LG210_H
                                 OrderCmd.lisSendOrders.Remove(SendCurOrder);
                                 TmrSendTimer_Tick(null, null);
                                 break;
-                            case orderStatus.Err:
+                            case orderStatus.osFailure:
                                 {
                                     // A device error abandons the remaining queue. The timer then
                                     // finds it empty and clears the busy flags.
@@ -1073,19 +1073,19 @@ namespace LG210_H
                             // password goes ahead of the current order and the current order is
                             // reset to Init, so it is sent again after login. If CFGTF itself
                             // failed, its text is simply rewritten with the new password.
-                            case orderStatus.LgzSet:
+                            case orderStatus.osERR0:
 
                                 string tempPwd;
                                 if (MyMessageBox.ShowPasswordDialog(this, out tempPwd))
                                 {
-                                    SendCurOrder.orderstatus = orderStatus.Init;
+                                    SendCurOrder.orderstatus = orderStatus.osUnExcuted;
                                     if (SendCurOrder.ordercmd != Cmd.CFGTF)
                                     {
                                         orderObject tempOrder = new orderObject()
                                         {
                                             SentText = string.Format("AT+{0}={1}\r\n", Cmd.CFGTF, tempPwd),
-                                            orderstatus = orderStatus.Init,
-                                            ordertype = orderType.Query,
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
                                             ordercmd = Cmd.CFGTF
                                         };
@@ -1108,7 +1108,7 @@ namespace LG210_H
                                     return;
                                 }
                             // NoPower skips just this order and moves on to the next one.
-                            case orderStatus.NoPower:
+                            case orderStatus.osERR2:
                                 OrderCmd.lisSendOrders.Remove(SendCurOrder);
                                 TmrSendTimer_Tick(null, null);
                                 break;
@@ -1116,12 +1116,12 @@ namespace LG210_H
                                 return;
                         }
                         break;
-                    case orderType.Save:
+                    case orderType.SaveOrder:
                         SendCurOrder.orderstatus = oc.GetSaveOrder(sRcv, SendCurOrder.ordercmd.ToString());
                         publicFun.DelRN(SendCurOrder.ordercmd.ToString());
                         switch (SendCurOrder.orderstatus)
                         {
-                            case orderStatus.Suc:
+                            case orderStatus.osSuccess:
                                 {
                                     QueryParam queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == SendCurOrder.ordercmd);
                                     if (queryParam != null)
@@ -1135,24 +1135,24 @@ namespace LG210_H
                                     TmrSendTimer_Tick(null, null);
                                 }
                                 break;
-                            case orderStatus.Err:
+                            case orderStatus.osFailure:
                                 {
                                     OrderCmd.lisSendOrders.Clear();
                                 }
                                 break;
-                            case orderStatus.LgzSet:
+                            case orderStatus.osERR0:
 
                                 string tempPwd;
                                 if (MyMessageBox.ShowPasswordDialog(this, out tempPwd))
                                 {
-                                    SendCurOrder.orderstatus = orderStatus.Init;
+                                    SendCurOrder.orderstatus = orderStatus.osUnExcuted;
                                     if (SendCurOrder.ordercmd != Cmd.CFGTF)
                                     {
                                         orderObject tempOrder = new orderObject()
                                         {
                                             SentText = string.Format("AT+{0}={1}\r\n", Cmd.CFGTF, tempPwd),
-                                            orderstatus = orderStatus.Init,
-                                            ordertype = orderType.Query,
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
                                             ordercmd = Cmd.CFGTF
                                         };
@@ -1171,7 +1171,7 @@ namespace LG210_H
                                     OrderCmd.lisSendOrders.Clear();
                                     return;
                                 }
-                            case orderStatus.NoPower:
+                            case orderStatus.osERR2:
                                 OrderCmd.lisSendOrders.Remove(SendCurOrder);
                                 TmrSendTimer_Tick(null, null);
                                 break;
@@ -1179,12 +1179,12 @@ namespace LG210_H
                                 return;
                         }
                         break;
-                    case orderType.Other:
+                    case orderType.CommandOrder:
                         SendCurOrder.orderstatus = oc.GetSaveOrder(sRcv, SendCurOrder.ordercmd.ToString());
                         publicFun.DelRN(SendCurOrder.ordercmd.ToString());
                         switch (SendCurOrder.orderstatus)
                         {
-                            case orderStatus.Suc:
+                            case orderStatus.osSuccess:
                                 {
                                     QueryParam queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == SendCurOrder.ordercmd);
                                     if (queryParam != null)
@@ -1195,24 +1195,24 @@ namespace LG210_H
                                     TmrSendTimer_Tick(null, null);
                                 }
                                 break;
-                            case orderStatus.Err:
+                            case orderStatus.osFailure:
                                 {
                                     OrderCmd.lisSendOrders.Clear();
                                 }
                                 break;
-                            case orderStatus.LgzSet:
+                            case orderStatus.osERR0:
 
                                 string tempPwd;
                                 if (MyMessageBox.ShowPasswordDialog(this, out tempPwd))
                                 {
-                                    SendCurOrder.orderstatus = orderStatus.Init;
+                                    SendCurOrder.orderstatus = orderStatus.osUnExcuted;
                                     if (SendCurOrder.ordercmd != Cmd.CFGTF)
                                     {
                                         orderObject tempOrder = new orderObject()
                                         {
                                             SentText = string.Format("AT+{0}={1}\r\n", Cmd.CFGTF, tempPwd),
-                                            orderstatus = orderStatus.Init,
-                                            ordertype = orderType.Query,
+                                            orderstatus = orderStatus.osUnExcuted,
+                                            ordertype = orderType.QueryOrder,
                                             SentNum = 3,
                                             ordercmd = Cmd.CFGTF
                                         };
@@ -1232,7 +1232,7 @@ namespace LG210_H
                                     return;
                                 }
 
-                            case orderStatus.NoPower:
+                            case orderStatus.osERR2:
                                 OrderCmd.lisSendOrders.Remove(SendCurOrder);
                                 TmrSendTimer_Tick(null, null);
                                 break;
@@ -1264,7 +1264,7 @@ namespace LG210_H
                 {
                     if (SetErrParamNum > 0)
                     {
-                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Warn);
+                        logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail"), TraceType.Warning);
                     }
                     SetErrParamNum = -1;
                     queryFlag = false;
@@ -1274,27 +1274,27 @@ namespace LG210_H
                 var tempOrders = OrderCmd.lisSendOrders[0];
                 switch (tempOrders.orderstatus)
                 {
-                    case orderStatus.Init:
+                    case orderStatus.osUnExcuted:
                         // A fresh order resets the retry counter. It moves to Send before the
                         // write so the next tick treats it as awaiting a reply.
                         orderSendNum = 0;
-                        tempOrders.orderstatus = orderStatus.Send;
+                        tempOrders.orderstatus = orderStatus.osWaitResult;
                         // The 100 ms sleep runs on the calling thread, which is the UI thread when
                         // this is called from the timer.
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(tempOrders.SentText, false, false);
                         break;
-                    case orderStatus.Err:
+                    case orderStatus.osFailure:
                         OrderCmd.lisSendOrders.Clear();
                         break;
-                    case orderStatus.Suc:
+                    case orderStatus.osSuccess:
                         OrderCmd.lisSendOrders.Remove(tempOrders);
                         break;
-                    case orderStatus.Send:
+                    case orderStatus.osWaitResult:
                         {
                             // Orders of type Other are not retried. If no reply has completed them
                             // by the next tick, they are dropped.
-                            if (tempOrders.ordertype == orderType.Other)
+                            if (tempOrders.ordertype == orderType.CommandOrder)
                             {
                                 OrderCmd.lisSendOrders.Remove(tempOrders);
                             }
@@ -1305,7 +1305,7 @@ namespace LG210_H
                                 // three resends, after which the state becomes Timeout.
                                 if (orderSendNum >= tempOrders.SentNum)
                                 {
-                                    tempOrders.orderstatus = orderStatus.Timeout;
+                                    tempOrders.orderstatus = orderStatus.osRequestTimeout;
 
                                 }
                                 else
@@ -1319,7 +1319,7 @@ namespace LG210_H
                         break;
                     // A timeout abandons the whole batch, not just this order, and logs the
                     // command text without its CR/LF.
-                    case orderStatus.Timeout:
+                    case orderStatus.osRequestTimeout:
                         OrderCmd.lisSendOrders.Clear();
                         logger.Trace(tempOrders.SentText.Replace("\r", "").Replace("\n", "") + LanguageManager.Instance.getLocaltionStr("SendTimeout"), TraceType.Error);
                         break;
@@ -1439,7 +1439,7 @@ namespace LG210_H
             }
             string result = cmb.Text;
 
-            if (cmd == Cmd.CSW1 || cmd == Cmd.CSW2)
+            if (cmd == Cmd.CH1 || cmd == Cmd.CH2)
             {
                 result = result.Split('(')[0];
             }

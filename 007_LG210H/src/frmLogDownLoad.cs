@@ -406,14 +406,14 @@ namespace LG210_H
                                         }
                                         else if (length == 512 + 4)
                                         {
-                                            publicFun.subBytes(receive40300Data, 5, length - 4).CopyTo(buffer, logLength);
+                                            publicFun.subBytes(receive40300Data, 4, length - 4).CopyTo(buffer, logLength);
                                             logLength += length - 4;
 
                                             LogSendDataACK(CurNum);
                                         }
                                         else
                                         {
-                                            publicFun.subBytes(receive40300Data, 5, length - 4).CopyTo(buffer, logLength);
+                                            publicFun.subBytes(receive40300Data, 4, length - 4).CopyTo(buffer, logLength);
                                             logLength += length - 4;
 
                                             if (logLength > 0)
