@@ -272,8 +272,8 @@ namespace LG207
                 }
                 oc.AddSave(Cmd.PROTSEL, sBuff);
 
-                // Node firmware 1 and firmware 2 fill the same commands (P210IOMode, P210RWU,
-                // P210Dwd, P210RxCS, P210Tx1Pwr, P210DA, P210FEC, P210LBT, P210CSSPD, COM) from
+                // Node firmware 1 and firmware 2 fill the same commands (WMODE, PMODE,
+                // SPD, CH, PWR, ADDR, FEC, LBT, UARTFT, COM) from
                 // two separate sets of controls. A change to one branch does not carry over to the
                 // other.
                 if (rdbtnVer1.Checked == true)//固件版本1
@@ -420,7 +420,7 @@ namespace LG207
                         }
                         return;
                     }
-                    // The node power goes into the same P210Tx1Pwr command that the gateway uses
+                    // The node power goes into the same PWR command that the gateway uses
                     // for channel 1.
                     oc.AddSave(Cmd.PWR, cmbPtoPPwr.Text);
                     string sBuffFec = "";
@@ -531,7 +531,7 @@ namespace LG207
                             sBuffSleepRun2 = "WU";
                             oc.AddSave(Cmd.PMODE, sBuffSleepRun2);
                         }
-                        // If neither the RUN nor the WU radio is checked, no P210RWU command is
+                        // If neither the RUN nor the WU radio is checked, no PMODE command is
                         // queued and no warning is logged.
                         if (rdbtnPPWU.Checked == true)
                         {
@@ -774,7 +774,7 @@ namespace LG207
                             }
                             oc.AddSave(Cmd.DITIME, txtDITIME.Text);
 
-                            // With index 1 or 2, a second P210DIMode entry, "FOLLOW", is queued
+                            // With index 1 or 2, a second DIO entry, "FOLLOW", is queued
                             // after the "NOFOLLOW" one queued above. Both entries stay in the
                             // queue in that order.
                             if (cmbFDIOPEN.SelectedIndex == 0)//DOUART关
@@ -874,7 +874,7 @@ namespace LG207
                                 }
                             }
 
-                            // Each ticked slot queues its own P210DIUART command as "slot,text";
+                            // Each ticked slot queues its own FDIOSLAVEALL command as "slot,text";
                             // for example slot 3 with text AB gives "3,AB". Unticked slots are
                             // skipped, and with no slot ticked nothing is sent.
                             if (chkFDIOSLAVEALL.Checked)
@@ -917,7 +917,7 @@ namespace LG207
                 }
             }
             // Commands go out only if something was queued. Setting setFlag here makes the guard
-            // at the top ignore further calls while this batch is in flight. The Param query is
+            // at the top ignore further calls while this batch is in flight. The SAVE query is
             // queued after every save, so the device parameters are read back once all writes have
             // been sent. The timer handler is called directly, with null sender and args, so
             // sending starts now instead of on the next tick.

@@ -40,8 +40,8 @@ namespace LG207
                     {
                         case orderStatus.osSuccess://响应正常，完成命令
                             {
-                                // The AT_FDIOSLAVEALL reply holds several lines split on "\n", so
-                                // its line breaks are kept for the AT_FDIOSLAVEALL handler to
+                                // The FDIOSLAVEALL reply holds several lines split on "\n", so
+                                // its line breaks are kept for the FDIOSLAVEALL handler to
                                 // split. Every other reply has CR/LF stripped before parsing.
                                 if (od.ordercmd != Cmd.FDIOSLAVEALL)
                                 {
@@ -60,7 +60,7 @@ namespace LG207
                                 BeginInvoke(new Action(() => //跨线程刷新UI界面显示
                                   {
                                       string sParam;
-                                      // Every query except AT_S has its value stored in
+                                      // Every query except SAVE has its value stored in
                                       // publicFun.lisqueryParams, keyed by command. A later save
                                       // looks the entry up there and overwrites it with the value
                                       // that was sent.
@@ -81,7 +81,7 @@ namespace LG207
                                       }
                                       else
                                       {
-                                          // AT_S is handled as the end of a save batch. A success
+                                          // SAVE is handled as the end of a save batch. A success
                                           // message is logged only when SetErrParamNum is zero,
                                           // meaning no parameter in the batch was rejected.
                                           if (SetErrParamNum == 0)
@@ -121,13 +121,13 @@ namespace LG207
                                                 if (sMode.Contains("LG210"))
                                                    {
                                                        // This index is set before any follow-up reply is
-                                                       // parsed, because the AT_TRANS, AT_AF, AT_R1,
-                                                       // AT_BAUD and other handlers branch on it.
+                                                       // parsed, because the WMODE, FEC, PWR,
+                                                       // SPD and other handlers branch on it.
                                                        cmbProtolSelect.SelectedIndex = 0;
 
                                                     //切换协议查询下面參數
                                                     oc.AddQuery(Cmd.PROTSEL);
-                                                       // AT_PACKLevel is queued first in both lists. Its
+                                                       // PROTSEL is queued first in both lists. Its
                                                        // handler sets rdbtnVer1 or rdbtnVer2 and removes
                                                        // queries that do not apply to that version, so
                                                        // later handlers that check rdbtnVer1.Checked see
@@ -189,7 +189,7 @@ namespace LG207
                                                        oc.AddQuery(Cmd.FDIOSLAVEALL);
 
                                                 }
-                                                   // AT_R2 and AT_M are queried for both protocols.
+                                                   // UARTFT and UART are queried for both protocols.
                                                    // They are added last, after the protocol-specific
                                                    // queries.
                                                    oc.AddQuery(Cmd.UARTFT);
@@ -454,7 +454,7 @@ namespace LG207
                                                        {
                                                            ShowCombox(cmbRcvChannel, sRcv, "+" + Cmd.CH.ToString() + ":");
                                                            // The send channel is filled from the same reply
-                                                           // only when up/down linking is off. Otherwise AT_TDA
+                                                           // only when up/down linking is off. Otherwise TXCH
                                                            // supplies it.
                                                            if (rdbUpDownClose.Checked)
                                                            {
@@ -507,7 +507,7 @@ namespace LG207
                                                   // For protocol 1, version "0" removes the newer-only
                                                   // queries still pending, and version "1" removes the
                                                   // repeat queries. This works only because
-                                                  // AT_PACKLevel is answered before those entries are
+                                                  // PROTSEL is answered before those entries are
                                                   // sent. Any other value removes nothing and leaves
                                                   // both version buttons as they were.
                                                   if (cmbProtolSelect.SelectedIndex == 1)
@@ -549,8 +549,8 @@ namespace LG207
                                                        if (ver == "0")
                                                        {
                                                            rdbtnVer1.Checked = true;
-                                                           // Protocol 0 version "0" skips AT_RELAY, which was
-                                                           // queued for LG210 after AT_PACKLevel.
+                                                           // Protocol 0 version "0" skips RELAYNET, which was
+                                                           // queued for LG210 after PROTSEL.
                                                            oc.RemoveQuery(Cmd.RELAYNET);
                                                        }
                                                        else if (ver == "1")
@@ -814,9 +814,9 @@ namespace LG207
                                           case Cmd.DIO: //是否打开联动模式 IslinkageOn
                                             {
                                                   string jd = ParseQueryRcv(sRcv, "+" + Cmd.DIO.ToString() + ":");
-                                                  // IslinkageOn is set here, and the AT_FDIOPEN
-                                                  // handler reads it later. This relies on AT_DIO
-                                                  // being queued and answered before AT_FDIOPEN.
+                                                  // IslinkageOn is set here, and the FDIOPEN
+                                                  // handler reads it later. This relies on DIO
+                                                  // being queued and answered before FDIOPEN.
                                                   // NOFOLLOW and FOLLOW share combo index 1 and differ
                                                   // only in the flag.
                                                   if (jd == "OFF")
@@ -905,8 +905,8 @@ namespace LG207
                                                   string ab = ParseQueryRcv(sRcv, "+" + Cmd.FDIORULE.ToString() + ":");
                                                   string[] cd = ab.Split(new char[] { ',' });
                                                   // The FDIORULE reply also sets cmbFDIMODE,
-                                                  // overriding what the AT_FDIMODE reply selected. Its
-                                                  // queue position after AT_FDIMODE makes it the last
+                                                  // overriding what the FDIMODE reply selected. Its
+                                                  // queue position after FDIMODE makes it the last
                                                   // one to set that combo.
                                                   if (cd.Length == 2)//从设备DO触发规则
                                                   {
@@ -967,8 +967,8 @@ namespace LG207
                                       // The finished query is removed and the next send is
                                       // triggered inside the UI callback, not after BeginInvoke
                                       // returns. Because of that, every handler above runs before
-                                      // the next command goes out. A follow-up queued by AT_PT or
-                                      // trimmed by AT_PACKLevel therefore changes the queue before
+                                      // the next command goes out. A follow-up queued by LORAPROT or
+                                      // trimmed by PROTSEL therefore changes the queue before
                                       // the timer reads it again.
                                       OrderCmd.lisSendOrders.Remove(od);
                                       TmrSendTimer_Tick(null, null);

@@ -261,8 +261,8 @@ namespace LG207_H
                     rdBtnZw.Checked = true;
                 }
                 this.txtLoraGateWayID.Text = ini.IniReadValue("LG207_H", "GWID");  //网关ID
-                var index = cmbPnum.FindString(ini.IniReadValue("LG207_H", "FEC")); //FEC
-                cmbFec210.SelectedIndex = index - 1;
+                var index = cmbFec210.FindString(ini.IniReadValue("LG207_H", "FEC")); //FEC
+                cmbFec210.SelectedIndex = index;
 
                 index = cmbPnum.FindString(ini.IniReadValue("LG207_H", "PNUM")); //前导码长度
                 this.cmbPnum.SelectedIndex = index;

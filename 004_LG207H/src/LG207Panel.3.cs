@@ -439,7 +439,7 @@ namespace LG207_H
                 }
                 else//透传点点方式
                 {
-                    // If none of the three mode buttons is checked, no SetWMode is queued and no
+                    // If none of the three mode buttons is checked, no WMODE is queued and no
                     // error is raised.
                     string str = "";
                     if (rdbtnPPTran.Checked)
@@ -482,7 +482,7 @@ namespace LG207_H
                     {
                         //休眠方式
                         string str2 = "";
-                        // If neither RUN nor WU is checked, no SetLSLT is queued and no error is
+                        // If neither RUN nor WU is checked, no PMODE is queued and no error is
                         // raised.
                         if (rdbtnPPRUN.Checked)//不配置时间，常运行
                         {

@@ -73,7 +73,7 @@ namespace LG207_H
                         case orderStatus.osRequestTimeout:
                             break;
                         case orderStatus.osSuccess:
-                            // The 从机DO配置 reply spans eight lines that its own case below splits,
+                            // The FDIOSLAVEALL reply spans eight lines that its own case below splits,
                             // so its line breaks must survive. Every other reply has them stripped
                             // here before its field is taken out.
                             if (curOrderObject.ordercmd != Cmd.FDIOSLAVEALL)
@@ -92,7 +92,7 @@ namespace LG207_H
                                 // this reply text.
                                 BeginInvoke((Action)(() => {
                                     string param;
-                                    // 恢复配置 has no value to cache. Its success is only logged, and
+                                    // SAVE has no value to cache. Its success is only logged, and
                                     // only when SetErrParamNum is zero.
                                     if (curOrderObject.ordercmd != Cmd.SAVE)
                                     {
@@ -151,7 +151,7 @@ namespace LG207_H
                                             {
                                                 this.cmbProtolSelect.SelectedIndex = 0;
 
-                                                // 协议版本 comes first in both lists because its reply
+                                                // PROTSEL comes first in both lists because its reply
                                                 // sets the version radio buttons that most later
                                                 // cases branch on. It also removes the queries that
                                                 // do not apply to the reported version, which only
@@ -202,7 +202,7 @@ namespace LG207_H
 
                                                 this.oc.AddQuery(Cmd.WTM);
 
-                                                // 目的网络ID is queued before 本机信道 because the 本机信道 case
+                                                // FDMODE is queued before CH because the CH case
                                                 // reads rdbUpDownClose, which this reply sets.
                                                 this.oc.AddQuery(Cmd.FDMODE);
 
@@ -238,7 +238,7 @@ namespace LG207_H
 
                                                 this.oc.AddQuery(Cmd.LORACSQ);
 
-                                                // uart功能 is queued before 从机DO默认标志位 because its case
+                                                // uart功能 is queued before FDIOPEN because its case
                                                 // sets IslinkageOn, which that later case reads.
                                                 this.oc.AddQuery(Cmd.DIO);
 
@@ -258,7 +258,7 @@ namespace LG207_H
 
                                                 this.oc.AddQuery(Cmd.FDIMODE);
 
-                                                // 从机DI选项 comes after 从机DI类型 and sets cmbFDIMODE
+                                                // FDIORULE comes after FDIMODE and sets cmbFDIMODE
                                                 // again. For KEY, SWITCH and COUNT options, its
                                                 // value is the one left on screen.
                                                 this.oc.AddQuery(Cmd.FDIORULE);
@@ -267,7 +267,7 @@ namespace LG207_H
                                             }
 
                                             // Both model paths end with these two queries, so
-                                            // their cases read whichever version the earlier 协议版本
+                                            // their cases read whichever version the earlier PROTSEL
                                             // reply set.
                                             this.oc.AddQuery(Cmd.UARTFT);
 
@@ -513,7 +513,7 @@ namespace LG207_H
                                                     ShowCombox(this.cmbRcvChannel, sRcv, "+" + Cmd.CH + ":");
 
                                                     // With rdbUpDownClose checked, the same channel is
-                                                    // shown as the send channel too. 无线速率 is queued
+                                                    // shown as the send channel too. TXCH is queued
                                                     // after this and also writes cmbSendChannel, so on
                                                     // version 1 its reply is the one left there.
                                                     if (this.rdbUpDownClose.Checked)
@@ -682,7 +682,7 @@ namespace LG207_H
                                             break;
                                         case Cmd.RELAY:
                                             param = ParseQueryRcv(sRcv, "+" + Cmd.RELAY + ":");
-                                            // Same 0-based rule as 重传次数.
+                                            // Same 0-based rule as RESEND.
                                             this.cmbRelayMode.SelectedIndex = int.Parse(param);
 
                                             break;
@@ -706,7 +706,7 @@ namespace LG207_H
                                             break;
                                         case Cmd.DATAMODE:
                                             param = ParseQueryRcv(sRcv, "+" + Cmd.DATAMODE + ":");
-                                            // Same 0-based rule as 重传次数.
+                                            // Same 0-based rule as RESEND.
                                             this.cmbAddData.SelectedIndex = int.Parse(param);
                                             break;
                                         case Cmd.RFTO:
@@ -1070,7 +1070,7 @@ namespace LG207_H
                             return ;
                         // The typed password goes into the AT text unchanged. For any order other
                         // than the encryption one, an encryption order carrying the password is
-                        // put at the head. This order is reset to 新发送 and follows it in the queue.
+                        // put at the head. This order is reset to osUnExcuted and follows it in the queue.
                         // If the order is itself the encryption one, its text is rewritten with
                         // the password instead. Cancelling the dialog clears the whole queue.
                         case orderStatus.osERR0:

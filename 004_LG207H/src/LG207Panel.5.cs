@@ -58,14 +58,14 @@ namespace LG207_H
                         break;
                     case orderStatus.osFailure:
                         {
-                            // Success ends the whole batch, so every order still queued behind
+                            // A failure ends the whole batch, so every order still queued behind
                             // this one is discarded.
                             OrderCmd.lisSendOrders.Clear();
                         }
                         break;
                     case orderStatus.osSuccess:
                         {
-                            // Fail removes only this order, so the next tick starts on the
+                            // Success removes only this order, so the next tick starts on the
                             // following one.
                             OrderCmd.lisSendOrders.Remove(r);
                         }
@@ -82,7 +82,7 @@ namespace LG207_H
                             {
                                 // A read order is written once, then resent up to SentNum times,
                                 // one per tick. With SentNum 2 it goes out three times, and the
-                                // tick after the last resend marks it timeOut.
+                                // tick after the last resend marks it osRequestTimeout.
                                 if (orderSendNum < r.SentNum)
                                 {
                                     orderSendNum++;
@@ -707,7 +707,7 @@ namespace LG207_H
         /// IsRemoteSet is true only for the duration of the call and is reset even if the write
         /// throws. cmd is kept only as its string in sendData.
         /// </summary>
-        public async Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout)
+        public override async Task<string> SendDataAndReceive(Cmd cmd, string data, int timeout = 5000)
         {
             try
             {

@@ -22,6 +22,7 @@ namespace LG207_H
         private bool IslinkageOn;
         private string receivedData = "", sendData = "";
         private bool IsRemoteSet = false;
+        public static bool queryFlag, setFlag;
 
         /// <summary>
         /// The logger is stored before OrderCmd is built with it. The lists and defaults are left
@@ -476,9 +477,9 @@ namespace LG207_H
             }
             else
             {
-                // A closed link sends nothing and keeps the pending orders. Only a PORT_ERROR
+                // A closed link sends nothing and keeps the pending orders. Only an SPNotOpen
                 // trace with an empty message is logged.
-                logger.Trace("", TraceType.PORT_ERROR);
+                logger.Trace("", TraceType.SPNotOpen);
             }
         }
 

@@ -46,6 +46,9 @@ namespace LG210_H
 
         private void Connector_OnReceived(object sender, UdpRecvEventArgs e)
         {
+            // Datagrams arrive on a pool thread; the node table is bound to the grid, so the rows
+            // are added on the UI thread, as the serial handler does.
+            if (InvokeRequired) { BeginInvoke(new Action(() => Connector_OnReceived(sender, e))); return; }
             var data = e.Recv;
             string msg = Encoding.UTF8.GetString(data, 0, data.Length);
             // The clear reply is tested first because "CLEARNINFO" also contains "NINFO"; checked

@@ -250,7 +250,7 @@ namespace LG210_H
                 string localIp = NetConnectForm.currentDev.LocalIP;
 
                 // 设置文件相关变量
-                string filePath = AppDomain.CurrentDomain.BaseDirectory + "log\\";
+                string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log");
                 // 删除整个日志缓存
                 if (Directory.Exists(filePath))
                 {
@@ -757,7 +757,7 @@ namespace LG210_H
                 }
 
                 // 设置文件相关变量
-                string filePath = AppDomain.CurrentDomain.BaseDirectory + "log\\";
+                string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log");
 
                 // 删除整个日志缓存
                 if (Directory.Exists(filePath))

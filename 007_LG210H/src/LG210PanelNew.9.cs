@@ -131,7 +131,6 @@ namespace LG210_H
 
             if (ConnectConfig.Instance.Type == ConnectType.UART)
             {
-                // Unlike the login and write commands, this one leaves needCRC8 at its default.
                 var bs = CommandSender.Instance.WriteWait(this, $"AT+PASSTIME={LockTime}\r\n");
             }
             else if (ConnectConfig.Instance.Type == ConnectType.Socket)

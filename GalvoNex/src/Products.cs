@@ -35,7 +35,19 @@ namespace GalvoNex
             ["LG206-L-H20"] = new Product { CreatePanel = logger => new LG206_L_H20.FENRINIX_LG206_LPanel(logger) },
             ["L101-L-C-H10"] = new Product { CreatePanel = logger => new Demo.L101_L_C_H10Panel(logger) },
             ["L101-L-H20"] = new Product { CreatePanel = logger => new L101_L_H20.WH_L101_LPanel(logger) },
-            ["LG210-H"] = new Product { CreatePanel = logger => new LG210_H.LG210PanelNew(logger, new ContentCore.Network.UdpSocketDeviceManager(), Microsoft.Extensions.Logging.Abstractions.NullLogger<LG210_H.LG210PanelNew>.Instance) },
+            ["LG207"] = new Product { CreatePanel = logger => new LG207.LG207Panel(logger) },
+            ["LG207-H"] = new Product { CreatePanel = logger => new LG207_H.LG207Panel(logger) },
+            ["LG210-H"] = new Product { CreatePanel = logger => new LG210_H.LG210PanelNew(logger, new ContentCore.Network.UdpSocketDeviceManager(), Microsoft.Extensions.Logging.Abstractions.NullLogger<LG210_H.LG210PanelNew>.Instance) }
+                .Form("Firmware upgrade", (panel, logger) => new LG210_H.FwUpForm(logger, new ContentCore.Network.UdpSocketDeviceManager()))
+                .Form("Certificate upload", (panel, logger) => new LG210_H.frmCerUp(logger, new ContentCore.Network.UdpSocketDeviceManager(),
+                    LG210_H.LG210PanelNew.NetMode == 0 ? LG210_H.LG210PanelNew.SSLA : LG210_H.LG210PanelNew.NetMode == 1 ? LG210_H.LG210PanelNew.SSLMQTT : 0))
+                .Form("Log download", (panel, logger) => new LG210_H.frmLogDownLoad(logger, new ContentCore.Network.UdpSocketDeviceManager()))
+                .Form("Calculator", (panel, logger) =>
+                {
+                    var form = new LG210_H.frmAuxiliary(logger);
+                    form.FillEvent += (report, offline, collection) => { ((LG210_H.LG210PanelNew)panel).ReportValue = report; ((LG210_H.LG210PanelNew)panel).OfflineCheckValue = offline; };
+                    return form;
+                }),
         };
     }
 }

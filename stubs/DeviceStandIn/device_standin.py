@@ -40,6 +40,7 @@ class SerialSide:
         self.mode_since = self.last_banner = 0.0
         self.xm = None
         self.boot_on_reset = False
+        self.last_env = 0.0
 
     def write(self, data):
         if isinstance(data, str):
@@ -121,6 +122,10 @@ class SerialSide:
             self.enter_boot()
         elif self.mode == 'xmodem' and self.xm.idle(now):
             self.mode = 'at'
+        elif self.mode == 'at' and not self.buf and now - self.last_env >= float(self.dev.settings.get('env_interval', '2')):
+            # environment test on: an unsolicited link report every @env_interval seconds
+            self.last_env = now
+            self.write(self.dev.env_report() or b'')
 
     def run(self, stop):
         while not stop.is_set():

@@ -104,6 +104,19 @@ class Device:
             f.write('\n'.join(lines) + '\n')
         os.replace(tmp, self.state_path)
 
+    def env_report(self):
+        """Environment test: while the switch the profile names in @envtest (e.g. LORACSQ) holds
+        a value other than 0/OFF, the device reports the link it hears as
+        'ENVIR:SNR:<@snr>,RSSI:<@rssi>'; None while the test is off."""
+        name = self.settings.get('envtest')
+        if not name:
+            return None
+        with self.mutex:
+            value = self.lookup(name) or '0'
+        if value.strip().upper() in ('0', 'OFF'):
+            return None
+        return 'ENVIR:SNR:%s,RSSI:%s\r\n' % (self.settings.get('snr', '10'), self.settings.get('rssi', '-90'))
+
     def log(self, tag, text):
         if not self.log_path:
             return
@@ -198,6 +211,8 @@ class Device:
                 if self.strict:
                     return 'ERR:2\r\n'
                 v = '0'
+            if via == 'udp' and '\n' in v:
+                v += '\r\n'  # over the network each line of a multi-line value ends with CRLF
             return '+%s:%s\r\nOK\r\n' % (name, v)
         # bare command: a name that holds a value (e.g. SCANWORD) answers with it
         return '+%s:%s\r\nOK\r\n' % (name, v) if v is not None else 'OK\r\n'

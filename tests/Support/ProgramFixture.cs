@@ -75,26 +75,37 @@ namespace Tests.Support
     }
 
     /// <summary>
-    /// The program as a user starts it (Program.Start), running its own UI thread and message loop.
+    /// The program as a user starts it (Program.Start), on one UI thread and message loop that all
+    /// tests share: Mono marshals every await continuation through a control of the first UI thread.
     /// </summary>
     public sealed class Gui : IDisposable
     {
-        private readonly Thread ui;
+        private static Control marshal;
         public MainForm Form { get; private set; }
 
         public Gui(string product)
         {
-            var shown = new ManualResetEventSlim();
-            ui = new Thread(() =>
+            lock (typeof(Gui))
+                if (marshal == null)
+                {
+                    var ready = new ManualResetEventSlim();
+                    var ui = new Thread(() =>
+                    {
+                        marshal = new Control();
+                        marshal.CreateControl();
+                        ready.Set();
+                        Application.Run();
+                    });
+                    ui.SetApartmentState(ApartmentState.STA);
+                    ui.IsBackground = true;
+                    ui.Start();
+                    ready.Wait();
+                }
+            marshal.Invoke(new Action(() =>
             {
                 Form = Program.Start();
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(shown.Wait(60000), "main window did not show");
+                Form.Show();
+            }));
             Ui(() => Form.SelectProduct(product));
         }
 
@@ -145,7 +156,7 @@ namespace Tests.Support
         {
             // Not Invoke: a window that hangs on close must not hang the test run.
             try { Form.BeginInvoke(new Action(() => Form.Close())); } catch (Exception) { }
-            ui.Join(10000);
+            WaitUntil(() => Form.IsDisposed, 10000);
         }
     }
 }
