@@ -23,12 +23,12 @@ public class L101Tests
     private static void Query(Gui app, StandIn device, Func<bool> done)
     {
         app.Click("btnQuery");
-        Assert.True(Gui.WaitUntil(() => done() && !ContentCore.BaseContent.queryFlag && !App.Bootstrap.L101_L_P_H10Panel.queryFlag && !Demo.L101_L_C_H10Panel.queryFlag, 40000),
+        Assert.True(Gui.WaitUntil(() => done() && !L101_L_H20.WH_L101_LPanel.queryFlag && !App.Bootstrap.L101_L_P_H10Panel.queryFlag && !Demo.L101_L_C_H10Panel.queryFlag, 40000),
             Trace(app) + "\n" + device.Log());
     }
 
     /// <summary>The run has ended (the flags are statics the next panel sees too).</summary>
-    private static void WaitIdle() => Assert.True(Gui.WaitUntil(() => !ContentCore.BaseContent.queryFlag && !ContentCore.BaseContent.setFlag
+    private static void WaitIdle() => Assert.True(Gui.WaitUntil(() => !L101_L_H20.WH_L101_LPanel.queryFlag && !L101_L_H20.WH_L101_LPanel.setFlag
         && !App.Bootstrap.L101_L_P_H10Panel.queryFlag && !App.Bootstrap.L101_L_P_H10Panel.setFlag && !Demo.L101_L_C_H10Panel.queryFlag && !Demo.L101_L_C_H10Panel.setFlag, 20000));
 
     private static bool Checked(Gui app, string name) => app.Ui(() => app.Form.Controls.Find(name, true).First() is CheckBox c ? c.Checked : ((RadioButton)app.Form.Controls.Find(name, true).First()).Checked);

@@ -20,11 +20,6 @@ namespace ContentCore
         /// </summary>
         public static bool IsConfigStatus;
 
-        /// <summary>
-        /// A query or a set is running.
-        /// </summary>
-        public static bool queryFlag, setFlag;
-
         public BaseContent()
         {
         }

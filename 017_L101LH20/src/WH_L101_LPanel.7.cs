@@ -16,6 +16,8 @@ namespace L101_L_H20
     /// </summary>
     public partial class WH_L101_LPanel : BaseContent
     {
+        public static bool queryFlag, setFlag;
+
         #region 发送定时器
         private void TmrSendTimer_Tick(object sender, EventArgs e)
         {
