@@ -31,7 +31,7 @@ namespace GalvoNex
         private readonly FlowLayoutPanel jobBar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
         private readonly TextBox txtSend = new TextBox { Name = "txtSend", Width = 400 };
         private readonly CheckBox chkHex = new CheckBox { Name = "chkHex", Text = "Hex", AutoSize = true };
-        private readonly ListBox lstTrace = new ListBox { Name = "lstTrace", Dock = DockStyle.Fill, HorizontalScrollbar = true };
+        private readonly ListBox lstTrace = new ListBox { Name = "lstTrace", Dock = DockStyle.Fill, HorizontalScrollbar = true, IntegralHeight = false };
         private readonly Panel panelHost = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         private bool opened;
 
