@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ContentCore.Communication;
 using Localization;
 using Tests.Support;
+using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
@@ -12,14 +13,6 @@ using Xunit;
 /// </summary>
 public class DR124Tests
 {
-    private static void Set(Gui app, Form form, string name, string text) => app.Ui(() => { form.Controls.Find(name, true).First().Text = text; });
-
-    private static string Get(Gui app, Form form, string name) => app.Ui(() => form.Controls.Find(name, true).First().Text);
-
-    private static void Press(Form form, string name) => form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(name, true).First()).PerformClick()));
-
-    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
-
     /// <summary>Closes the message box the code shows at the end of a job.</summary>
     private static void CloseMessageBox(Gui app)
     {
@@ -128,7 +121,7 @@ public class DR124Tests
             app.Click("btnQuery");
             var dialog = app.Dialog("PasswordDialog");
             Assert.NotNull(dialog);
-            Set(app, dialog, "txtPassword", "123456");
+            app.Set(dialog, "txtPassword", "123456");
             Press(dialog, "btnOk");
             Assert.True(device.Received("RX AT+PWD=123456"), device.Log());
             Assert.True(Gui.WaitUntil(() => app.Text("txtSCANWORD") == "DR124SCAN", 30000), device.Log());
@@ -146,18 +139,18 @@ public class DR124Tests
             var form = app.Dialog("frmRemoteSet");
             Assert.NotNull(form);
 
-            Set(app, form, "txtTimeOutTime", "1");
+            app.Set(form, "txtTimeOutTime", "1");
             Press(form, "btnSearch");
             var grid = (DataGridView)app.Ui(() => form.Controls.Find("dgvSCANList", true).First());
             Assert.True(Gui.WaitUntil(() => app.Ui(() => grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)) == 2), device.Log());
 
             app.Ui(() => ((ComboBox)form.Controls.Find("cmbSetType", true).First()).SelectedIndex = 0);
-            Set(app, form, "txtDevID", "0003");
+            app.Set(form, "txtDevID", "0003");
             Press(form, "btnRead");
-            Assert.True(Gui.WaitUntil(() => Get(app, form, "txtFwVer") == "V1.0.1"), device.Log());
-            Assert.Equal("9600", Get(app, form, "cmbPPBaudRate"));
+            Assert.True(Gui.WaitUntil(() => app.Get(form, "txtFwVer") == "V1.0.1"), device.Log());
+            Assert.Equal("9600", app.Get(form, "cmbPPBaudRate"));
 
-            Set(app, form, "txtPPDesAddr", "0009");
+            app.Set(form, "txtPPDesAddr", "0009");
             Press(form, "btnSave");
             CloseMessageBox(app);
             var node = device.State()["@node.0003"];
@@ -186,7 +179,7 @@ public class DR124Tests
                 var port = (ComboBox)form.Controls.Find("cmb_Port", true).First();
                 port.SelectedIndex = port.Items.Add(device.PcPort);
             });
-            Set(app, form, "txtBinPath", bin);
+            app.Set(form, "txtBinPath", bin);
             Press(form, "btnStartFwUp");
             var status = app.Ui(() => ((StatusStrip)form.Controls.Find("statusStrip1", true).First()).Items[0]);
             Assert.True(Gui.WaitUntil(() => app.Ui(() => status.Text) == Loc("STATUS_Success"), 30000), app.Ui(() => status.Text) + device.Log());

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ContentCore.Communication;
 using Localization;
 using Tests.Support;
+using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
@@ -13,22 +14,10 @@ using Xunit;
 /// </summary>
 public class DR206HTests
 {
-    private static void Set(Gui app, Form form, string name, string text) => app.Ui(() => { form.Controls.Find(name, true).First().Text = text; });
-
-    private static string Get(Gui app, Form form, string name) => app.Ui(() => form.Controls.Find(name, true).First().Text);
-
-    private static void Press(Form form, string name) => form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(name, true).First()).PerformClick()));
-
-    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
-
-    private static void Select(Gui app, Control owner, string combo, int index) => app.Ui(() => { ((ComboBox)owner.Controls.Find(combo, true).First()).SelectedIndex = index; });
-
-    private static string Trace(Gui app) => string.Join("\n", app.Ui(() => app.Form.TraceLines.Cast<object>().Select(o => o.ToString()).ToArray()));
-
     private static void Query(Gui app, string lastBox)
     {
         app.Click("btnQuery");
-        Assert.True(Gui.WaitUntil(() => app.Text(lastBox) == "10" && !DR206_H.DR206Panel.queryFlag, 30000), "query did not fill the panel" + Trace(app));
+        Assert.True(Gui.WaitUntil(() => app.Text(lastBox) == "10" && !DR206_H.DR206Panel.queryFlag, 30000), "query did not fill the panel" + app.Trace());
     }
 
     [Fact]
@@ -44,7 +33,7 @@ public class DR206HTests
             Assert.Equal("8680", app.Text("cmbPPRcbCH"));
             Assert.Equal("10", app.Text("cmbPPRate"));
 
-            Select(app, app.Form, "cmbProtolSelect", 0);
+            app.Select(app.Form, "cmbProtolSelect", 0);
             Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
             app.Ui(() => app.Find<CheckBox>("chbE").Checked = false);
             Assert.True(device.Received("RX AT+E=OFF\\r\\n"), device.Log());
@@ -56,7 +45,7 @@ public class DR206HTests
 
             app.SetText("txtLoraGateWayID", "0000ABCD");
             app.Click("btnSet");
-            Assert.True(device.Received("RX AT+SAVE?"), device.Log() + Trace(app));
+            Assert.True(device.Received("RX AT+SAVE?"), device.Log() + app.Trace());
             Assert.Equal("0000ABCD", device.State()["GWID"]);
             Assert.True(app.TraceHas(Loc("SetSuc")));
 
@@ -78,15 +67,15 @@ public class DR206HTests
         var path = Path.Combine(Path.GetTempPath(), "dr206h-" + Guid.NewGuid().ToString("N") + ".ini");
         using (var app = new Gui("DR206-H"))
         {
-            Select(app, app.Form, "cmbProtolSelect", 0);
-            Select(app, app.Form, "cmbFec210", 2);
+            app.Select(app.Form, "cmbProtolSelect", 0);
+            app.Select(app.Form, "cmbFec210", 2);
             app.Form.BeginInvoke(new Action(() => app.Form.Panel.ExportParams(path)));
             var box = app.Dialog("MessageBoxForm");
             app.Ui(() => box.Close());
             Assert.Contains("FEC=3", File.ReadAllText(path));
             Assert.DoesNotContain("[LG207_H]", File.ReadAllText(path));
 
-            Select(app, app.Form, "cmbFec210", 0);
+            app.Select(app.Form, "cmbFec210", 0);
             app.Ui(() => app.Form.Panel.ImportParams(path));
             Assert.Equal("3", app.Text("cmbFec210"));
         }
@@ -105,14 +94,14 @@ public class DR206HTests
             Assert.True(device.Received("RX AT+VER?"), device.Log());
 
             app.Ui(() => app.Find<TabControl>("tabConn").SelectedIndex = 1); // buttons on a hidden tab do not click
-            Select(app, app.Form, "combLockTime", 29);
+            app.Select(app.Form, "combLockTime", 29);
             app.Click("btnChangeLockTime");
             Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
 
             app.Click("btnChangePassword");
             var dialog = app.Dialog("ChangePassword");
-            Set(app, dialog, "txtOldPassword", "123456");
-            Set(app, dialog, "txtNewPassword", "654321");
+            app.Set(dialog, "txtOldPassword", "123456");
+            app.Set(dialog, "txtNewPassword", "654321");
             Press(dialog, "btnOk");
             Assert.True(device.Received("RX AT+PASSWRITE=654321\\r\\n"), device.Log());
             Assert.Equal("654321", device.State()["@password"]);
@@ -130,19 +119,19 @@ public class DR206HTests
             var form = app.Dialog("frmRemoteSet");
             Assert.True(device.Received("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
             System.Threading.Thread.Sleep(1000); // the switch's own wait ends before the next command
-            Select(app, form, "cmbSetType", 0);
-            Set(app, form, "txtDevID", "0002");
+            app.Select(form, "cmbSetType", 0);
+            app.Set(form, "txtDevID", "0002");
             Press(form, "btnRead");
-            Assert.True(Gui.WaitUntil(() => Get(app, form, "txtPPDesAddr") == "0001" && Get(app, form, "txtSCANWORD") == "DR206SCAN", 20000), device.Log());
-            Assert.Equal("10", Get(app, form, "txtUARTFT"));
+            Assert.True(Gui.WaitUntil(() => app.Get(form, "txtPPDesAddr") == "0001" && app.Get(form, "txtSCANWORD") == "DR206SCAN", 20000), device.Log());
+            Assert.Equal("10", app.Get(form, "txtUARTFT"));
 
-            Select(app, form, "cmbSetType", 1);
-            Set(app, form, "txtTimeOutTime", "1");
+            app.Select(form, "cmbSetType", 1);
+            app.Set(form, "txtTimeOutTime", "1");
             Press(form, "btnSearch");
             Assert.True(Gui.WaitUntil(() => app.Ui(() => ((DataGridView)form.Controls.Find("dgvSCANList", true)[0]).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)) == 2), device.Log());
 
-            Select(app, form, "cmbSetType", 0);
-            Set(app, form, "txtUARTFT", "25");
+            app.Select(form, "cmbSetType", 0);
+            app.Set(form, "txtUARTFT", "25");
             Press(form, "btnSave");
             var box = app.Dialog("MessageBoxForm", 20000);
             Assert.NotNull(box);
@@ -163,7 +152,7 @@ public class DR206HTests
             app.Click("btnQuery");
             var dialog = app.Dialog("PasswordDialog");
             Assert.NotNull(dialog);
-            Set(app, dialog, "txtPassword", "123456");
+            app.Set(dialog, "txtPassword", "123456");
             Press(dialog, "btnOk");
             Assert.True(device.Received("RX AT+PASSLOGIN=123456\\r\\n"), device.Log());
             Assert.True(Gui.WaitUntil(() => app.Text("txtPPSpInterval") == "10" && !DR206_H.DR206Panel.queryFlag, 30000), device.Log());
@@ -196,13 +185,13 @@ public class DR206HTests
                     var port = (ComboBox)form.Controls.Find("cmb_Port", true)[0];
                     port.SelectedIndex = port.Items.Add(device.PcPort);
                 });
-                Set(app, form, "txtBinPath", bin);
+                app.Set(form, "txtBinPath", bin);
                 Press(form, "btnStartFwUp");
-                Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("Your code is running...")), Get(app, form, "richTxtLog"));
+                Assert.True(Gui.WaitUntil(() => app.Get(form, "richTxtLog").Contains("Your code is running...")), app.Get(form, "richTxtLog"));
 
-                Set(app, form, "txtBinPath", bin + ".missing");
+                app.Set(form, "txtBinPath", bin + ".missing");
                 Press(form, "btnStartFwUp");
-                Assert.True(Gui.WaitUntil(() => Get(app, form, "richTxtLog").Contains("file does not exist")), Get(app, form, "richTxtLog"));
+                Assert.True(Gui.WaitUntil(() => app.Get(form, "richTxtLog").Contains("file does not exist")), app.Get(form, "richTxtLog"));
             }
             finally
             {

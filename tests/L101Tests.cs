@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ContentCore.Communication;
 using Localization;
 using Tests.Support;
+using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
@@ -13,10 +14,6 @@ using Xunit;
 /// </summary>
 public class L101Tests
 {
-    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
-
-    private static string Trace(Gui app) => string.Join("\n", app.Ui(() => app.Form.TraceLines.Cast<object>().Select(o => o.ToString()).ToArray()));
-
     private static void Query(Gui app, StandIn device, string name, string expected) => Query(app, device, () => app.Text(name) == expected);
 
     /// <summary>Query, then wait until done holds and the run has ended.</summary>
@@ -24,7 +21,7 @@ public class L101Tests
     {
         app.Click("btnQuery");
         Assert.True(Gui.WaitUntil(() => done() && !L101_L_H20.WH_L101_LPanel.queryFlag && !App.Bootstrap.L101_L_P_H10Panel.queryFlag && !Demo.L101_L_C_H10Panel.queryFlag, 40000),
-            Trace(app) + "\n" + device.Log());
+            app.Trace() + "\n" + device.Log());
     }
 
     /// <summary>The run has ended (the flags are statics the next panel sees too).</summary>
@@ -46,14 +43,14 @@ public class L101Tests
         device.ClearLog();
         app.Click("btnSet");
         Assert.True(device.Received("RX AT+SAVE?", 40000), device.Log());
-        Assert.True(app.TraceHas(Loc("SetSuc")), Trace(app));
+        Assert.True(app.TraceHas(Loc("SetSuc")), app.Trace());
         Assert.Equal(value, device.State()[key]);
         WaitIdle();
 
         app.SetText(field, "");
         device.ClearLog();
         app.Click("btnSet");
-        Assert.True(app.TraceHas(Loc(warning) + Loc("ControlNull")), Trace(app));
+        Assert.True(app.TraceHas(Loc(warning) + Loc("ControlNull")), app.Trace());
         Assert.False(device.Received("AT+", 1500), device.Log());
 
         var ini = Path.Combine(device.Dir, "l101.ini");
@@ -75,7 +72,7 @@ public class L101Tests
         Assert.True(Gui.WaitUntil(() => app.Ui(() => app.Form.TraceLines.Count) == 0));
         app.SetText("txtSend", command + "\r\n");
         app.Click("btnSend");
-        Assert.True(Gui.WaitUntil(() => app.Ui(() => app.Form.TraceLines.Cast<object>().Any(l => !l.ToString().Contains("[TX]")))), Trace(app));
+        Assert.True(Gui.WaitUntil(() => app.Ui(() => app.Form.TraceLines.Cast<object>().Any(l => !l.ToString().Contains("[TX]")))), app.Trace());
     }
 
     /// <summary>A typed command, the echo switch, then closing the port.</summary>
@@ -83,7 +80,7 @@ public class L101Tests
     {
         app.SetText("txtSend", "AT+VER?\r\n");
         app.Click("btnSend");
-        Assert.True(app.TraceHas(reply), Trace(app));
+        Assert.True(app.TraceHas(reply), app.Trace());
         Check(app, echoBox, false);
         Assert.True(device.Received("RX AT+E=OFF\\r\\n"), device.Log());
         Assert.True(Gui.WaitUntil(() => device.State()["E"] == "OFF"));

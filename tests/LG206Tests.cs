@@ -7,6 +7,7 @@ using ContentCore.Communication;
 using ContentCore.Util;
 using Localization;
 using Tests.Support;
+using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
@@ -15,8 +16,6 @@ using Xunit;
 /// </summary>
 public class LG206Tests
 {
-    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
-
     /// <summary>
     /// Waits until the panel's run has ended: its static queryFlag/setFlag are down and its last
     /// tick has turned the send timer back on (010/013 do that from the receive thread).
@@ -121,24 +120,24 @@ public class LG206Tests
         {
             app.Open(device);
             Query(app, device);
-            Assert.Equal("LG210", app.Text("cmbProtolSelect"));
-            Assert.Equal("0000BEEF", app.Text("txtLoraGateWayID"));
-            Assert.Equal("20", app.Text("txtChannel1Rate"));
-            Assert.Equal("57600", app.Text("cmbBaudRate"));
+            app.Expect("cmbProtolSelect", "LG210");
+            app.Expect("txtLoraGateWayID", "0000BEEF");
+            app.Expect("txtChannel1Rate", "20");
+            app.Expect("cmbBaudRate", "57600");
 
             // The protocol switch writes LORAPROT at once; the next read takes that branch.
             app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 1);
             Assert.True(device.Received("RX AT+LORAPROT=LG220"), device.Log());
             Query(app, device);
-            Assert.Equal("0101", app.Text("txtAppId"));
-            Assert.Equal("30(428M)", app.Text("cmbChannel220"));
+            app.Expect("txtAppId", "0101");
+            app.Expect("cmbChannel220", "30(428M)");
 
             app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 2);
             Assert.True(device.Received("RX AT+LORAPROT=NODE"), device.Log());
             Query(app, device);
-            Assert.Equal("30(428M)", app.Text("cmbRcvChannel"));
-            Assert.Equal("8", app.Text("cmbPtoPRate"));
-            Assert.Equal("3000", app.Text("txtWakeupInterval"));
+            app.Expect("cmbRcvChannel", "30(428M)");
+            app.Expect("cmbPtoPRate", "8");
+            app.Expect("txtWakeupInterval", "3000");
             SetEmptyExportImport(device, app, "txtTaAddress", "0009", "ADDR", "ADDR=0009", "Z");
             Assert.Equal("FP", device.State()["WMODE"]);
             ClosePort(app);

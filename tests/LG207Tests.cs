@@ -1,12 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ContentCore.Communication;
 using ContentCore.Util;
 using Localization;
 using Tests.Support;
+using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
@@ -16,16 +16,6 @@ using Xunit;
 public class LG207Tests
 {
     public static readonly TheoryData<string, string> Panels = new TheoryData<string, string> { { "LG207", "lg207" }, { "LG207-H", "lg207h" } };
-
-    private static void Set(Gui app, Form form, string name, string text) => app.Ui(() => { form.Controls.Find(name, true).First().Text = text; });
-
-    private static string Get(Gui app, Form form, string name) => app.Ui(() => form.Controls.Find(name, true).First().Text);
-
-    private static void Press(Form form, string name) => form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(name, true).First()).PerformClick()));
-
-    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
-
-    private static void Select(Gui app, Control owner, string combo, int index) => app.Ui(() => { ((ComboBox)owner.Controls.Find(combo, true).First()).SelectedIndex = index; });
 
     private static void Check(Gui app, string name) => app.Ui(() =>
     {
@@ -58,8 +48,8 @@ public class LG207Tests
             app.Ui(() => box.Close());
             Assert.False(device.Received("RX AT+", 1000), device.Log());
 
-            Select(app, app.Form, "cmbProtolSelect", 1);
-            Select(app, app.Form, "cmbProtolSelect", 0);
+            app.Select(app.Form, "cmbProtolSelect", 1);
+            app.Select(app.Form, "cmbProtolSelect", 0);
             Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
             Query(app, "txtSPTimeout"); // gateway branch
             Assert.Equal("0001", app.Text("txtDeviceID"));
@@ -82,7 +72,7 @@ public class LG207Tests
 
             app.Ui(() => app.Find<CheckBox>("chbE").Checked = false);
             Assert.True(device.Received("RX AT+E=OFF\\r\\n"), device.Log());
-            Select(app, app.Form, "cmbProtolSelect", 1);
+            app.Select(app.Form, "cmbProtolSelect", 1);
             Assert.True(device.Received("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
             Query(app, "txtPPSpInterval"); // node branch, version 2
             Assert.Equal("72", app.Text("cmbPPRcbCH"));
@@ -101,14 +91,14 @@ public class LG207Tests
         var path = Path.Combine(Path.GetTempPath(), profile + "-" + Guid.NewGuid().ToString("N") + ".ini");
         using (var app = new Gui(product))
         {
-            Select(app, app.Form, "cmbFec210", 2);
+            app.Select(app.Form, "cmbFec210", 2);
             app.Form.BeginInvoke(new Action(() => app.Form.Panel.ExportParams(path)));
             var box = app.Dialog("MessageBoxForm");
             app.Ui(() => box.Close());
             Assert.Contains(product == "LG207" ? "[LG207]" : "[LG207_H]", File.ReadAllText(path));
             Assert.Contains("FEC=3", File.ReadAllText(path));
 
-            Select(app, app.Form, "cmbFec210", 0);
+            app.Select(app.Form, "cmbFec210", 0);
             app.Ui(() => app.Form.Panel.ImportParams(path));
             Assert.Equal("3", app.Text("cmbFec210"));
         }
@@ -121,30 +111,22 @@ public class LG207Tests
         using (var device = new StandIn(profile))
         using (var app = new Gui(product))
         {
-            // Mono posts await continuations through one static control made on the process's first
-            // UI thread; each Gui runs its own thread, so point it at this one (the remote form awaits).
-            app.Ui(() =>
-            {
-                var marshal = new Control();
-                marshal.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
-            });
             app.Open(device);
             app.SetText("txtSend", "AT+VER?\r\n");
             app.Click("btnSend");
             Assert.True(device.Received("RX AT+VER?"), device.Log());
 
-            Select(app, app.Form, "cmbProtolSelect", 1);
+            app.Select(app.Form, "cmbProtolSelect", 1);
             app.Click("btnRemoteSet");
             var form = app.Dialog("frmRemoteSet");
             Assert.True(device.Received("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
             System.Threading.Thread.Sleep(2500); // the form's protocol switch waits out its reply
-            Select(app, form, "cmbSetType", 0);
-            Set(app, form, "txtDevID", "0002");
+            app.Select(form, "cmbSetType", 0);
+            app.Set(form, "txtDevID", "0002");
             Press(form, "btnRead");
-            Assert.True(Gui.WaitUntil(() => Get(app, form, "txtPPDesAddr") == "0001" && Get(app, form, "txtSCANWORD") != "", 20000), device.Log());
-            Assert.Equal("10", Get(app, form, "txtUARTFT"));
-            Set(app, form, "txtUARTFT", "25");
+            Assert.True(Gui.WaitUntil(() => app.Get(form, "txtPPDesAddr") == "0001" && app.Get(form, "txtSCANWORD") != "", 20000), device.Log());
+            Assert.Equal("10", app.Get(form, "txtUARTFT"));
+            app.Set(form, "txtUARTFT", "25");
             Press(form, "btnSave");
             var box = app.Dialog("MessageBoxForm", 20000);
             Assert.NotNull(box);
@@ -173,15 +155,15 @@ public class LG207Tests
         using (var app = new Gui("LG207-H"))
         {
             app.Open(device);
-            Select(app, app.Form, "combLockTime", 29);
+            app.Select(app.Form, "combLockTime", 29);
             app.Ui(() => app.Find<TabControl>("tabConn").SelectedIndex = 1); // System Set
             app.Click("btnChangeLockTime");
             Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
 
             app.Click("btnChangePassword");
             var dialog = app.Dialog("ChangePassword");
-            Set(app, dialog, "txtOldPassword", "123456");
-            Set(app, dialog, "txtNewPassword", "654321");
+            app.Set(dialog, "txtOldPassword", "123456");
+            app.Set(dialog, "txtNewPassword", "654321");
             Press(dialog, "btnOk");
             Assert.True(device.Received("RX AT+PASSWRITE=654321\\r\\n"), device.Log());
             Assert.Equal("654321", device.State()["@password"]);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Localization;
 using Tests.Support;
+using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
@@ -12,14 +13,6 @@ using Xunit;
 /// </summary>
 public class LG210HFormsTests
 {
-    private static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
-
-    private static void Set(Gui app, Form form, string name, string text) => app.Ui(() => { form.Controls.Find(name, true).First().Text = text; });
-
-    private static string Get(Gui app, Form form, string name) => app.Ui(() => form.Controls.Find(name, true).First().Text);
-
-    private static void Press(Form form, string name) => form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(name, true).First()).PerformClick()));
-
     /// <summary>Connects over the network (search, pick the stand-in) and opens a device form.</summary>
     private static void Connect(Gui app)
     {
@@ -41,7 +34,7 @@ public class LG210HFormsTests
         Assert.True(Gui.WaitUntil(() => (form = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name && f.Owner == app.Form))) != null), name + " did not open");
         try
         {
-            Set(app, form, "cmbLocalIPAddr", "127.0.0.1");
+            app.Set(form, "cmbLocalIPAddr", "127.0.0.1");
             body(form);
         }
         finally
@@ -68,9 +61,9 @@ public class LG210HFormsTests
             WithForm(app, "btnFirmwareupgrade", "FwUpForm", form =>
             {
                 var fw = TempFile("fw.bin", 1300);
-                Set(app, form, "txtFw", fw);
+                app.Set(form, "txtFw", fw);
                 Press(form, "btnFwUp");
-                Assert.True(Gui.WaitUntil(() => Get(app, form, "lblFwDescript") == Loc("lang_msg_UpSuccess"), 30000), Get(app, form, "lblFwDescript") + device.Log());
+                Assert.True(Gui.WaitUntil(() => app.Get(form, "lblFwDescript") == Loc("lang_msg_UpSuccess"), 30000), app.Get(form, "lblFwDescript") + device.Log());
                 // the form sends the file after its 5-byte header
                 var stored = Path.Combine(device.FilesDir, "fw.bin");
                 Assert.True(Gui.WaitUntil(() => File.Exists(stored)), device.Log());
@@ -93,9 +86,9 @@ public class LG210HFormsTests
             WithForm(app, "btnCertificateupload", "frmCerUp", form =>
             {
                 string[] names = { "ca.crt", "client.crt", "client.key" }, files = names.Select(n => TempFile(n, 700)).ToArray();
-                Set(app, form, "txtCert", files[0]);
-                Set(app, form, "txtClient", files[1]);
-                Set(app, form, "txtKey", files[2]);
+                app.Set(form, "txtCert", files[0]);
+                app.Set(form, "txtClient", files[1]);
+                app.Set(form, "txtKey", files[2]);
                 Press(form, "btnCertUp");
                 int count = sslMode == 3 ? 3 : 1;
                 Assert.True(app.TraceHas("证书文件全部下发完成", 60000), device.Log());
@@ -120,9 +113,9 @@ public class LG210HFormsTests
             WithForm(app, "btnLogdownload", "frmLogDownLoad", form =>
             {
                 var target = Path.Combine(Path.GetDirectoryName(TempFile("x", 0)), "log.txt");
-                Set(app, form, "txtLog", target);
+                app.Set(form, "txtLog", target);
                 Press(form, "btnLogExport");
-                Assert.True(Gui.WaitUntil(() => Get(app, form, "lblLogDescript") == Loc("lang_msg_Log_Export_End") + "100%", 30000), Get(app, form, "lblLogDescript") + device.Log());
+                Assert.True(Gui.WaitUntil(() => app.Get(form, "lblLogDescript") == Loc("lang_msg_Log_Export_End") + "100%", 30000), app.Get(form, "lblLogDescript") + device.Log());
                 Assert.Equal(File.ReadAllBytes(Path.Combine(device.FilesDir, "device.log")), File.ReadAllBytes(target));
             });
         }
@@ -137,16 +130,16 @@ public class LG210HFormsTests
             Connect(app);
             WithForm(app, "btnFirmwareupgrade", "FwUpForm", form =>
             {
-                Set(app, form, "txtFw", TempFile("fw.bin", 1300));
+                app.Set(form, "txtFw", TempFile("fw.bin", 1300));
                 Press(form, "btnFwUp");
-                Assert.True(Gui.WaitUntil(() => Get(app, form, "lblFwDescript") == Loc("lang_msg_UpFail")), Get(app, form, "lblFwDescript"));
+                Assert.True(Gui.WaitUntil(() => app.Get(form, "lblFwDescript") == Loc("lang_msg_UpFail")), app.Get(form, "lblFwDescript"));
                 Assert.True(app.Ui(() => form.Controls.Find("btnFwUp", true)[0].Enabled));
             });
             WithForm(app, "btnLogdownload", "frmLogDownLoad", form =>
             {
-                Set(app, form, "txtLog", Path.Combine(Path.GetDirectoryName(TempFile("x", 0)), "log.txt"));
+                app.Set(form, "txtLog", Path.Combine(Path.GetDirectoryName(TempFile("x", 0)), "log.txt"));
                 Press(form, "btnLogExport");
-                Assert.True(Gui.WaitUntil(() => Get(app, form, "lblLogDescript") == Loc("lang_msg_Log_Export_Fail")), Get(app, form, "lblLogDescript"));
+                Assert.True(Gui.WaitUntil(() => app.Get(form, "lblLogDescript") == Loc("lang_msg_Log_Export_Fail")), app.Get(form, "lblLogDescript"));
             });
         }
     }
@@ -161,11 +154,11 @@ public class LG210HFormsTests
             Assert.NotNull(form);
             app.Ui(() => ((RadioButton)form.Controls.Find("rdBtnZw", true)[0]).Checked = true);
             app.Ui(() => ((RadioButton)form.Controls.Find("rdbtnInitiativeReport", true)[0]).Checked = true);
-            Set(app, form, "txtDataLen", "20");
-            Set(app, form, "txtNodeNum", "50");
+            app.Set(form, "txtDataLen", "20");
+            app.Set(form, "txtNodeNum", "50");
             Press(form, "btnCal");
-            Assert.True(Gui.WaitUntil(() => Get(app, form, "txtReport") is var t && t != "" && t != "60"), "no report cycle computed");
-            string report = Get(app, form, "txtReport"), offline = Get(app, form, "txtOfflineCheck");
+            Assert.True(Gui.WaitUntil(() => app.Get(form, "txtReport") is var t && t != "" && t != "60"), "no report cycle computed");
+            string report = app.Get(form, "txtReport"), offline = app.Get(form, "txtOfflineCheck");
             Assert.Equal((int.Parse(report) * 3).ToString(), offline);
             Press(form, "btnFill");
             Assert.True(Gui.WaitUntil(() => app.Text("txtReport") == report), app.Text("txtReport"));

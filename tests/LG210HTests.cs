@@ -16,14 +16,6 @@ public class LG210HTests
 {
     private static void Connect(Gui app, StandIn device, bool net)
     {
-        // Mono posts every await continuation of a UI thread through one static control, made on
-        // the first UI thread of the process; each Gui here runs its own, so point it at this one.
-        app.Ui(() =>
-        {
-            var marshal = new Control();
-            marshal.CreateControl();
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
-        });
         if (!net)
         {
             app.Open(device);

@@ -100,7 +100,7 @@ namespace GalvoNex
         /// <summary>
         /// Creates the product's panel with the real logger, docks it, and lays out its jobs.
         /// </summary>
-        public void SelectProduct(string name)
+        private void SelectProduct(string name)
         {
             if (opened) Disconnect();
             Product = Products.All[name];

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GalvoNex;
+using Localization;
 using Xunit;
 
 // Panels share statics (CommandSender.Instance, the order queue): one test at a time.
@@ -106,7 +107,7 @@ namespace Tests.Support
                 Form = Program.Start();
                 Form.Show();
             }));
-            Ui(() => Form.SelectProduct(product));
+            Ui(() => { ((ComboBox)Form.Controls.Find("cmbProduct", true).First()).SelectedItem = product; });
         }
 
         public static bool WaitUntil(Func<bool> condition, int timeout = 10000)
@@ -129,7 +130,27 @@ namespace Tests.Support
 
         public string Text(string name) => Ui(() => Form.Controls.Find(name, true).First().Text);
 
+        /// <summary>Asserts a control's text, giving the UI a moment to show a value it was just sent.</summary>
+        public void Expect(string name, string expected)
+        {
+            WaitUntil(() => Text(name) == expected, 5000);
+            Assert.Equal(expected, Text(name));
+        }
+
         public void SetText(string name, string text) => Ui(() => { Form.Controls.Find(name, true).First().Text = text; });
+
+        public void Set(Control owner, string name, string text) => Ui(() => { owner.Controls.Find(name, true).First().Text = text; });
+
+        public string Get(Control owner, string name) => Ui(() => owner.Controls.Find(name, true).First().Text);
+
+        public void Select(Control owner, string combo, int index) => Ui(() => { ((ComboBox)owner.Controls.Find(combo, true).First()).SelectedIndex = index; });
+
+        /// <summary>Clicks a button of any window without waiting, as a modal dialog may open.</summary>
+        public static void Press(Control owner, string name) => owner.BeginInvoke(new Action(() => ((Button)owner.Controls.Find(name, true).First()).PerformClick()));
+
+        public static string Loc(string key) => LanguageManager.Instance.getLocaltionStr(key);
+
+        public string Trace() => string.Join("\n", Ui(() => Form.TraceLines.Cast<object>().Select(o => o.ToString()).ToArray()));
 
         /// <summary>Clicks without waiting, as a modal dialog may open.</summary>
         public void Click(string name) => Form.BeginInvoke(new Action(() => ((Button)Form.Controls.Find(name, true).First()).PerformClick()));
