@@ -119,10 +119,7 @@ public class DR124Tests
         {
             app.Open(device);
             app.Click("btnQuery");
-            var dialog = app.Dialog("PasswordDialog");
-            Assert.NotNull(dialog);
-            app.Set(dialog, "txtPassword", "123456");
-            Press(dialog, "btnOk");
+            app.AnswerPassword("123456");
             Assert.True(device.Received("RX AT+PWD=123456"), device.Log());
             Assert.True(Gui.WaitUntil(() => app.Text("txtSCANWORD") == "DR124SCAN", 30000), device.Log());
         }

@@ -36,7 +36,7 @@ public class DR206HTests
             app.Select(app.Form, "cmbProtolSelect", 0);
             Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
             app.Ui(() => app.Find<CheckBox>("chbE").Checked = false);
-            Assert.True(device.Received("RX AT+E=OFF\\r\\n"), device.Log());
+            Assert.True(device.Replied("RX AT+E=OFF\\r\\n"), device.Log());
 
             Query(app, "txtSPTimeout"); // LG210 branch
             Assert.Equal("00000001", app.Text("txtLoraGateWayID"));
@@ -150,10 +150,7 @@ public class DR206HTests
         {
             app.Open(device);
             app.Click("btnQuery");
-            var dialog = app.Dialog("PasswordDialog");
-            Assert.NotNull(dialog);
-            app.Set(dialog, "txtPassword", "123456");
-            Press(dialog, "btnOk");
+            app.AnswerPassword("123456");
             Assert.True(device.Received("RX AT+PASSLOGIN=123456\\r\\n"), device.Log());
             Assert.True(Gui.WaitUntil(() => app.Text("txtPPSpInterval") == "10" && !DR206_H.DR206Panel.queryFlag, 30000), device.Log());
             Assert.True(app.Text("txtFwVer") == "V1.0.0", device.Log());

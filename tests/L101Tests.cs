@@ -97,10 +97,7 @@ public class L101Tests
         {
             app.Open(device);
             app.Click("btnQuery");
-            var dialog = app.Dialog("PasswordDialog");
-            Assert.NotNull(dialog);
-            app.Ui(() => { dialog.Controls.Find("txtPassword", true).First().Text = "654321"; });
-            dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("btnOk", true).First()).PerformClick()));
+            app.AnswerPassword("654321");
             Assert.True(device.Received("RX AT+INPUTPSW=654321"), device.Log());
             Assert.True(Gui.WaitUntil(() => app.Text(name) == expected, 40000), device.Log());
             WaitIdle();

@@ -127,13 +127,13 @@ public class LG206Tests
 
             // The protocol switch writes LORAPROT at once; the next read takes that branch.
             app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 1);
-            Assert.True(device.Received("RX AT+LORAPROT=LG220"), device.Log());
+            Assert.True(device.Replied("RX AT+LORAPROT=LG220"), device.Log());
             Query(app, device);
             app.Expect("txtAppId", "0101");
             app.Expect("cmbChannel220", "30(428M)");
 
             app.Ui(() => app.Find<ComboBox>("cmbProtolSelect").SelectedIndex = 2);
-            Assert.True(device.Received("RX AT+LORAPROT=NODE"), device.Log());
+            Assert.True(device.Replied("RX AT+LORAPROT=NODE"), device.Log());
             Query(app, device);
             app.Expect("cmbRcvChannel", "30(428M)");
             app.Expect("cmbPtoPRate", "8");
@@ -191,10 +191,7 @@ public class LG206Tests
         {
             app.Open(device);
             app.Click("btnQuery");
-            var dialog = app.Dialog("PasswordDialog");
-            Assert.NotNull(dialog);
-            app.Ui(() => dialog.Controls.Find("txtPassword", true)[0].Text = "123456");
-            dialog.BeginInvoke(new Action(() => ((Button)dialog.Controls.Find("btnOk", true)[0]).PerformClick()));
+            app.AnswerPassword("123456");
             Assert.True(device.Received("RX AT+PASSLOGIN=123456"), device.Log());
             Assert.True(device.Received("RX AT+UART?", 30000), device.Log());
             Idle(app, device);

@@ -50,7 +50,7 @@ public class LG207Tests
 
             app.Select(app.Form, "cmbProtolSelect", 1);
             app.Select(app.Form, "cmbProtolSelect", 0);
-            Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
+            Assert.True(device.Replied("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
             Query(app, "txtSPTimeout"); // gateway branch
             Assert.Equal("0001", app.Text("txtDeviceID"));
             Assert.Equal("V1.0.0", app.Text("txtFwVer"));
@@ -73,7 +73,7 @@ public class LG207Tests
             app.Ui(() => app.Find<CheckBox>("chbE").Checked = false);
             Assert.True(device.Received("RX AT+E=OFF\\r\\n"), device.Log());
             app.Select(app.Form, "cmbProtolSelect", 1);
-            Assert.True(device.Received("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
+            Assert.True(device.Replied("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
             Query(app, "txtPPSpInterval"); // node branch, version 2
             Assert.Equal("72", app.Text("cmbPPRcbCH"));
             Assert.Equal("10", app.Text("cmbPPRate"));

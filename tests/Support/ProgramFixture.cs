@@ -62,6 +62,17 @@ namespace Tests.Support
         /// <summary>Waits until the device's log holds the text (CR/LF written as \r \n).</summary>
         public bool Received(string text, int timeout = 10000) => Gui.WaitUntil(() => Log().Contains(text), timeout);
 
+        /// <summary>
+        /// Waits until the device has received the text and answered it, then lets the program take
+        /// the answer, so that a read started next is not answered by it.
+        /// </summary>
+        public bool Replied(string text, int timeout = 10000)
+        {
+            bool replied = Gui.WaitUntil(() => { var log = Log(); int at = log.IndexOf(text); return at >= 0 && log.IndexOf(" TX ", at) > 0; }, timeout);
+            Thread.Sleep(500);
+            return replied;
+        }
+
         public void ClearLog() => File.Delete(LogPath);
 
         public void Dispose()
@@ -161,6 +172,15 @@ namespace Tests.Support
             Form found = null;
             WaitUntil(() => (found = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && (f.Name == name || f.GetType().Name == name)))) != null, timeout);
             return found;
+        }
+
+        /// <summary>Answers the password dialog that a locked device brings up.</summary>
+        public void AnswerPassword(string password)
+        {
+            var dialog = Dialog("PasswordDialog");
+            Assert.NotNull(dialog);
+            Set(dialog, "txtPassword", password);
+            Press(dialog, "btnOk");
         }
 
         /// <summary>Types the stand-in's port into the connection bar and clicks Open.</summary>
