@@ -161,10 +161,7 @@ public class LG207Tests
             Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
 
             app.Click("btnChangePassword");
-            var dialog = app.Dialog("ChangePassword");
-            app.Set(dialog, "txtOldPassword", "123456");
-            app.Set(dialog, "txtNewPassword", "654321");
-            Press(dialog, "btnOk");
+            app.ChangePassword("123456", "654321");
             Assert.True(device.Received("RX AT+PASSWRITE=654321\\r\\n"), device.Log());
             Assert.Equal("654321", device.State()["@password"]);
 

@@ -142,9 +142,7 @@ public class LG210HTests
             Assert.True(Gui.WaitUntil(() => device.State()["PASSTIME"] == "30"), Why(app, device));
             Gui.WaitUntil(() => false, 1000);
             Press(app, "btnChangePassword");
-            var dialog = app.Dialog("ChangePassword");
-            app.Ui(() => { dialog.Controls.Find("txtOldPassword", true)[0].Text = "123456"; dialog.Controls.Find("txtNewPassword", true)[0].Text = "654321"; });
-            Press(dialog, "btnOk");
+            app.ChangePassword("123456", "654321");
             Assert.True(Gui.WaitUntil(() => device.State()["@password"] == "654321"), Why(app, device));
         }
     }

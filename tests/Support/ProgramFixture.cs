@@ -183,6 +183,16 @@ namespace Tests.Support
             Press(dialog, "btnOk");
         }
 
+        /// <summary>Fills and confirms the change-password dialog that the panel has opened.</summary>
+        public void ChangePassword(string oldPassword, string newPassword)
+        {
+            var dialog = Dialog("ChangePassword");
+            Assert.NotNull(dialog);
+            Set(dialog, "txtOldPassword", oldPassword);
+            Set(dialog, "txtNewPassword", newPassword);
+            Press(dialog, "btnOk");
+        }
+
         /// <summary>Types the stand-in's port into the connection bar and clicks Open.</summary>
         public void Open(StandIn device)
         {
