@@ -28,6 +28,19 @@ public class DR124Tests
     }
 
     [Fact]
+    public void JobBarOffersOnlyThePanelsJobs()
+    {
+        using (var app = new Gui("L101-L-P-H10"))
+        {
+            bool Has(string name) => app.Ui(() => app.Form.Controls.Find(name, true).Length == 1);
+            Assert.False(Has("btnRemoteSet"));
+            Assert.True(Has("btnImport"));
+            app.Ui(() => app.Find<ComboBox>("cmbProduct").SelectedItem = "DR124");
+            Assert.True(Has("btnRemoteSet") && Has("btnImport") && Has("btnExport"));
+        }
+    }
+
+    [Fact]
     public void PortConfigModeRestartRestore()
     {
         using (var device = new StandIn("dr124"))

@@ -32,6 +32,7 @@ public class DR206HTests
             Assert.Equal("V1.0.0", app.Text("txtFwVer"));
             Assert.Equal("8680", app.Text("cmbPPRcbCH"));
             Assert.Equal("10", app.Text("cmbPPRate"));
+            Assert.Equal("5", app.Text("combLockTime"));
 
             app.Select(app.Form, "cmbProtolSelect", 0);
             Assert.True(device.Received("RX AT+LORAPROT=LG210\\r\\n"), device.Log());
@@ -99,6 +100,8 @@ public class DR206HTests
             Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
 
             app.Click("btnChangePassword");
+            app.ChangePassword("000000", "654321"); // refused: the dialog stays for another try
+            Assert.True(device.Replied("RX AT+PASSLOGIN=000000\\r\\n"), device.Log());
             app.ChangePassword("123456", "654321");
             Assert.True(device.Received("RX AT+PASSWRITE=654321\\r\\n"), device.Log());
             Assert.Equal("654321", device.State()["@password"]);
@@ -170,6 +173,7 @@ public class DR206HTests
         using (var device = new StandIn("dr206h"))
         using (var app = new Gui("DR206-H"))
         {
+            app.Open(device);
             app.Click("btnFirmwareupgrade");
             var form = app.Dialog("frmFwUp");
             try
@@ -191,6 +195,9 @@ public class DR206HTests
             {
                 app.Ui(() => form.Close());
             }
+            Assert.True(Gui.WaitUntil(() => app.Text("btnOpen") == "Open"), "the bar does not show the closed port");
+            app.Open(device);
+            Query(app, "txtPPSpInterval");
         }
         File.Delete(bin);
     }

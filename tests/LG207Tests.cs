@@ -116,7 +116,10 @@ public class LG207Tests
             app.Click("btnSend");
             Assert.True(device.Received("RX AT+VER?"), device.Log());
 
+            app.Select(app.Form, "cmbProtolSelect", 0);
             app.Select(app.Form, "cmbProtolSelect", 1);
+            Assert.True(device.Replied("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
+            Query(app, "txtPPSpInterval"); // the form opens on the panel's channel and rate
             app.Click("btnRemoteSet");
             var form = app.Dialog("frmRemoteSet");
             Assert.True(device.Received("RX AT+LORAPROT=NODE\\r\\n"), device.Log());
@@ -133,6 +136,8 @@ public class LG207Tests
             app.Ui(() => box.Close());
             Assert.Contains("UARTFT:25", device.State()["@node.0002"]);
             Assert.Contains("@restarts:1", device.State()["@node.0002"]);
+            Assert.Contains("RX AT+READCMD=0002,72,10,", device.Log());
+            Assert.Contains("RX AT+WRITECMD=0002,72,10,", device.Log());
             app.Ui(() => form.Close());
 
             // environment test on: the device reports its link, the panel rates it (-80 dBm at rate 10)
@@ -161,6 +166,8 @@ public class LG207Tests
             Assert.True(device.Received("RX AT+PASSTIME=30\\r\\n"), device.Log());
 
             app.Click("btnChangePassword");
+            app.ChangePassword("000000", "654321"); // refused: the dialog stays for another try
+            Assert.True(device.Replied("RX AT+PASSLOGIN=000000\\r\\n"), device.Log());
             app.ChangePassword("123456", "654321");
             Assert.True(device.Received("RX AT+PASSWRITE=654321\\r\\n"), device.Log());
             Assert.Equal("654321", device.State()["@password"]);

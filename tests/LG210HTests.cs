@@ -133,6 +133,7 @@ public class LG210HTests
             app.SetText("txtNetD", "127.0.0.1");
             Press(app, "btnDiagnostic");
             Assert.True(device.Received("+PING:127.0.0.1"), Why(app, device));
+            Assert.True(app.TraceHas("127.0.0.1,time=1ms"), Why(app, device));
             Gui.WaitUntil(() => false, 1000);
             Press(app, "btnCalDevTime");
             Assert.True(Gui.WaitUntil(() => device.State()["LTIME"].StartsWith(DateTime.Now.ToString("yyyy,MM,dd"))), Why(app, device));
@@ -142,6 +143,13 @@ public class LG210HTests
             Assert.True(Gui.WaitUntil(() => device.State()["PASSTIME"] == "30"), Why(app, device));
             Gui.WaitUntil(() => false, 1000);
             Press(app, "btnChangePassword");
+            if (net)
+            {
+                app.ChangePassword("000000", "111111"); // refused: nothing is written
+                Assert.True(device.Received("PASSLOGIN=000000"), Why(app, device));
+                Gui.WaitUntil(() => false, 1500);
+                Assert.DoesNotContain("PASSWRITE", device.Log());
+            }
             app.ChangePassword("123456", "654321");
             Assert.True(Gui.WaitUntil(() => device.State()["@password"] == "654321"), Why(app, device));
         }

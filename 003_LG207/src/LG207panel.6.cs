@@ -296,7 +296,7 @@ namespace LG207
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)//不提示
         {
-            OperateIniFile.WriteIniPara("LG207", "dontModify", chbdontModify.Checked.ToString());
+            OperateIniFile.WriteIniPara("LG207", "dontModify", checkBox1.Checked.ToString());
         }
 
 
@@ -904,7 +904,7 @@ namespace LG207
             {
                 maxpower = 12;
             }
-            var remote = new frmRemoteSet(this, loraProt, rate220, channel210, maxpower, logger);
+            var remote = new frmRemoteSet(this, loraProt, rate220, channel210, maxpower, logger, 0, 127);
             remote.ShowDialog();
         }
 

@@ -317,7 +317,7 @@ namespace LG207_H
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            OperateIniFile.WriteIniPara("LG207_H", "dontModify", chbdontModify.Checked.ToString());
+            OperateIniFile.WriteIniPara("LG207_H", "dontModify", checkBox1.Checked.ToString());
         }
 
         /// <summary>
@@ -944,7 +944,7 @@ namespace LG207_H
             {
                 power = 12;
             }
-            new frmRemoteSet(this, cmdType, rate, mode, power, logger).ShowDialog();
+            new frmRemoteSet(this, cmdType, rate, mode, power, logger, 57, 127).ShowDialog();
 
         }
 
@@ -975,6 +975,7 @@ namespace LG207_H
                         var result = CommandSender.Instance.WriteWait(this, "AT+PASSLOGIN=" + dg.OldPassword + "\r\n", false, false);
                         if (result == null)
                         {
+                            setFlag = false;
                             return false;
                         }
                         if (OrderCmd.lisSendOrders.Count > 0)

@@ -158,6 +158,7 @@ namespace LG207_H
             oc.AddQuery(ContentCore.Models.Cmd.NID);
             oc.AddQuery(ContentCore.Models.Cmd.VER);
             oc.AddQuery(ContentCore.Models.Cmd.LORAPROT);
+            oc.AddQuery(ContentCore.Models.Cmd.PASSTIME);
             // Runs the send-timer handler once, so the first command goes out without waiting for
             // a tick.
             TmrSendTimer_Tick(null, null);

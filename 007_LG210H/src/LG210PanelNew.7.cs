@@ -276,6 +276,7 @@ namespace LG210_H
                 var data = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PING, txtNetD.Text, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30)
                     , 3);
                 var recs=oc.ParseQueryRcvData(data, ContentCore.Models.Cmd.PING);
+                logger.Trace(recs.paramData, TraceType.RX);
                 
             }            
             setFlag = false;

@@ -58,10 +58,15 @@ namespace LG210_H
                     else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                     {
 
-                        // Network path: the login reply is parsed but its status is not checked,
-                        // so the write command below is sent whatever the login result.
+                        // Network path: a refused or missing login reply aborts the change, as on
+                        // the serial path.
                         var bs = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PASSLOGIN, f.OldPassword, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
                         (bool orderStatus, char addr) = oc.ParseQueryRcvData(bs, ContentCore.Models.Cmd.PASSLOGIN);
+                        if (!orderStatus)
+                        {
+                            setFlag = false;
+                            return false;
+                        }
                     }
 
                     #endregion

@@ -20,15 +20,20 @@ namespace ContentCore
         private string nid;
         private string ch;
         private string spd;
+        private readonly int firstChannel;
+        private readonly int lastChannel;
 
         /// <summary>
-        /// Fills the rate list with 1–12 for P2P or 4–11 for LG210, and the channel list with
-        /// 8600–9300 (701 entries). Rate and channel are then selected by exact text. A value that
-        /// is not in the list leaves the selection at -1.
+        /// Fills the rate list with 1–12 for P2P or 4–11 for LG210, and the channel list with the
+        /// caller's channels, firstChannel to lastChannel (8600–9300 unless given). Rate and
+        /// channel are then selected by exact text. A value that is not in the list leaves the
+        /// selection at -1.
         /// </summary>
-        public frmRemoteSet(BaseContent lg207, string modulate, string rate, string ch, int power, ISimpleLogger logger)
+        public frmRemoteSet(BaseContent lg207, string modulate, string rate, string ch, int power, ISimpleLogger logger, int firstChannel = 8600, int lastChannel = 9300)
         {
             this.logger = logger;
+            this.firstChannel = firstChannel;
+            this.lastChannel = lastChannel;
             this.LG206H = lg207;
             InitializeComponent();
             cmbRate.Items.Clear();
@@ -55,7 +60,7 @@ namespace ContentCore
             cmbCH.Items.Clear();
             if (modulate == "P2P" || modulate == "LG210")
             {
-                for (int i = 8600; i < 9301; i++)
+                for (int i = firstChannel; i <= lastChannel; i++)
                 {
                     cmbCH.Items.Add(i);
                 }
@@ -653,7 +658,7 @@ namespace ContentCore
             string sParam;
             if (rbP2P.Checked)
             {
-                for (int i = 8600; i < 9301; i++)
+                for (int i = firstChannel; i <= lastChannel; i++)
                 {
                     cmbCH.Items.Add(i);
                 }
@@ -661,7 +666,7 @@ namespace ContentCore
             }
             else
             {
-                for (int i = 8600; i < 9301; i++)
+                for (int i = firstChannel; i <= lastChannel; i++)
                 {
                     cmbCH.Items.Add(i);
                 }

@@ -314,11 +314,13 @@ namespace Demo
             // 
             resources.ApplyResources(this.cmbchannel2, "cmbchannel2");
             this.cmbchannel2.Name = "cmbchannel2";
+            this.cmbchannel2.ModifiedChanged += new System.EventHandler(this.cmbchannel1_SelectedIndexChanged);
             // 
             // cmbchannel1
             // 
             resources.ApplyResources(this.cmbchannel1, "cmbchannel1");
             this.cmbchannel1.Name = "cmbchannel1";
+            this.cmbchannel1.ModifiedChanged += new System.EventHandler(this.cmbchannel1_SelectedIndexChanged);
             // 
             // pMSmode
             // 
@@ -386,6 +388,7 @@ namespace Demo
             resources.ApplyResources(this.chbdontModify, "chbdontModify");
             this.chbdontModify.Name = "chbdontModify";
             this.chbdontModify.UseVisualStyleBackColor = true;
+            this.chbdontModify.CheckedChanged += new System.EventHandler(this.chbdontModify_CheckedChanged);
             // 
             // label40
             // 

@@ -501,12 +501,13 @@ namespace DR206_H
             // guard above.
             queryFlag = true;
 
-            // Queries are added in this order: echo, node ID, protocol, then version. The
-            // protocol reply queues the rest.
+            // Queries are added in this order: echo, node ID, protocol, version, then lock time.
+            // The protocol reply queues the rest.
             orderBuilder.AddQuery(ContentCore.Models.Cmd.E);//回显
             orderBuilder.AddQuery(ContentCore.Models.Cmd.NID);//节点ID
             orderBuilder.AddQuery(ContentCore.Models.Cmd.LORAPROT);//查询协议
             orderBuilder.AddQuery(ContentCore.Models.Cmd.VER);//版本
+            orderBuilder.AddQuery(ContentCore.Models.Cmd.PASSTIME);
 
 
             // Calls the timer tick directly, so the first command goes out at once instead of

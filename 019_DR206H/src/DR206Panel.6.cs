@@ -680,6 +680,7 @@ namespace DR206_H
                     setFlag = true;
                     if (CommandSender.Instance.WriteWait(this, "AT+PASSLOGIN=" + editPwdForm.OldPassword + "\r\n", false, false)==null)
                     {
+                        setFlag = false;
                         return false;
                     }
                     if (OrderCmd.lisSendOrders.Count > 0)
@@ -689,8 +690,7 @@ namespace DR206_H
                     SetErrParamNum = 0;
                     setFlag = true;
                     CommandSender.Instance.WriteWait(this, "AT+PASSWRITE=" + editPwdForm.NewPassword + "\r\n", false, false);
-                    // setFlag is cleared after the write whether it succeeded or not. On a failed
-                    // login it stays set, because that path returns false before reaching here.
+                    // setFlag is cleared after the write whether it succeeded or not.
                     setFlag = false;
                     return true;
                 };

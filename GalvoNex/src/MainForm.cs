@@ -127,6 +127,8 @@ namespace GalvoNex
                 JobButton("btnRestart", "Restart", () => { if (!Panel.OnWriteCommand(Cmd.Z)) CommandSender.Instance?.ReStart(); }),
                 JobButton("btnRestore", "Restore factory", () => { if (!Panel.OnWriteCommand(Cmd.RELD)) CommandSender.Instance?.ReFactory(); }),
             });
+            foreach (var job in new[] { ("btnImport", "ImportParams"), ("btnExport", "ExportParams"), ("btnRemoteSet", "RemoteSet") })
+                if (Panel.GetType().GetMethod(job.Item2).DeclaringType == typeof(BaseContent)) jobBar.Controls.RemoveByKey(job.Item1);
             foreach (var form in Product.Forms)
                 jobBar.Controls.Add(JobButton("btn" + form.Key.Replace(" ", ""), form.Key, () => ShowDeviceForm(form.Value)));
         }
@@ -134,6 +136,12 @@ namespace GalvoNex
         private void ShowDeviceForm(Func<BaseContent, ISimpleLogger, Form> create)
         {
             using (var form = create(Panel, logger)) form.ShowDialog(this);
+            // A device form may leave CommandSender.Instance replaced by an unopened sender.
+            if (opened && ConnectConfig.Instance.Type == ConnectType.UART && CommandSender.Instance?.IsOpen != true)
+            {
+                opened = false;
+                btnOpen.Text = "Open";
+            }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using ContentCore.Abstracts;
 using ContentCore.Events;
+using Localization;
 
 namespace ContentCore.Log
 {
@@ -14,8 +15,12 @@ namespace ContentCore.Log
 
         public static ClearTraceEvent ClearTraceEvent { get; } = new ClearTraceEvent();
 
+        /// <summary>
+        /// A SPNotOpen line without text shows the localized "serial port not open".
+        /// </summary>
         public void Trace(string message, TraceType type = TraceType.Info)
         {
+            if (type == TraceType.SPNotOpen && string.IsNullOrEmpty(message)) message = LanguageManager.Instance.getLocaltionStr("SerialNotOpen");
             TraceEvent.Publish(new TraceEventArgs(message, type));
         }
 
