@@ -122,10 +122,10 @@ namespace GalvoNex
                 JobButton("btnImport", "Import", () => { using (var dialog = new OpenFileDialog { Filter = "INI|*.ini" }) if (dialog.ShowDialog(this) == DialogResult.OK) Panel.ImportParams(dialog.FileName); }),
                 JobButton("btnExport", "Export", () => { using (var dialog = new SaveFileDialog { Filter = "INI|*.ini" }) if (dialog.ShowDialog(this) == DialogResult.OK) Panel.ExportParams(dialog.FileName); }),
                 JobButton("btnRemoteSet", "Remote set", () => Panel.RemoteSet()),
-                JobButton("btnEnterConfig", "Enter config", () => CommandSender.Instance?.EnterConfig()),
-                JobButton("btnExitConfig", "Exit config", () => { if (!Panel.OnWriteCommand(Cmd.ENTM)) CommandSender.Instance?.ExitConfig(); }),
-                JobButton("btnRestart", "Restart", () => { if (!Panel.OnWriteCommand(Cmd.Z)) CommandSender.Instance?.ReStart(); }),
-                JobButton("btnRestore", "Restore factory", () => { if (!Panel.OnWriteCommand(Cmd.RELD)) CommandSender.Instance?.ReFactory(); }),
+                JobButton("btnEnterConfig", "Enter config", () => Sender()?.EnterConfig()),
+                JobButton("btnExitConfig", "Exit config", () => { if (!Panel.OnWriteCommand(Cmd.ENTM)) Sender()?.ExitConfig(); }),
+                JobButton("btnRestart", "Restart", () => { if (!Panel.OnWriteCommand(Cmd.Z)) Sender()?.ReStart(); }),
+                JobButton("btnRestore", "Restore factory", () => { if (!Panel.OnWriteCommand(Cmd.RELD)) Sender()?.ReFactory(); }),
             });
             foreach (var job in new[] { ("btnImport", "ImportParams"), ("btnExport", "ExportParams"), ("btnRemoteSet", "RemoteSet") })
                 if (Panel.GetType().GetMethod(job.Item2).DeclaringType == typeof(BaseContent)) jobBar.Controls.RemoveByKey(job.Item1);
@@ -133,12 +133,25 @@ namespace GalvoNex
                 jobBar.Controls.Add(JobButton("btn" + form.Key.Replace(" ", ""), form.Key, () => ShowDeviceForm(form.Value)));
         }
 
+        /// <summary>
+        /// The serial sender; before any port was opened there is none, and the not-open line is
+        /// traced as CommandSender traces it for a closed port.
+        /// </summary>
+        private CommandSender Sender()
+        {
+            if (CommandSender.Instance == null) logger.Trace("", TraceType.SPNotOpen);
+            return CommandSender.Instance;
+        }
+
         private void ShowDeviceForm(Func<BaseContent, ISimpleLogger, Form> create)
         {
+            var sender = CommandSender.Instance;
             using (var form = create(Panel, logger)) form.ShowDialog(this);
-            // A device form may leave CommandSender.Instance replaced by an unopened sender.
+            // A device form may leave CommandSender.Instance replaced by an unopened sender: the
+            // one it replaced, still open on the port, is closed and the bar offers Open again.
             if (opened && ConnectConfig.Instance.Type == ConnectType.UART && CommandSender.Instance?.IsOpen != true)
             {
+                sender.Close();
                 opened = false;
                 btnOpen.Text = "Open";
             }
