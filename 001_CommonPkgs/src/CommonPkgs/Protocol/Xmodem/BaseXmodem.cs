@@ -58,9 +58,9 @@ public abstract class BaseXmodem<TContent, TCommunication>
         // cancelled.
         using var cts_c = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
         cts_c.CancelAfter(_checksumReadTimeout);
-        // When the start request is not awaited, the additive checksum is used without reading
-        // anything from the receiver.
-        var checksumType = _checksumReadTimeoutEnable ? await ChecksumType(cts_c.Token) : Checksum.Standard;
+        // When the timeout is disabled, the start request is still read, but awaited without a
+        // time limit.
+        var checksumType = await ChecksumType(_checksumReadTimeoutEnable ? cts_c.Token : cancellationToken);
 
         //send PKG
         var pkgNumber = 0;
