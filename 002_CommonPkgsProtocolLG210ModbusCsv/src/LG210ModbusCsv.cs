@@ -348,11 +348,10 @@ namespace CommonPkgs.Protocol.LG210ModbusCsv
 
                         string pattern = @"^[0-9A-F]{8}$";
 
-                        string input = filename;
+                        string input = Path.GetFileNameWithoutExtension(filename);
 
-                        // The whole file name is tested, including any extension. So
-                        // "0A1B2C3D.json" is rejected; only an extensionless eight-digit uppercase
-                        // hex name passes.
+                        // The file name is tested without its extension. So "0A1B2C3D.json" and
+                        // "0A1B2C3D" both pass; the name must be eight uppercase hex digits.
                         if (Regex.IsMatch(input, pattern))
                         {
                         }
@@ -365,9 +364,8 @@ namespace CommonPkgs.Protocol.LG210ModbusCsv
                         string jsonString = File.ReadAllText(jsonFilePath);
                         var nodeConfig = JsonSerializer.Deserialize<NodeConfig>(jsonString, (JsonSerializerOptions)null);
 
-                        // addrIndex runs across all slaves of the node. This relies on
-                        // Rtable.Datas listing points in the same order as the Ctable points taken
-                        // slave by slave.
+                        // addrIndex runs across all slaves of the node. Report rules are looked up
+                        // by point key, so the order of Rtable.Datas does not matter.
                         int addrIndex = 0;
                         foreach (var slave in nodeConfig.Ctable)
                         {
@@ -380,11 +378,11 @@ namespace CommonPkgs.Protocol.LG210ModbusCsv
                             {
                                 // 构建CSV行
                                 string line = string.Join(",",
-                                    escapeCsvField(filename), escapeCsvField(slave.Name), escapeCsvField(slaveAddress),
+                                    escapeCsvField(input), escapeCsvField(slave.Name), escapeCsvField(slaveAddress),
                                     escapeCsvField(datum.Name), escapeCsvField(datum.Addr.ConvertDataAddrToCode().ToString()),
                                     escapeCsvField(datum.Addr.ConvertDataAddrToAddr().ToString()), escapeCsvField(datum.Type.JsonToDataType().ToString()),
                                     escapeCsvField(datum.Colf),
-                                    ConvertRuleToStrings(nodeConfig)[addrIndex]
+                                    ConvertRuleToStrings(nodeConfig)[datum.Key]
                                     
                                 );
                                 writer.WriteLine(line);
@@ -404,9 +402,8 @@ namespace CommonPkgs.Protocol.LG210ModbusCsv
         }
 
         /// <summary>
-        /// Maps each point's position to a "reportType,change,period" CSV fragment, in Rtable.Datas
-        /// order. Points that yield an empty rule do not consume an index, which shifts later
-        /// points.
+        /// Maps each point's key to a "reportType,change,period" CSV fragment. Points that yield
+        /// an empty rule get no entry.
         /// </summary>
         private Dictionary<int,string> ConvertRuleToStrings(NodeConfig nodeConfig)
         {
@@ -514,7 +511,7 @@ namespace CommonPkgs.Protocol.LG210ModbusCsv
                         }
                         if(!string.IsNullOrEmpty(rule))
                         {
-                            ret[index] = rule;
+                            ret[datum.Key] = rule;
                             index++;
                         }
 
