@@ -152,7 +152,7 @@ namespace LG207
         public void ShowRadioButton(RadioButton rb1, RadioButton rb2, string rcv, string splitstr)
         {
             string str = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr, "OK");
-            if (str.Contains("NETWOEK_OFF") || str.Contains("ON"))
+            if (str.Contains("NETWOEK_OFF") || (str.Contains("ON") && !str.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }
