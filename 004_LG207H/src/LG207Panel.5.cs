@@ -171,7 +171,7 @@ namespace LG207_H
             //解析OK前一个的参数值
             string value = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr, "OK");
 
-            if (value.Contains("NETWOEK_OFF") || value.Contains("ON"))
+            if (value.Contains("NETWOEK_OFF") || (value.Contains("ON") && !value.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }
