@@ -439,7 +439,7 @@ namespace App.Bootstrap
             // be mistaken for an answer to the head command.
             if (!obj.Contains("Firmware update"))
             {
-                PerformParseOrder(obj);
+                this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             }
 
         }
@@ -556,24 +556,24 @@ namespace App.Bootstrap
             }
 
             // Each empty-field check below logs a message, focuses the field and returns. Saves
-            // added before that point stay in the queue, but nothing is sent and setFlag stays
-            // false.
+            // added before that point are cleared from the queue, so nothing is sent and setFlag
+            // stays false.
             if (txtFreeTime.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                txtFreeTime.Focus(); return;
+                txtFreeTime.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.ITM, txtFreeTime.Text);
             if (cmbWakeUpTime.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                cmbWakeUpTime.Focus(); return;
+                cmbWakeUpTime.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.WTM, cmbWakeUpTime.Text);
             if (txtRcvTimeout.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("RcTimeOut") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                txtRcvTimeout.Focus(); return;
+                txtRcvTimeout.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.RTO, txtRcvTimeout.Text);
             // FDMODE and TXCH are queued only in TRANS mode, and TXCH only when the split is on.
@@ -588,7 +588,7 @@ namespace App.Bootstrap
                     if (cmbSendChannel.Text == "")
                     {
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                        cmbSendChannel.Focus(); return;
+                        cmbSendChannel.Focus(); OrderCmd.lisSendOrders.Clear(); return;
                     }
                     // Sends only the channel number. For example, "5(403M)" becomes "5".
                     oc.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
@@ -602,19 +602,19 @@ namespace App.Bootstrap
             if (cmbRcvChannel.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                cmbRcvChannel.Focus(); return;
+                cmbRcvChannel.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
             if (cmbChannl1Rate.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                cmbChannl1Rate.Focus(); return;
+                cmbChannl1Rate.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.SPD, cmbChannl1Rate.Text);
             if (cmbTranPower1.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                cmbTranPower1.Focus(); return;
+                cmbTranPower1.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
             string sFec = "";
@@ -623,6 +623,7 @@ namespace App.Bootstrap
             if (sFec == "")
             {
                 logger.Trace("FEC  is not selected", TraceType.Info);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.FEC, sFec);
@@ -632,25 +633,26 @@ namespace App.Bootstrap
             if (sLBT == "")
             {
                 logger.Trace("LBT  is not selected", TraceType.Info);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.LBT, sLBT);
             if (txtTaAddress.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                txtTaAddress.Focus(); return;
+                txtTaAddress.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
             if (txtLRIdleTime.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("LRwakeidleTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                txtLRIdleTime.Focus(); return;
+                txtLRIdleTime.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.LRTO, txtLRIdleTime.Text);
             if (txtSPTimeout.Text == "")
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
-                txtSPTimeout.Focus(); return;
+                txtSPTimeout.Focus(); OrderCmd.lisSendOrders.Clear(); return;
             }
             oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);
             string uart = cmbBaudRate.Text + "," + cmbData.Text + "," + cmbStop.Text + "," + cmbCheck.Text + "," + cmbFlow.Text;
