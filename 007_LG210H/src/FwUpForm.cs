@@ -445,10 +445,10 @@ namespace LG210_H
                                 }
 
                                 //传输完成，退出。
-                                if (this.UpgradeIsEnd)
+                                if (this.UpgradeIsEnd && ((receive40300Data[2] * 256) + receive40300Data[3]) == this.NowNum)
                                 {
-                                    // Any valid ack after the short block counts as success; its
-                                    // block number is not checked.
+                                    // A valid ack of the short block's number after it was sent
+                                    // counts as success.
                                     this.lblFwDescript.Text = LanguageManager.Instance.getLocaltionStr("lang_msg_UpSuccess");
                                     this.btnFwUp.Enabled = true;
                                     this.btnExit.Enabled = true;
@@ -471,7 +471,13 @@ namespace LG210_H
                         }
                     };
                     // 将代码交给UI线程执行
-                    BeginInvoke(action);
+                    try
+                    {
+                        BeginInvoke(action);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
             }
         }
