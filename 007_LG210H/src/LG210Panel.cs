@@ -136,6 +136,13 @@ namespace LG210_H
         private void Instance_ReceiveHandel(string obj)
         {
             if (string.IsNullOrEmpty(obj)) return;
+            // Replies are handled on the UI thread, the same thread as the timer tick, so the
+            // shared order list is only changed from one thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(Instance_ReceiveHandel), obj);
+                return;
+            }
             obj = publicFun.ConvertHexToString(obj, null);
             // Any reply containing "ERR" counts toward SetErrParamNum. When the queue empties, a
             // non-zero count produces the "SetFail" warning instead of the success message.
