@@ -473,7 +473,7 @@ namespace LG210_H
             string str = rcv.Split(new string[] { splitstr }, StringSplitOptions.RemoveEmptyEntries)[1];
             if (str.Contains(cON))
             {
-                rb2.Checked = true;
+                rb1.Checked = true;
             }
             else if (str.Contains(cOFF))
             {
