@@ -506,6 +506,7 @@ namespace LG210_H
                 txtReport.Enabled = true;
                 txtReportInterval.Enabled = true;
                 txtNodeNum.Enabled = true;
+                txtWakeUP.Enabled = true;
                 if (rdbtnBroadTran.Checked || rdbtnSpecNode.Checked)
                 {
                     chbResend.Enabled = false;
