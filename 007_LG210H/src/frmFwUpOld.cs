@@ -80,6 +80,11 @@ namespace LG210_H
             if (!CommandSender.Instance.IsOpen)
                 CommandSender.Instance.Open();
 
+            if (!File.Exists(txtBinPath.Text))
+            {
+                MyMessageBox.Show(this, LanguageManager.Instance.getLocaltionStr("SelectFileNull"), "LG210_H");
+                return;
+            }
             FileStream fs = new FileStream(txtBinPath.Text, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(fs);
             binData = br.ReadBytes((int)fs.Length);
@@ -188,6 +193,11 @@ namespace LG210_H
                 this.Icon = new Icon(imagePath);
             // The form starts with no sender, so a port must be chosen here before an upload can
             // run.
+            if (CommandSender.Instance != null)
+            {
+                //关闭串口
+                CommandSender.Instance.Close();
+            }
             CommandSender.Instance = null;
             txtBinPath.Text = OperateIniFile.ReadInIPara("BasicSet", "FwPath");
         }
@@ -381,6 +391,9 @@ namespace LG210_H
             {
                 return;
             }
+            // Step back to the unacknowledged packet so the same data and sequence are sent again.
+            Sequence = fwIndx;
+            SendedLength = fwIndx * 512;
             ComBiStr();
 
         }
