@@ -103,7 +103,10 @@ namespace LG210_H
 
             var dataStr = publicFun.ConvertHexToString(obj, null);
 
-            lisNode.Add(dataStr);
+            lock (lisNode)
+            {
+                lisNode.Add(dataStr);
+            }
         }
 
         /// <summary>
@@ -184,23 +187,29 @@ namespace LG210_H
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            int index = -1;
             try
             {
                 // Stopping the timer keeps a slow tick from overlapping the next one. The finally
                 // block turns it back on after every path, including the early return from the
                 // catch.
                 this.timer1.Enabled = false;
-                int index = -1;
-                if (lisNode.Count > 0)
+                lock (lisNode)
+                {
+                    if (lisNode.Count > 0)
+                    {
+                        nodeData += lisNode[0];
+                        lisNode.RemoveAt(0);
+                    }
+                }
+                if (nodeData.Length > 0)
                 {
                     // Only one received chunk is appended per tick, so a frame split across chunks
                     // is assembled over several ticks before "end" appears.
-                    nodeData += lisNode[0];
-                    lisNode.RemoveAt(0);
                     index = nodeData.IndexOf("end");
-                    string _strSingle = nodeData.Substring(0, index + 3);
                     if (index > -1)
                     {
+                        string _strSingle = nodeData.Substring(0, index + 3);
                         string[] arrData = publicFun.MidStrEx_New(_strSingle, "Display:", "end").Split(',');
                         NodeListInfo node = new NodeListInfo();
                         // Fields 1 to 9 are read below, so records with fewer than 11 fields are
@@ -280,6 +289,10 @@ namespace LG210_H
             }
             catch
             {
+                if (index > -1)
+                {
+                    nodeData = nodeData.Remove(0, index + 3);
+                }
                 return;
             }
             finally
