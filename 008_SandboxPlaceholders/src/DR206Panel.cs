@@ -85,7 +85,7 @@ namespace Sandbox.Placeholders
                 {
                     files.IniWriteValue("DR206", "FEC220", "OFF");
                 }
-                if (rdbtnCADClose.Checked)
+                if (rdbtn220CADOff.Checked)
                 {
                     files.IniWriteValue("DR206", "CAD220", "OFF");
                 }
