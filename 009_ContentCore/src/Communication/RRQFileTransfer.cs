@@ -34,6 +34,7 @@ namespace ContentCore.Communication
         bool dataIsEnd = false;
         private bool isTransfering = false;
         private bool lastAckReceived = false;  // 添加一个标志来跟踪最后一个ACK是否已接收
+        private bool transferSucceeded = false;  // 最后一个数据块的ACK已确认收到
         private Thread udpReceiveThread = null;
         IPEndPoint ipEndPointReceive;
         private DateTime lastPacketTime;  // 记录最后一次数据包收发时间
@@ -144,6 +145,7 @@ namespace ContentCore.Communication
                 // starts. StartReceiveThread clears dataIsEnd again.
                 dataIsEnd = false;
                 nowNum = 0;
+                transferSucceeded = false;
 
                 // 启动接收线程
                 StartReceiveThread(deviceIp, localIp);
@@ -163,7 +165,7 @@ namespace ContentCore.Communication
                 // 等待传输完成
                 await WaitForTransferCompletion(currentTransferCancellation.Token);
 
-                return true;
+                return transferSucceeded;
             }
             catch (Exception ex)
             {
@@ -525,6 +527,7 @@ namespace ContentCore.Communication
                     {
                         // Setting dataIsEnd here stops both the receive loop and the first wait
                         // loop in WaitForTransferCompletion.
+                        transferSucceeded = true;
                         dataIsEnd = true;
                         Thread.Sleep(50);
 
@@ -706,7 +709,7 @@ namespace ContentCore.Communication
             while (!dataIsEnd && !cancellationToken.IsCancellationRequested)
             {
                 // 检查超时
-                if ((DateTime.Now - startTime).TotalMilliseconds > 10000) // 10秒总超时
+                if ((DateTime.Now - (lastPacketTime > startTime ? lastPacketTime : startTime)).TotalMilliseconds > 10000) // 10秒无数据超时
                 {
                     throw new TimeoutException("文件传输超时");
                 }
