@@ -160,6 +160,11 @@ namespace ContentCore.Communication
                 // throws, and the catch below returns false.
                 await WaitForTransferCompletion(currentTransferCancellation.Token);
 
+                if (retryCount >= MaxRetryCount)
+                {
+                    return false;
+                }
+
                 if (receiveBuffer.Count > 0)
                 {
                     File.WriteAllBytes(receiveSavePath, receiveBuffer.ToArray());    
@@ -376,9 +381,10 @@ namespace ContentCore.Communication
                                 logger.Trace($"数据包传输超时，进行第 {retryCount} 次重试", TraceType.Info);
                             }
                         }                        
-                        // This skips reading the sockets on this pass. Because lastPacketTime is
-                        // not refreshed, the next pass may count another retry after only about 10
-                        // ms, not after a further TimeoutInterval.
+                        // This skips reading the sockets on this pass. lastPacketTime is
+                        // refreshed, so the next retry is counted only after a further
+                        // TimeoutInterval.
+                        lastPacketTime = DateTime.Now;
                         continue;
                     }
                 }
