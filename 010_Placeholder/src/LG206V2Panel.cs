@@ -522,8 +522,8 @@ namespace Placeholder
                 OrderCmd.lisSendOrders.Clear();
             }
 
-            // Each validation below returns early. Entries already added stay in the static queue
-            // until the next SendFromUI, QueryParam or SetParam clears it.
+            // Each validation below returns early. Entries already added are cleared from the
+            // static queue before it returns.
             if(txtDeviceID.Text == "")
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("DeviceID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
@@ -537,6 +537,7 @@ namespace Placeholder
             else
             {
                 logger.Trace("Working mode is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
            
@@ -544,6 +545,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("GateWayID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtLoraGateWayID.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text);
@@ -553,6 +555,7 @@ namespace Placeholder
             else
             {
                 logger.Trace("FEC mode is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
       
@@ -560,6 +563,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("PNum") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbPnum.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.PNUM, cmbPnum.Text);
@@ -568,6 +572,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbChannl1Rate.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
@@ -575,6 +580,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbChannl2Rate.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
@@ -582,6 +588,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbchannel1.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             // Only the channel number before '(' is sent. For example, "5(403M)" sends "5".
@@ -590,6 +597,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbchannel2.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.CH2, cmbchannel2.Text.Split('(')[0]);
@@ -597,6 +605,7 @@ namespace Placeholder
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbTranPower1.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
@@ -609,6 +618,7 @@ namespace Placeholder
             else
             {
                 logger.Trace("CAD is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             // SAVE is queued last and as a query-type order, so it is sent only after every set
