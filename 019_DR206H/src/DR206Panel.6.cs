@@ -147,9 +147,9 @@ namespace DR206_H
         {
             string parm = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr, "OK");
             // The NETWOEK_OFF and NETWOEK_ON spellings are matched exactly as written.
-            // "NETWOEK_ON" contains "ON", so the first test also catches it and rb1 is checked for
-            // it. The second branch only runs for text that has no "ON" in it.
-            if(parm.Contains("NETWOEK_OFF") || parm.Contains("ON"))
+            // "NETWOEK_ON" contains "ON", so the first test leaves it out and rb2 is checked for
+            // it. The second branch runs for text whose "ON" is not plain ON.
+            if(parm.Contains("NETWOEK_OFF") || (parm.Contains("ON") && !parm.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }
