@@ -259,8 +259,13 @@ namespace DR206_H
             if (e.Data != null)
             {
                 // Invoke is synchronous, so this reader waits while the UI thread handles each
-                // line; if the form's handle is gone, Invoke throws.
-                this.Invoke(ReadStdOutput, new object[] { e.Data });
+                // line; if the form's handle is gone, Invoke throws and the line is dropped.
+                try
+                {
+                    this.Invoke(ReadStdOutput, new object[] { e.Data });
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
 
         }
@@ -269,7 +274,12 @@ namespace DR206_H
         {
             if (e.Data != null)
             {
-                this.Invoke(ReadErrOutput, new object[] { e.Data });
+                try
+                {
+                    this.Invoke(ReadErrOutput, new object[] { e.Data });
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
         }
 
