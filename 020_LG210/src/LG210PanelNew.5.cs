@@ -478,7 +478,7 @@ namespace LG210
                                                     }
                                                     else if(sts.ToUpper() == "SRL")
                                                     {
-                                                         rdbtnSP.Checked = false;
+                                                         rdbtnSP.Checked = true;
                                                     }
                                                     break;
                                                 // Only "1" selects the serial port. Every other
