@@ -381,7 +381,7 @@ namespace LG210_H
                         int i;
                         string RegisterType;
                         var newRow2 = Table2.NewRow();
-                        newRow2["Id"] = row1;
+                        newRow2["Id"] = nodeIdCount[dataIp]["Id"];
                         newRow2["VarId"] = row2;
                         newRow2["SlaveName"] = fields[1];
                         newRow2["SlaveAddr"] = fields[2];
