@@ -32,11 +32,15 @@ namespace System.IO.Compatible.Memory
             return memory.Span.SpanToString(encoding);
         }
         /// <summary>
-        /// An empty span gives a null pointer with a length of 0, and the call relies on the
-        /// encoding treating that as an empty input.
+        /// An empty span can give a null pointer with a length of 0, so it returns an empty
+        /// string without calling the encoding.
         /// </summary>
         public static unsafe string SpanToString(this Span<byte> span, Encoding encoding)
         {
+            if (span.Length == 0)
+            {
+                return string.Empty;
+            }
             fixed (byte* bytes = &MemoryMarshal.GetReference(span))
             {
                 return encoding.GetString(bytes, span.Length);
