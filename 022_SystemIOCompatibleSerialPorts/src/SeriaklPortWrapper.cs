@@ -24,6 +24,10 @@ public class SeriaklPortWrapper(Ports.SerialPort serialPort) : IReader, IWriter 
         while (left.Length != 0)
         {
             var read = await ReadAsync(left, cancellationToken);
+            if (read == 0)
+            {
+                throw new EndOfStreamException();
+            }
             // Advance past the bytes just read.
             left = left.Slice(read, left.Length - read);
         }
