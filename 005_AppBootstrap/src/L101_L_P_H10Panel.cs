@@ -1144,9 +1144,9 @@ namespace App.Bootstrap
         public void ShowRadioButton(RadioButton rb1, RadioButton rb2, string rcv, string splitstr)
         {
             string ranslateString = publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
-            // Substring checks: any value containing "ON" selects rb1 before the "OFF" test is
-            // reached.
-            if (ranslateString.Contains("NETWOEK_OFF") || ranslateString.Contains("ON"))
+            // Substring checks: any value containing "ON", other than "NETWOEK_ON", selects rb1
+            // before the "OFF" test is reached.
+            if (ranslateString.Contains("NETWOEK_OFF") || (ranslateString.Contains("ON") && !ranslateString.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }

@@ -1741,7 +1741,7 @@ namespace DR124
             string parseData = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr, "OK");
             // The first branch is tested first, so a value matching both branches always selects
             // rb1.
-            if (parseData.Contains("NETWOEK_OFF") || parseData.Contains("ON"))
+            if (parseData.Contains("NETWOEK_OFF") || (parseData.Contains("ON") && !parseData.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }

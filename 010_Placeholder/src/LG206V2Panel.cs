@@ -1001,9 +1001,9 @@ namespace Placeholder
         public void ShowRadioButton(RadioButton rb1, RadioButton rb2, string rcv, string splitstr)
         {
             string str= publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
-            // "ON" is tested first, so any string containing "ON" (including "NETWOEK_ON") selects
-            // rb1. The second branch is reached only by text that contains neither.
-            if (str.Contains("NETWOEK_OFF") || str.Contains("ON"))
+            // "ON" is tested first, so any string containing "ON" (except "NETWOEK_ON") selects
+            // rb1. The second branch is reached by "NETWOEK_ON" and by text that contains no "ON".
+            if (str.Contains("NETWOEK_OFF") || (str.Contains("ON") && !str.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }

@@ -852,10 +852,9 @@ namespace LG206V2 {
         public void ShowRadioButton(RadioButton rb1,RadioButton rb2, string rcv, string splitstr) {
             string Param = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr,"OK"); 
            
-            // The checks are ordered so that the "NETWOEK_" texts are tested before the plain ON
-            // and OFF. "NETWOEK_OFF" contains "OFF" and "NETWOEK_ON" contains "ON", so any other
-            // order would match the wrong button.
-            if (Param.Contains("NETWOEK_OFF")|| Param.Contains("ON")) {
+            // "NETWOEK_OFF" contains "OFF" and "NETWOEK_ON" contains "ON", so the first test
+            // leaves "NETWOEK_ON" out and the second branch checks rb2 for it.
+            if (Param.Contains("NETWOEK_OFF")|| (Param.Contains("ON") && !Param.Contains("NETWOEK_ON"))) {
                 rb1.Checked = true;
             } else if (Param.Contains("NETWOEK_ON")|| Param.Contains("OFF")) {
                 rb2.Checked = true;

@@ -1761,7 +1761,7 @@ namespace LG206_L_H20
             string strTemp = "";
             strTemp = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr, "OK");
             // Checked in this order, so a value containing both ON and OFF checks rb1.
-            if (strTemp.Contains("NETWOEK_OFF") || strTemp.Contains("ON"))
+            if (strTemp.Contains("NETWOEK_OFF") || (strTemp.Contains("ON") && !strTemp.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }

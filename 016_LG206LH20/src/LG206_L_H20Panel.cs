@@ -1846,7 +1846,7 @@ namespace LG206_L_H20
         public void ShowRadioButton(RadioButton rb1, RadioButton rb2, string rcv, string splitstr)
         {
             string subStr = publicFun.MidStrEx_New(rcv.ToUpper(), "\\" + splitstr, "OK");
-            if (subStr.Contains("NETWOEK_OFF") || subStr.Contains("ON"))
+            if (subStr.Contains("NETWOEK_OFF") || (subStr.Contains("ON") && !subStr.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }

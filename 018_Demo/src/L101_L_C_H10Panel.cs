@@ -1353,7 +1353,7 @@ namespace Demo
         public void ShowRadioButton(RadioButton rb1, RadioButton rb2, string rcv, string splitstr)
         {
             string rcv1 = publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
-            if (rcv1.Contains("NETWOEK_OFF") || rcv1.Contains("ON"))
+            if (rcv1.Contains("NETWOEK_OFF") || (rcv1.Contains("ON") && !rcv1.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }
