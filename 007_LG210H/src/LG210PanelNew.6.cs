@@ -477,7 +477,7 @@ namespace LG210_H
                                                 }
                                                 else if (v.ToUpper() == "SRL")
                                                 {
-                                                    rdbtnSP.Checked = false;
+                                                    rdbtnSP.Checked = true;
                                                 }
                                                 break;
                                             case Cmd.OPTION:

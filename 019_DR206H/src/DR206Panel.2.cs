@@ -77,9 +77,9 @@ namespace DR206_H
                     ini.IniWriteValue("DR206_H", "FEC220", "OFF");
                 }
 
-                // This test looks at the "close" button rather than the "open" one. So CAD220 is
-                // saved as ON whenever rdbtnCADClose is not checked.
-                if (rdbtnCADClose.Checked)
+                // This test looks at the 220 group's "off" button rather than the "open" one. So
+                // CAD220 is saved as ON whenever rdbtn220CADOff is not checked.
+                if (rdbtn220CADOff.Checked)
                 {
                     ini.IniWriteValue("DR206_H", "CAD220", "OFF");
                 }
