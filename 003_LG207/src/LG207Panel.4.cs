@@ -85,6 +85,7 @@ namespace LG207
                 else
                 {
                     logger.Trace("Working mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -104,6 +105,7 @@ namespace LG207
                 if (cmbFec210.Text == "")
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.FEC, cmbFec210.Text);
@@ -199,6 +201,7 @@ namespace LG207
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (txt210WakeUpData.Text == "")
@@ -299,6 +302,7 @@ namespace LG207
                         {
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatNo") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                             txtRepeatNo.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
@@ -307,6 +311,7 @@ namespace LG207
                         {
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                             txtRepeatInterval.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
@@ -323,6 +328,7 @@ namespace LG207
                         if (sBuffMasterSlave == "")
                         {
                             logger.Trace("Master/Slave mode is not selected", TraceType.Warning);
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.TMODE, sBuffMasterSlave);
@@ -332,6 +338,7 @@ namespace LG207
                     if(Mode == "")
                     {
                         logger.Trace("Working mode is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     string sBuffSleepRun = "";
@@ -359,6 +366,7 @@ namespace LG207
                     if (sBuffSleepRun == "")
                     {
                         logger.Trace("Master/Slave  is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     // The up/down switch and the send channel apply only to point-to-point
@@ -374,6 +382,7 @@ namespace LG207
                             {
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 cmbSendChannel.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             // Only the text before the first '(' is sent; for example "12(abc)"
@@ -435,6 +444,7 @@ namespace LG207
                     if (sBuffFec == "")
                     {
                         logger.Trace("FEC  is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.FEC, sBuffFec);//FEC 开关
@@ -451,6 +461,7 @@ namespace LG207
                     if (sBuffLBT == "")
                     {
                         logger.Trace("LBT  is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.LBT, sBuffLBT);

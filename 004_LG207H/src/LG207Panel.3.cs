@@ -66,6 +66,7 @@ namespace LG207_H
                 else
                 {
                     logger.Trace("Working mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 //GateWayId
@@ -82,6 +83,7 @@ namespace LG207_H
                 if (cmbFec210.Text == "")
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.FEC, cmbFec210.Text);
@@ -170,6 +172,7 @@ namespace LG207_H
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -261,6 +264,7 @@ namespace LG207_H
                         {
                             logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatNo") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                             txtRepeatNo.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         // Repeat count and interval are only needed in master/slave mode, so they
@@ -271,6 +275,7 @@ namespace LG207_H
                         {
                             logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                             txtRepeatInterval.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
@@ -284,6 +289,7 @@ namespace LG207_H
                         if (strMS == "")
                         {
                             logger.Trace("Master/Slave mode is not selected", TraceType.Error);
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.TMODE, strMS);
@@ -292,6 +298,7 @@ namespace LG207_H
                     if (strData == "")
                     {
                         logger.Trace("Working mode is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
 
@@ -323,6 +330,7 @@ namespace LG207_H
                     if (strdata2 == "")
                     {
                         logger.Trace("Master/Slave  is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     //点对点通信方式中继使能
@@ -338,6 +346,7 @@ namespace LG207_H
                             {
                                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                                 cmbSendChannel.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             // Only the text before the first '(' is sent. "5(abc)" sends "5", and
@@ -395,6 +404,7 @@ namespace LG207_H
                     if (strFEC == "")
                     {
                         logger.Trace("FEC  is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.FEC, strFEC);
@@ -408,6 +418,7 @@ namespace LG207_H
                     if (strLBT == "")
                     {
                         logger.Trace("LBT  is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.LBT, strLBT);

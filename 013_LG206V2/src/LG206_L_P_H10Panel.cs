@@ -352,8 +352,8 @@ namespace LG206V2 {
         /// <summary>
         /// This builds save commands from the controls in a fixed order, then adds a Reset so the
         /// module applies them. Each check returns early on a missing value. By then some saves may
-        /// already be queued, and because setFlag is never set on that path they stay in the queue
-        /// unsent until the next run clears them.
+        /// already be queued; they are cleared before the return, so the running send timer cannot
+        /// send them.
         /// </summary>
         public override void SetParam() {
             if (queryFlag || setFlag) //当前正在执行设置或查询,等待指令执行完毕，以免冲掉
@@ -381,6 +381,7 @@ namespace LG206V2 {
                 if (txtRepeatNo.Text == "") {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatNo") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtRepeatNo.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 } else {
                     oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
@@ -388,6 +389,7 @@ namespace LG206V2 {
                 if (txtRepeatInterval.Text == "") {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtRepeatInterval.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 } else {
                     oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
@@ -401,12 +403,14 @@ namespace LG206V2 {
                 }
                 if (strtmode == "") {
                     logger.Trace("Master/Slave mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.TMODE, strtmode);
             }
             if (strwmode == "") {
                 logger.Trace("Working mode is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             string strpmode = "";
@@ -419,6 +423,7 @@ namespace LG206V2 {
                 if (txtWakeupInterval.Text == "") {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtWakeupInterval.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }else {
                     oc.AddSave(Cmd.WTM, txtWakeupInterval.Text);
@@ -426,11 +431,13 @@ namespace LG206V2 {
             }
             if (strpmode == "") {
                 logger.Trace("Master/Slave  is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }         
             if (cmbChannl1Rate.Text == "") {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbChannl1Rate.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }else {
                 oc.AddSave(Cmd.SPD, cmbChannl1Rate.Text);
@@ -438,6 +445,7 @@ namespace LG206V2 {
             if (txtTaAddress.Text == "") {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtTaAddress.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             } else {
                 oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
@@ -445,6 +453,7 @@ namespace LG206V2 {
             if (cmbchannel1.Text == "") {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbchannel1.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }else {
                 // The channel items read like "5(403M)", so only the part before "(" is sent. For
@@ -455,6 +464,7 @@ namespace LG206V2 {
             if (cmbTranPower1.Text == "") {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 cmbTranPower1.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }else {
                 oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
@@ -468,6 +478,7 @@ namespace LG206V2 {
             }
             if (strFec == "") {
                 logger.Trace("FEC  is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.FEC, strFec);
@@ -481,6 +492,7 @@ namespace LG206V2 {
             }
             if (strCAD == "") {
                 logger.Trace("CAD  is not selected", TraceType.Warning);
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.CAD, strCAD);
@@ -489,6 +501,7 @@ namespace LG206V2 {
             if (txtSpByteInterval.Text == "") {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtSpByteInterval.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             } else {
                 oc.AddSave(Cmd.UARTFT, txtSpByteInterval.Text);

@@ -765,12 +765,14 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("Working mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (txtLoraGateWayID.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("GateWayID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtLoraGateWayID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text);
@@ -785,12 +787,14 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (cmbPnum.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("PNum") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPnum.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PNUM, cmbPnum.Text);
@@ -798,6 +802,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannl1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
@@ -805,6 +810,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannl2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
@@ -812,6 +818,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel1") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtChannel1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.CH1, txtChannel1Rate.Text);
@@ -819,6 +826,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel2") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtChannel2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.CH2, txtChannel2Rate.Text);
@@ -826,6 +834,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbTranPower1.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
@@ -840,12 +849,14 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (txt210WakeUpData.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupData") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"),
                         TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 // The MCU value is "data,style". For example, data "12" with the first style gives
@@ -858,6 +869,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("DeviceID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtDeviceID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.NID, txtDeviceID.Text);
@@ -865,13 +877,14 @@ namespace LG206_L_H20
                 if (txtAppId.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("APPID") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
-                    txtAppId.Focus(); return;
+                    txtAppId.Focus(); OrderCmd.lisSendOrders.Clear(); return;
                 }
                 oc.AddSave(Cmd.AID, txtAppId.Text);
                 if (cmbTranPow220.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbTranPow220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbTranPow220.Text);
@@ -879,6 +892,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbRate220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD, cmbRate220.Text);
@@ -886,6 +900,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannel220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 // The channel items read like "72(470M)". Only the index before "(" is sent, here
@@ -902,6 +917,7 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (rdbtn220CADOpen.Checked)
@@ -915,12 +931,14 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (txt220WakeUpData.Text == "")
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupData") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"),
                         TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.MCU, string.Format("{0},{1}", txt220WakeUpData.Text, cmb220WakeUpStyle.Text));
@@ -950,6 +968,7 @@ namespace LG206_L_H20
                     {
                         logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatNo") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtRepeatNo.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
@@ -957,6 +976,7 @@ namespace LG206_L_H20
                     {
                         logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("RepeatInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtRepeatInterval.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
@@ -972,6 +992,7 @@ namespace LG206_L_H20
                     if (fstrmode2 == "")
                     {
                         logger.Trace("Master/Slave mode is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.TMODE, fstrmode2);
@@ -979,6 +1000,7 @@ namespace LG206_L_H20
                 if (fstrprotle == "")
                 {
                     logger.Trace("Working mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 string fstrmode = "";
@@ -996,6 +1018,7 @@ namespace LG206_L_H20
                     {
                         logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("WakeupInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtWakeupInterval.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.WTM, txtWakeupInterval.Text);
@@ -1003,6 +1026,7 @@ namespace LG206_L_H20
                 if (fstrmode == "")
                 {
                     logger.Trace("Master/Slave  is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 // FDMODE, and the send channel when it is on, are sent only in TRANS mode. The
@@ -1018,6 +1042,7 @@ namespace LG206_L_H20
                         {
                             logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                             cmbSendChannel.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
@@ -1032,6 +1057,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Channel") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbRcvChannel.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
@@ -1039,6 +1065,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Rate") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPtoPRate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD, cmbPtoPRate.Text);
@@ -1046,6 +1073,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("Power") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPtoPPwr.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbPtoPPwr.Text);
@@ -1061,6 +1089,7 @@ namespace LG206_L_H20
                 if (fstrfecnode == "")
                 {
                     logger.Trace("FEC  is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.FEC, fstrfecnode);
@@ -1076,6 +1105,7 @@ namespace LG206_L_H20
                 if (fstrlbt == "")
                 {
                     logger.Trace("LBT  is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.LBT, fstrlbt);
@@ -1083,6 +1113,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("TaAddress") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtTaAddress.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
@@ -1091,6 +1122,7 @@ namespace LG206_L_H20
             {
                 logger.Trace(Localization.LanguageManager.Instance.getLocaltionStr("SpByteInterval") + Localization.LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                 txtSPTimeout.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);

@@ -787,8 +787,8 @@ namespace LG206_L_H20
         /// <summary>
         /// Builds one batch of AT set orders from the visible protocol group, then the serial
         /// settings, then RESET. Any empty required field stops the build before anything is sent.
-        /// The orders already added stay in the static list but are not sent, because setFlag is
-        /// not raised. They are cleared again at the next query or set.
+        /// The orders already added are cleared from the static list before the return, so the
+        /// running send timer cannot send them.
         /// </summary>
         public override void SetParam()
         {
@@ -827,6 +827,7 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("Working mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -834,6 +835,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("GateWayID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     txtLoraGateWayID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.GWID, txtLoraGateWayID.Text);   //没有做范围值限制
@@ -848,6 +850,7 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -855,6 +858,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("PNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbPnum.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PNUM, cmbPnum.Text);
@@ -863,6 +867,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbChannl1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD1, cmbChannl1Rate.Text);
@@ -871,6 +876,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbChannl2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD2, cmbChannl2Rate.Text);
@@ -879,6 +885,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     txtChannel1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.CH1, txtChannel1Rate.Text);
@@ -887,6 +894,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     txtChannel2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.CH2, txtChannel2Rate.Text);
@@ -895,6 +903,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbTranPower1.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbTranPower1.Text);
@@ -910,12 +919,14 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
                 if (txt210WakeUpData.Text == "")
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupData") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 // The wake-up setting is sent as "data,style". Import and the MCU reply split it
@@ -928,6 +939,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("DeviceID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     txtDeviceID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -938,6 +950,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("APPID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     txtAppId.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.AID, txtAppId.Text);   //没有做范围值限制
@@ -946,6 +959,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbTranPow220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbTranPow220.Text);
@@ -954,6 +968,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbRate220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD, cmbRate220.Text);
@@ -962,6 +977,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbChannel220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 // The channel items read "n(freqM)", for example "72(470M)". Only the part before
@@ -979,6 +995,7 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 if (rdbtn220CADOpen.Checked)
@@ -992,12 +1009,14 @@ namespace LG206_L_H20
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
                 if (txt220WakeUpData.Text == "")
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupData") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.MCU, $"{txt220WakeUpData.Text},{cmb220WakeUpStyle.Text}");
@@ -1035,6 +1054,7 @@ namespace LG206_L_H20
                     {
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatNo") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                         txtRepeatNo.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.RSNUM, txtRepeatNo.Text);
@@ -1043,6 +1063,7 @@ namespace LG206_L_H20
                     {
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                         txtRepeatInterval.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.SLOT, txtRepeatInterval.Text);
@@ -1061,6 +1082,7 @@ namespace LG206_L_H20
                     if (strConnorMode == "")
                     {
                         logger.Trace("Master/Slave mode is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.TMODE, strConnorMode);
@@ -1071,6 +1093,7 @@ namespace LG206_L_H20
                 if (strRunMode == "")
                 {
                     logger.Trace("Working mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -1092,6 +1115,7 @@ namespace LG206_L_H20
                     {
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                         txtWakeupInterval.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     oc.AddSave(Cmd.WTM, txtWakeupInterval.Text);
@@ -1100,6 +1124,7 @@ namespace LG206_L_H20
                 if (strSleepMode == "")
                 {
                     logger.Trace("Master/Slave  is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -1118,6 +1143,7 @@ namespace LG206_L_H20
                         {
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                             cmbSendChannel.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         oc.AddSave(Cmd.TXCH, cmbSendChannel.Text.Split('(')[0]);
@@ -1135,6 +1161,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbRcvChannel.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.CH, cmbRcvChannel.Text.Split('(')[0]);
@@ -1143,6 +1170,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbPtoPRate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.SPD, cmbPtoPRate.Text);
@@ -1151,6 +1179,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     cmbPtoPPwr.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.PWR, cmbPtoPPwr.Text);
@@ -1168,6 +1197,7 @@ namespace LG206_L_H20
                 if (strWorkSetting == "")
                 {
                     logger.Trace("FEC  is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.FEC, strWorkSetting);
@@ -1185,6 +1215,7 @@ namespace LG206_L_H20
                 if (strLbt == "")
                 {
                     logger.Trace("LBT  is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.LBT, strLbt);
@@ -1194,6 +1225,7 @@ namespace LG206_L_H20
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                     txtTaAddress.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 oc.AddSave(Cmd.ADDR, txtTaAddress.Text);
@@ -1203,6 +1235,7 @@ namespace LG206_L_H20
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                 txtSPTimeout.Focus();
+                OrderCmd.lisSendOrders.Clear();
                 return;
             }
             oc.AddSave(Cmd.UARTFT, txtSPTimeout.Text);

@@ -74,6 +74,7 @@ namespace L101_L_H20
                 {
                     // This branch is reached only when neither work-mode radio button is checked.
                     logger.Trace("Working mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -86,6 +87,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("GateWayID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtLoraGateWayID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -105,6 +107,7 @@ namespace L101_L_H20
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -117,6 +120,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("PNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbPnum.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -151,6 +155,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannl1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -166,6 +171,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannl2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -181,6 +187,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtChannel1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -196,6 +203,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtChannel2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -212,6 +220,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbTranPower1.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -231,6 +240,7 @@ namespace L101_L_H20
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -271,6 +281,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtSPTimeout.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -296,6 +307,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("DeviceID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtDeviceID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -315,6 +327,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("APPID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtAppId.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -331,6 +344,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbTranPow220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -347,6 +361,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbRate220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -364,6 +379,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmbChannel220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -385,6 +401,7 @@ namespace L101_L_H20
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -400,6 +417,7 @@ namespace L101_L_H20
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Warning);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -412,6 +430,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime220") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txt220FreeTime.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -430,6 +449,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     cmb220WakeUp.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -446,6 +466,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("DataTimeout") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txt220RcvTO.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -462,6 +483,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("SendWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txt220SendTO.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -478,6 +500,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("SPWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txt220SpWaitTime.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -494,6 +517,7 @@ namespace L101_L_H20
                     }
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                     txtSPTimeout.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 else
@@ -572,6 +596,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtFreeTime.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -588,6 +613,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbWakeUpTime.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -604,6 +630,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("RcTimeOut") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtRcvTimeout.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -633,6 +660,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 cmbSendChannel.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else
@@ -657,6 +685,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbRcvChannel.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -675,6 +704,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbPtoPRate.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -691,6 +721,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbPtoPPwr.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -714,6 +745,7 @@ namespace L101_L_H20
                     if (FecFlag == "")
                     {
                         logger.Trace("FEC  is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -734,6 +766,7 @@ namespace L101_L_H20
                     if (CanFlag == "")
                     {
                         logger.Trace("LBT  is not selected", TraceType.Warning);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -750,6 +783,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtTaAddress.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -766,6 +800,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("LRwakeidleTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtLRIdleTime.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -784,6 +819,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtSPTimeout.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -874,6 +910,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtPPFreeTime.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else
@@ -894,6 +931,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtPPWakeupTime.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else
@@ -914,6 +952,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("RcTimeOut") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtPPRcvTimeOut.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else
@@ -933,6 +972,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("LRwakeidleTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtPPSendTimeout.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else
@@ -951,6 +991,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbPPRate.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -967,6 +1008,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbPPRcbCH.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -984,6 +1026,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         cmbPPPower.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -1000,6 +1043,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("TaAddress") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtPPDesAddr.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -1034,6 +1078,7 @@ namespace L101_L_H20
                         }
                         logger.Trace(LanguageManager.Instance.getLocaltionStr("SpByteInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                         txtPPSpInterval.Focus();
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
                     else
@@ -1084,6 +1129,7 @@ namespace L101_L_H20
                                     }
                                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                     txtPPSendCh.Focus();
+                                    OrderCmd.lisSendOrders.Clear();
                                     return;
                                 }
                                 else
@@ -1122,6 +1168,7 @@ namespace L101_L_H20
                             }
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("NoDataTimeoutRestart") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                             txtNoDataRestart.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
                         else
@@ -1155,6 +1202,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("LowData") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtLowData.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else//不为空
@@ -1193,6 +1241,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("RelayGroupNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtRelayGID.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else
@@ -1209,6 +1258,7 @@ namespace L101_L_H20
                                 }
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("RelayRules") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Warning);
                                 txtRelayRule1.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
                             else if (txtRelayRule1.Text == "0" && txtRelayRule2.Text != "0"

@@ -542,9 +542,10 @@ namespace Demo
                 }
                 else
                 {
-                    // Any validation return leaves the orders already added in the queue but never
-                    // starts the timer. The next QueryParam or SetParam clears them.
+                    // Any validation return clears the orders already added from the queue, so the
+                    // send timer, which keeps running after a first run, cannot send them.
                     logger.Trace("Working mode is not selected", TraceType.Info);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -552,6 +553,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("GateWayID") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Info); 
                     txtLoraGateWayID.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -568,6 +570,7 @@ namespace Demo
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Info);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -575,6 +578,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("PNum") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbPnum.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -584,6 +588,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbChannl1Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -593,6 +598,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbChannl2Rate.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -602,6 +608,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel1") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbchannel1.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -613,6 +620,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel2") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbchannel2.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -622,6 +630,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbTranPower1.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -638,12 +647,14 @@ namespace Demo
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Info);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
                 if (txt210WakeUpData.Text == "")
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("WakeupData") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -670,6 +681,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("APPID") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txtAppId.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -679,6 +691,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Power") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Info);
                     cmbTranPow220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -688,6 +701,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Rate") + LanguageManager.Instance.getLocaltionStr("ControlNull"),TraceType.Info);
                     cmbRate220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -697,6 +711,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     cmbChannel220.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
                 
@@ -713,6 +728,7 @@ namespace Demo
                 else
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Info);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -727,6 +743,7 @@ namespace Demo
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Info);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -734,6 +751,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("FreeTime220") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220FreeTime.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -744,6 +762,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("DataTimeout") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220RcvTO.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -753,6 +772,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("SendWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220SendTO.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -762,6 +782,7 @@ namespace Demo
                 {
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("SPWaitTime") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Info);
                     txt220SpWaitTime.Focus();
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 

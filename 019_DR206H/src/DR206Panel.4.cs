@@ -63,6 +63,7 @@ namespace DR206_H
                 else
                 {
                     logger.Trace("Working mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -82,6 +83,7 @@ namespace DR206_H
                 if (cmbFec210.Text == "")
                 {
                     logger.Trace("FEC mode is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -193,6 +195,7 @@ namespace DR206_H
                 else
                 {
                     logger.Trace("CAD is not selected", TraceType.Error);
+                    OrderCmd.lisSendOrders.Clear();
                     return;
                 }
 
@@ -277,6 +280,7 @@ namespace DR206_H
                         {
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatNo") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                             txtRepeatNo.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
 
@@ -285,6 +289,7 @@ namespace DR206_H
                         {
                             logger.Trace(LanguageManager.Instance.getLocaltionStr("RepeatInterval") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                             txtRepeatInterval.Focus();
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
 
@@ -303,6 +308,7 @@ namespace DR206_H
                         if (ctag21 == "")
                         {
                             logger.Trace("Master/Slave mode is not selected", TraceType.Error);
+                            OrderCmd.lisSendOrders.Clear();
                             return;
                         }
 
@@ -315,6 +321,7 @@ namespace DR206_H
                     if (ctag1 == "")
                     {
                         logger.Trace("Working mode is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
 
@@ -348,6 +355,7 @@ namespace DR206_H
                     if (ctag2 == "")
                     {
                         logger.Trace("Master/Slave  is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
 
@@ -364,6 +372,7 @@ namespace DR206_H
                             {
                                 logger.Trace(LanguageManager.Instance.getLocaltionStr("Channel") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
                                 cmbSendChannel.Focus();
+                                OrderCmd.lisSendOrders.Clear();
                                 return;
                             }
 
@@ -430,6 +439,7 @@ namespace DR206_H
                     if (ctag4 == "")
                     {
                         logger.Trace("FEC  is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
 
@@ -447,6 +457,7 @@ namespace DR206_H
                     if (ctag5 == "")
                     {
                         logger.Trace("LBT  is not selected", TraceType.Error);
+                        OrderCmd.lisSendOrders.Clear();
                         return;
                     }
 
