@@ -138,7 +138,7 @@ namespace LG207
                     return;
                 }
 
-                PerformParseOrder(obj);
+                this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             }
             catch { }
 

@@ -130,7 +130,7 @@ namespace LG207_H
                     }
                     else if (!obj.Contains("Firmware update"))
                     {
-                        PerformParseOrder(obj);
+                        this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
                     }
                 } 
             }

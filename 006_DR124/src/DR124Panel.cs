@@ -965,7 +965,7 @@ namespace DR124
                     {
                         return;
                     }
-                    PerformParseOrder(obj);
+                    this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
                 }
             }
             catch { }

@@ -278,7 +278,7 @@ namespace LG210_H
                 CommandSender.Instance.Write("a", false, true);
                 return;
             }
-            PerformParseOrder(obj);
+            this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             
         }
 

@@ -446,7 +446,7 @@ namespace Placeholder
             }
             if (!obj.Contains("Firmware update")) //升级成功的时候设备给返回了<Firmware update..>,这个字段中teminal有个-->对应16进制是3E,这里清除掉
             {
-                PerformParseOrder(obj);
+                this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             }
         }
        

@@ -296,7 +296,7 @@ namespace LG206V2 {
             } else {
                 // Text containing "Firmware update" is logged but not matched against the queue.
                 if (!obj.Contains("Firmware update")) {
-                    this.PerformParseOrder(obj);
+                    this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
                 }
             }
         }

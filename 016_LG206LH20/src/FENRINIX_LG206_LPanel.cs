@@ -688,7 +688,7 @@ namespace LG206_L_H20
             }
             else if (!obj.Contains("Firmware update"))
             {
-                PerformParseOrder(obj);
+                this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             }
         }
 

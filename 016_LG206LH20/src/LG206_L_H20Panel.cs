@@ -740,7 +740,7 @@ namespace LG206_L_H20
 
             else if (!obj.Contains("Firmware update"))
             {
-                PerformParseOrder(obj);
+                this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             }
 
             #endregion

@@ -551,7 +551,7 @@ namespace L101_L_H20
 
                     // Replies containing "Firmware update" are not parsed. Every other reply
                     // except "a" goes to PerformParseOrder, ERR replies included.
-                    PerformParseOrder(obj);
+                    this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
                 }
             }
             catch { }

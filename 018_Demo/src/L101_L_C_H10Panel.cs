@@ -420,7 +420,7 @@ namespace Demo
             // complete a pending order.
             if (!(obj.Contains("Firmware update")))
             {
-                PerformParseOrder(obj);
+                this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
             }
         }
 

@@ -474,7 +474,7 @@ namespace DR206_H
                             CommandSender.Instance.Write("a", false, true);
                     }
                     else if (!obj.Contains("Firmware update"))
-                        PerformParseOrder(obj);
+                        this.BeginInvoke(new Action(() => PerformParseOrder(obj)));
                 }
             }
             catch { }
