@@ -70,10 +70,13 @@ public class DR206HTests
         {
             app.Select(app.Form, "cmbProtolSelect", 0);
             app.Select(app.Form, "cmbFec210", 2);
+            // The two CAD groups set apart: the 220 group's choice is its own.
+            app.Ui(() => { app.Find<RadioButton>("rdbtnCADClose").Checked = true; app.Find<RadioButton>("rdbtn220CADOpen").Checked = true; });
             app.Form.BeginInvoke(new Action(() => app.Form.Panel.ExportParams(path)));
             var box = app.Dialog("MessageBoxForm");
             app.Ui(() => box.Close());
             Assert.Contains("FEC=3", File.ReadAllText(path));
+            Assert.Contains("CAD220=ON", File.ReadAllText(path));
             Assert.DoesNotContain("[LG207_H]", File.ReadAllText(path));
 
             app.Select(app.Form, "cmbFec210", 0);

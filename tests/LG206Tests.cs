@@ -54,7 +54,8 @@ public class LG206Tests
         device.ClearLog();
         app.Click("btnSet");
         Assert.True(app.TraceHas(Loc("ControlNull")));
-        Assert.False(device.Received("AT+", 1500), device.Log());
+        // Longer than one tick of the panel's send timer (6 s), which would send saves left queued.
+        Assert.False(device.Received("AT+", 7000), device.Log());
 
         var ini = Path.Combine(device.Dir, "lg206.ini");
         app.SetText(field, value);

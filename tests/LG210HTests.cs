@@ -165,7 +165,7 @@ public class LG210HTests
         using (var device = new StandIn("lg210h"))
         using (var app = new Gui("LG210-H"))
         {
-            var rows = new[] { "0000000A,meter,1,volt,03,100,0,%s*1,0,,", "0000000A,meter,1,amp,03,102,1,%s/10,1,2," };
+            var rows = new[] { "0000000A,meter,1,volt,03,100,0,%s*1,0,,", "0000000B,pump,2,speed,03,200,0,%s*1,0,,", "0000000A,meter,1,amp,03,102,1,%s/10,1,2," };
             string input = Path.Combine(device.Dir, "in.csv"), output = Path.Combine(device.Dir, "out.csv");
             File.WriteAllLines(input, new[] { "NodeId,SlaveName,SlaveAddr,VarName,FunctionCode,RegisterAddr,RegisterType,Formula,ReportType,ChangeRange,CycleTime" }.Concat(rows), Encoding.UTF8);
             Connect(app, device, true);
@@ -175,24 +175,31 @@ public class LG210HTests
             app.Ui(() => Show(app, "EdgeDataGridView2"));
             Press(app, "btnModbusImport");
             ChooseFile(app, input);
-            Assert.True(Gui.WaitUntil(() => Rows(app, "EdgeDataGridView2") == 2), Why(app, device));
+            Assert.True(Gui.WaitUntil(() => Rows(app, "EdgeDataGridView1") == 2), Why(app, device));
+            // A node keeps its points where another node's line comes between them.
+            app.Ui(() => Show(app, "EdgeDataGridView2"));
+            Press(app, "btnModbusExport");
+            ChooseFile(app, output);
+            Assert.True(Gui.WaitUntil(() => File.Exists(output) && File.ReadAllLines(output).Length == 4), Why(app, device));
+            Assert.Equal(new[] { rows[0], rows[2], rows[1] }, File.ReadAllLines(output).Skip(1));
+            File.Delete(output);
 
             app.Ui(() => Show(app, "EdgeDataGridView2"));
             Press(app, "button1");
-            Assert.True(Gui.WaitUntil(() => Directory.Exists(Path.Combine(device.FilesDir, "edge")) && Directory.GetFiles(Path.Combine(device.FilesDir, "edge")).Length == 1, 20000), Why(app, device));
+            Assert.True(Gui.WaitUntil(() => Directory.Exists(Path.Combine(device.FilesDir, "edge")) && Directory.GetFiles(Path.Combine(device.FilesDir, "edge")).Length == 2, 20000), Why(app, device));
 
             Assert.True(app.TraceHas("点表文件全部下发完成"), Why(app, device));
             Gui.WaitUntil(() => false, 1000);
             Press(app, "btnModbusQuery");
 
             Assert.True(app.TraceHas("边缘节点列表读取完成", 20000), Why(app, device));
-            Assert.Equal(1, Rows(app, "EdgeDataGridView1"));
+            Assert.Equal(2, Rows(app, "EdgeDataGridView1"));
 
             app.Ui(() => Show(app, "EdgeDataGridView2"));
             Press(app, "btnModbusExport");
             ChooseFile(app, output);
-            Assert.True(Gui.WaitUntil(() => File.Exists(output) && File.ReadAllLines(output).Length == 3), Why(app, device));
-            Assert.Equal(rows, File.ReadAllLines(output).Skip(1));
+            Assert.True(Gui.WaitUntil(() => File.Exists(output) && File.ReadAllLines(output).Length == 4), Why(app, device));
+            Assert.Equal(rows.OrderBy(r => r), File.ReadAllLines(output).Skip(1).OrderBy(r => r));
         }
     }
 }

@@ -148,8 +148,8 @@ public class LibraryTests
         {
             "节点ID,从机名称,从机地址,点位名称,功能码,寄存器地址,数据类型,数据计算,上报方式,变化幅度,周期时间",
             "0A1B2C3D,meter1,1,电压,3,0,0,,0,,",
-            "0A1B2C3D,meter1,1,current,3,2,4,x*0.1,1,5,",
             "0A1B2C3D,meter2,2,temp,4,10,8,,2,,60",
+            "0A1B2C3D,meter1,1,current,3,2,4,x*0.1,1,5,",
             "0A1B2C3D,meter2,2,hum,1,9999,1,,3,2,30",
             "0A1B2C3D,meter2,2,flag,2,5,2,,4,,120",
             "11223344,pump,3,speed,3,100,3,,0,,",
@@ -164,7 +164,8 @@ public class LibraryTests
         foreach (var id in ids) File.Copy(Path.Combine(dir, id + ".json"), Path.Combine(dir, id));
 
         Assert.True(csv.ConvertJsonToCsv(dir, ids, Path.Combine(dir, "out.csv")));
-        Assert.Equal(rows, File.ReadAllLines(Path.Combine(dir, "out.csv")));
+        // The rows come back slave by slave, each point with its own report rule.
+        Assert.Equal(new[] { rows[0], rows[1], rows[3], rows[2], rows[4], rows[5], rows[6] }, File.ReadAllLines(Path.Combine(dir, "out.csv")));
         Directory.Delete(dir, true);
     }
 
