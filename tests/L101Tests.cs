@@ -9,7 +9,7 @@ using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
-/// The L101 jobs (005 L101-L-P-H10, 018 L101-L-C-H10, 017 L101-L-H20), run from the program's
+/// The L101 jobs (App.Bootstrap L101-L-P-H10, Demo L101-L-C-H10, L101_L_H20 L101-L-H20), run from the program's
 /// start (MainForm) against the device stand-in.
 /// </summary>
 public class L101Tests

@@ -11,14 +11,14 @@ using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
-/// The LG206 jobs (010 LG206-L-C-H10, 013 LG206-L-P-H10, 016 LG206-L-H20), run from the program's
+/// The LG206 jobs (Placeholder LG206-L-C-H10, LG206V2 LG206-L-P-H10, LG206_L_H20 LG206-L-H20), run from the program's
 /// start (MainForm) against the device stand-in.
 /// </summary>
 public class LG206Tests
 {
     /// <summary>
     /// Waits until the panel's run has ended: its static queryFlag/setFlag are down and its last
-    /// tick has turned the send timer back on (010/013 do that from the receive thread).
+    /// tick has turned the send timer back on (Placeholder and LG206V2 do that from the reply handler).
     /// </summary>
     private static void Idle(Gui app, StandIn device)
     {
@@ -174,7 +174,7 @@ public class LG206Tests
             app.Form.BeginInvoke(new Action(() => app.Find<ComboBox>(channel).SelectedIndex = 6));
             Assert.Null(app.Dialog("MessageBoxEx", 1500));
 
-            // Disposing the panel lets the device's port go (016 never made its components).
+            // Disposing the panel lets the device's port go (LG206_L_H20 never made its components).
             app.Ui(() => app.Form.Panel.Dispose());
             Assert.False(CommandSender.Instance.IsOpen);
         }

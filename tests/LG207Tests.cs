@@ -10,7 +10,7 @@ using static Tests.Support.Gui;
 using Xunit;
 
 /// <summary>
-/// The LG207 (003) and LG207-H (004) jobs, run from the program's start (MainForm) against the
+/// The LG207 (LG207) and LG207-H (LG207_H) jobs, run from the program's start (MainForm) against the
 /// device stand-in. Both panels share their controls, so each job runs for both products.
 /// </summary>
 public class LG207Tests

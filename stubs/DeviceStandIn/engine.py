@@ -6,8 +6,8 @@ import re
 import threading
 import time
 
-# Commands that collect remote-node replies; both the 009 Cmd names and the names some panels
-# used before are taken as the same command. The reply always carries the 009 name.
+# Commands that collect remote-node replies; both the ContentCore Cmd names and the names some panels
+# used before are taken as the same command. The reply always carries the ContentCore name.
 REMOTE_READ = {'READCMD', 'READ', 'DR206SETUPR'}
 REMOTE_SCAN = {'SCANCMD', 'SCANDEV', 'DR206SCANR'}
 REMOTE_WRITE = {'WRITECMD', 'WRITE', 'DR206SETUPW'}

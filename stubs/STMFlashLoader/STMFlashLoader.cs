@@ -1,4 +1,4 @@
-// Stand-in for the external flasher LoraFwUp\STMFlashLoader.exe that 019 DR206_H.frmFwUp runs (the
+// Stand-in for the external flasher LoraFwUp\STMFlashLoader.exe that DR206_H.frmFwUp runs (the
 // vendor's serial flash loader is not available here). It checks the arguments the form passes,
 // the port and the firmware file, reads the file and prints the lines the form reads: success, or
 // the failure line for a bad argument, a missing/unreadable file or a port that is not there.
