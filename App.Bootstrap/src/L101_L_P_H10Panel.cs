@@ -815,8 +815,8 @@ namespace App.Bootstrap
                                                     }
                                                 case Cmd.UART:
                                                     {
-                                                        string ranslateString = ParseQueryRcv(sRcv, "+" + Cmd.UART + ":");
-                                                        string[] valueIO = ranslateString.Split(',');
+                                                        string translateString = ParseQueryRcv(sRcv, "+" + Cmd.UART + ":");
+                                                        string[] valueIO = translateString.Split(',');
                                                         // Assumes five comma-separated fields, in the same
                                                         // order that ExportParams writes.
                                                         cmbBaudRate.SelectedIndex = cmbBaudRate.FindString(valueIO[0]);
@@ -1117,8 +1117,8 @@ namespace App.Bootstrap
         /// <param name="splitstr">从字符串的哪开始截取</param>
         public void ShowTextBox(TextBox tb, string rcv, string splitstr)
         {
-            string ranslateString = publicFun.MidStrEx_New(rcv, @"\" + splitstr, "OK");
-            tb.Text = ranslateString;
+            string translateString = publicFun.MidStrEx_New(rcv, @"\" + splitstr, "OK");
+            tb.Text = translateString;
         }
         /// <summary>
         /// 展示复选框
@@ -1130,9 +1130,9 @@ namespace App.Bootstrap
         {
             // Upper-cased first, so "on" and "off" also match. Any other value leaves the box
             // unchanged.
-            string ranslateString = publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
-            if (ranslateString == "ON") { chb.Checked = true; }
-            else if (ranslateString == "OFF") { chb.Checked = false; }
+            string translateString = publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
+            if (translateString == "ON") { chb.Checked = true; }
+            else if (translateString == "OFF") { chb.Checked = false; }
         }
         /// <summary>
         /// 展示单选框
@@ -1143,14 +1143,14 @@ namespace App.Bootstrap
         /// <param name="splitstr">从字符串的哪开始截取</param>
         public void ShowRadioButton(RadioButton rb1, RadioButton rb2, string rcv, string splitstr)
         {
-            string ranslateString = publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
+            string translateString = publicFun.MidStrEx_New(rcv.ToUpper(), @"\" + splitstr, "OK");
             // Substring checks: any value containing "ON", other than "NETWOEK_ON", selects rb1
             // before the "OFF" test is reached.
-            if (ranslateString.Contains("NETWOEK_OFF") || (ranslateString.Contains("ON") && !ranslateString.Contains("NETWOEK_ON")))
+            if (translateString.Contains("NETWOEK_OFF") || (translateString.Contains("ON") && !translateString.Contains("NETWOEK_ON")))
             {
                 rb1.Checked = true;
             }
-            else if (ranslateString.Contains("NETWOEK_ON") || ranslateString.Contains("OFF"))
+            else if (translateString.Contains("NETWOEK_ON") || translateString.Contains("OFF"))
             {
                 rb2.Checked = true;
             }
@@ -1163,10 +1163,10 @@ namespace App.Bootstrap
         /// <param name="splitstr">从字符串的哪开始截取</param>
         public void ShowCombox(ComboBox cmb, string rcv, string splitstr)
         {
-            string ranslateString = publicFun.MidStrEx_New(rcv, @"\" + splitstr, "OK");
+            string translateString = publicFun.MidStrEx_New(rcv, @"\" + splitstr, "OK");
             // Prefix match. A value the list does not start with gives -1 and clears the
             // selection.
-            int index = cmb.FindString(ranslateString);
+            int index = cmb.FindString(translateString);
             cmb.SelectedIndex = index;
         }
         /// <summary>

@@ -1028,7 +1028,7 @@ namespace DR124
             this.Name = "DR124Panel";
             this.toolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
             this.toolInfo.SetToolTip(this, resources.GetString("$this.ToolTip1"));
-            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.Load += new System.EventHandler(this.DR124Panel_Load);
             this.tbPLoraConn.ResumeLayout(false);
             this.panelLoraBasic.ResumeLayout(false);
             this.grpPPBasic.ResumeLayout(false);

@@ -1764,7 +1764,7 @@ namespace DR124
         }
         #endregion
 
-        private void L101_L_H20Panel_Load(object sender, EventArgs e)
+        private void DR124Panel_Load(object sender, EventArgs e)
         {
             UIinit();
         }

@@ -28,7 +28,7 @@ namespace DR124
         ISimpleLogger logger;
         bool CommIsUsed;
         private CancellationTokenSource? cancellationTokenSource=null;
-        Xmodem1K<FileWrapper, SeriaklPortWrapper> xm;
+        Xmodem1K<FileWrapper, SerialPortWrapper> xm;
 
         public frmFwUp(ISimpleLogger logger)
         {
@@ -303,11 +303,11 @@ namespace DR124
         8, System.IO.Ports.StopBits.One) { ReadTimeout = -1 };
 
                 sp.Open();
-                var spr = new SeriaklPortWrapper(sp);
+                var spr = new SerialPortWrapper(sp);
 
 
 
-                xm = new Xmodem1K<FileWrapper, SeriaklPortWrapper>(xmFile, spr, 1024, 3, true, 3000, 1000, 1000, 1000, 1000, 1000);
+                xm = new Xmodem1K<FileWrapper, SerialPortWrapper>(xmFile, spr, 1024, 3, true, 3000, 1000, 1000, 1000, 1000, 1000);
                 xm.OnProgressChanged += UploadProgress;
 
                 //更新UI（界面在异步操作过程中可能已经关闭）

@@ -2139,7 +2139,7 @@ namespace DR206_H
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.panel1);
             this.Name = "DR206Panel";
-            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.Load += new System.EventHandler(this.DR206Panel_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.grpBasicParam.ResumeLayout(false);

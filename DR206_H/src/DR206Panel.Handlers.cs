@@ -250,7 +250,7 @@ namespace DR206_H
                 rdbtnSleepRun.Checked = true;
             }
         }
-        private void L101_L_H20Panel_Load(object sender, EventArgs e)
+        private void DR206Panel_Load(object sender, EventArgs e)
         {
             UIinit();
             // Called once at load so the send-channel combo matches the radio button state loaded

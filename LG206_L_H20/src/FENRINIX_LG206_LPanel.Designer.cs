@@ -1240,7 +1240,7 @@ namespace LG206_L_H20
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.panel1);
             this.Name = "FENRINIX_LG206_LPanel";
-            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.Load += new System.EventHandler(this.FENRINIX_LG206_LPanel_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.grpBasicParam.ResumeLayout(false);

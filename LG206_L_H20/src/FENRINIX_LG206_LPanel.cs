@@ -1922,7 +1922,7 @@ namespace LG206_L_H20
         /// UIinit runs first. The up/down handler is then called by hand so the send channel's
         /// Enabled state matches the up/down default.
         /// </summary>
-        private void L101_L_H20Panel_Load(object sender, EventArgs e)
+        private void FENRINIX_LG206_LPanel_Load(object sender, EventArgs e)
         {
             UIinit();
             rdbUpDownOpen_CheckedChanged(null, null);

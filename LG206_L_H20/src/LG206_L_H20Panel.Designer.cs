@@ -1401,7 +1401,7 @@ namespace LG206_L_H20
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.panel1);
             this.Name = "LG206_L_H20Panel";
-            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.Load += new System.EventHandler(this.LG206_L_H20Panel_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.grpBasicParam.ResumeLayout(false);

@@ -2021,7 +2021,7 @@ namespace LG206_L_H20
         /// then run once, so the send channel's enabled state matches the designer default of split
         /// off.
         /// </summary>
-        private void L101_L_H20Panel_Load(object sender, EventArgs e)
+        private void LG206_L_H20Panel_Load(object sender, EventArgs e)
         {
             UIinit();
             rdbUpDownOpen_CheckedChanged(null, null);

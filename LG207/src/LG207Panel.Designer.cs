@@ -2727,7 +2727,7 @@ namespace LG207
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.panel1);
             this.Name = "LG207Panel";
-            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.Load += new System.EventHandler(this.LG207Panel_Load);
             this.grpBasicParam.ResumeLayout(false);
             this.grpBasicParam.PerformLayout();
             this.tbPLoraConn.ResumeLayout(false);

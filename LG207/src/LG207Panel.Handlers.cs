@@ -268,7 +268,7 @@ namespace LG207
             }
         }
        
-        private void L101_L_H20Panel_Load(object sender, EventArgs e)
+        private void LG207Panel_Load(object sender, EventArgs e)
         {
             UIinit();
             // This is called once at load so that cmbSendChannel matches the up/down selection

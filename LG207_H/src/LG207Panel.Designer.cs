@@ -3451,7 +3451,7 @@ namespace LG207_H
 			this.Name = "LG207Panel";
 			this.toolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
 			this.toolInfo.SetToolTip(this, resources.GetString("$this.ToolTip1"));
-			this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+			this.Load += new System.EventHandler(this.LG207Panel_Load);
 			this.grpBasicParam.ResumeLayout(false);
 			this.grpBasicParam.PerformLayout();
 			this.tbPLoraConn.ResumeLayout(false);

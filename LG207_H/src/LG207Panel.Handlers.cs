@@ -288,7 +288,7 @@ namespace LG207_H
                 rdbtnSleepRun.Checked = true;
             }
         }
-        private void L101_L_H20Panel_Load(object sender, EventArgs e)
+        private void LG207Panel_Load(object sender, EventArgs e)
         {
             UIinit();
 

@@ -2588,7 +2588,7 @@ namespace Sandbox.Placeholders
             this.Name = "DR206Panel";
             this.toolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
             this.toolInfo.SetToolTip(this, resources.GetString("$this.ToolTip1"));
-            this.Load += new System.EventHandler(this.L101_L_H20Panel_Load);
+            this.Load += new System.EventHandler(this.DR206Panel_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.grpBasicParam.ResumeLayout(false);

@@ -1,6 +1,6 @@
 namespace System.IO.Compatible.SerialPorts;
 
-public class SeriaklPortWrapper(Ports.SerialPort serialPort) : IReader, IWriter {
+public class SerialPortWrapper(Ports.SerialPort serialPort) : IReader, IWriter {
     private void DiscardInBuffer() {
         // The cancellation callback can run after the port is closed, so discarding is skipped
         // then.
