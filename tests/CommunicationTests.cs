@@ -254,7 +254,7 @@ public class NetworkCommunicationTests
     public async Task RRQTransferSendsAFileToTheDevice()
     {
         string path = Path.Combine(Path.GetTempPath(), "coreb_edge_7.json");
-        // Long enough to take more than ten seconds at the sender's pace of one block per 50 ms.
+        // Long enough to take more than ten seconds: the sender pauses 50 ms before each block.
         byte[] content = Enumerable.Range(0, 120000).Select(i => (byte)i).ToArray();
         File.WriteAllBytes(path, content);
         using (var dev = new TftpDevice())

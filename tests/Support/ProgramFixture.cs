@@ -95,24 +95,31 @@ namespace Tests.Support
         private static Control marshal;
         public MainForm Form { get; private set; }
 
+        /// <summary>
+        /// Starts the UI thread when the tests load. Mono's WinForms posts every await continuation
+        /// through one control, made on the thread that first touches WinForms; a test that shows a
+        /// dialog from another thread must not be that one.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void StartUiThread()
+        {
+            var ready = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                marshal = new Control();
+                marshal.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            ready.Wait();
+        }
+
         public Gui(string product)
         {
-            lock (typeof(Gui))
-                if (marshal == null)
-                {
-                    var ready = new ManualResetEventSlim();
-                    var ui = new Thread(() =>
-                    {
-                        marshal = new Control();
-                        marshal.CreateControl();
-                        ready.Set();
-                        Application.Run();
-                    });
-                    ui.SetApartmentState(ApartmentState.STA);
-                    ui.IsBackground = true;
-                    ui.Start();
-                    ready.Wait();
-                }
             marshal.Invoke(new Action(() =>
             {
                 Form = Program.Start();
@@ -210,4 +217,11 @@ namespace Tests.Support
             WaitUntil(() => Form.IsDisposed, 10000);
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module-initializer marker, which net48 does not define.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
