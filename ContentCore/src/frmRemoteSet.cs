@@ -60,10 +60,7 @@ namespace ContentCore
             cmbCH.Items.Clear();
             if (modulate == "P2P" || modulate == "LG210")
             {
-                for (int i = firstChannel; i <= lastChannel; i++)
-                {
-                    cmbCH.Items.Add(i);
-                }
+                AddChannels();
             }
             cmbCH.SelectedIndex = cmbCH.FindStringExact(ch);
             // Index 1 makes the scan panel visible at start, and index 0 would show the direct-ID
@@ -78,6 +75,16 @@ namespace ContentCore
             // does not run the manual exclusion.
             rbP2P.CheckedChanged += RadioButton_CheckedChanged;
             rbLG210.CheckedChanged += RadioButton_CheckedChanged;
+        }
+        /// <summary>
+        /// Adds the caller's channels, firstChannel to lastChannel, to the channel list.
+        /// </summary>
+        private void AddChannels()
+        {
+            for (int i = firstChannel; i <= lastChannel; i++)
+            {
+                cmbCH.Items.Add(i);
+            }
         }
         /// <summary>
         /// The two radios sit in different panels, so WinForms does not group them. Checking one
@@ -658,18 +665,12 @@ namespace ContentCore
             string sParam;
             if (rbP2P.Checked)
             {
-                for (int i = firstChannel; i <= lastChannel; i++)
-                {
-                    cmbCH.Items.Add(i);
-                }
+                AddChannels();
                 sParam = Contactcmdstring(Cmd.LORAPROT, "NODE");
             }
             else
             {
-                for (int i = firstChannel; i <= lastChannel; i++)
-                {
-                    cmbCH.Items.Add(i);
-                }
+                AddChannels();
                 sParam = Contactcmdstring(Cmd.LORAPROT, "LG210");
             }
             await Task.Run(() =>
