@@ -138,6 +138,26 @@ public class SerialCommunicationTests : IClassFixture<PtyDevice>
     }
 
     [Fact]
+    public void WriteWaitThatGaveUpWaitingLeavesTheGateToTheRunningOne()
+    {
+        pty.Answer = s => s == "AT+VER?\r\n" ? "ERR:0\r\n" : null;
+        var first = Task.Run(() => pty.Sender.WriteWait(null, "AT+VER?\r\n")); // holds the gate behind the password dialog
+        Form dlg = null;
+        for (int i = 0; i < 100 && dlg == null; i++) { Thread.Sleep(50); dlg = Application.OpenForms["PasswordDialog"]; }
+        Assert.NotNull(dlg);
+
+        Assert.Null(pty.Sender.WriteWait(null, "AT+ADDR?\r\n")); // gives up after 3 s
+        var third = Task.Run(() => pty.Sender.WriteWait(null, "AT+LBT?\r\n"));
+        Thread.Sleep(1000);
+        Assert.DoesNotContain("AT+LBT?", pty.Seen(""));
+
+        dlg.Invoke((Action)(() => ((Button)dlg.Controls["btnCancel"]).PerformClick()));
+        Assert.Null(first.Result);
+        Assert.Null(third.Result);
+        Assert.Equal("AT+LBT?\r\n", pty.Seen("AT+LBT?\r\n"));
+    }
+
+    [Fact]
     public void ConfigCommandsSendTheirText()
     {
         pty.Sender.EnterConfig();

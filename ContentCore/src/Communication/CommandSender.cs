@@ -355,14 +355,13 @@ namespace ContentCore.Communication
         /// <returns></returns>
         public string WriteWait(Control owner, string text, bool hex = false, bool showLogin = true)
         {
+            // Returns null after 3 s, leaving the gate to the call that holds it.
+            if (!writeWaitCe.WaitOne(3 * 1000))
+            {
+                return null;
+            }
             try
             {
-                // Returns null after 3 s. The finally block still calls Set, which can release the
-                // gate while another call is still running.
-                if (!writeWaitCe.WaitOne(3 * 1000))
-                {
-                    return null;
-                }
                 // Added only after the gate is held, so the result of this call goes to this
                 // caller alone.
                 ReceiveHandel += WriteWaitCallback;
@@ -397,8 +396,8 @@ namespace ContentCore.Communication
             }
             finally
             {
-                // Always unsubscribes and releases the gate, on every return path and on
-                // exceptions.
+                // Once the gate is held, always unsubscribes and releases it, on every return path
+                // and on exceptions.
                 ReceiveHandel -= WriteWaitCallback;
                 writeWaitCe.Set();
             }
