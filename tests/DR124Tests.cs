@@ -121,6 +121,13 @@ public class DR124Tests
             Assert.True(app.TraceHas("+DEVCODE:0001"));
             app.Click("btnClearTrace");
             Assert.True(Gui.WaitUntil(() => app.Ui(() => app.Form.TraceLines.Count) == 0));
+
+            app.Ui(() => app.Find<CheckBox>("chkHex").Checked = false);
+            app.Click("btnQuery");
+            Assert.True(device.Received("RX AT+POW?"), device.Log());
+            app.SetText("txtSend", "AT+VER?\r\n");
+            app.Click("btnSend"); // drops the query under way; a new one runs
+            Query(app);
         }
     }
 

@@ -120,8 +120,9 @@ namespace DR124
 
         public override void SendFromUI(string msg, bool hex = false)
         {
-            // The queue timer is stopped and pending commands are dropped. A manual command's
-            // reply would otherwise be matched against, or retried as, a queued command.
+            // The queue timer is stopped and pending commands are dropped, which ends the run. A
+            // manual command's reply would otherwise be matched against, or retried as, a queued
+            // command.
             tmrSendTimer.Enabled = false;
 
             if (CommandSender.Instance == null)
@@ -134,6 +135,8 @@ namespace DR124
                 {
                     OrderCmd.lisSendOrders.Clear();
                 }
+                queryFlag = false;
+                setFlag = false;
                 CommandSender.Instance.Write(msg, hex);
                 return;
             }
@@ -978,7 +981,7 @@ namespace DR124
         public override void QueryParam()
         {
             // Only one query or set run may be active at a time. The two static flags are cleared
-            // only when the timer finds the queue empty.
+            // when the timer finds the queue empty or a manual send drops the queue.
             if (queryFlag || setFlag)
                 return;
             // 数据初始化

@@ -121,6 +121,8 @@ namespace DR206_H
                     // afterwards are then not matched against stale queued orders.
                     OrderCmd.lisSendOrders.Clear();
                 }
+                queryFlag = false;
+                setFlag = false;
                 CommandSender.Instance.Write(msg, hex, false);
             }
             else

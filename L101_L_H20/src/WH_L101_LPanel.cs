@@ -416,6 +416,8 @@ namespace L101_L_H20
             if (CommandSender.Instance.IsOpen)
             {
                 if (OrderCmd.lisSendOrders.Count > 0) OrderCmd.lisSendOrders.Clear(); //主动发送的时候，需清除之前的命令列表
+                queryFlag = false;
+                setFlag = false;
                 CommandSender.Instance.Write(msg, hex, false);
             }
             else logger.Trace("", TraceType.SPNotOpen);

@@ -453,6 +453,8 @@ namespace LG207
                 {
                     OrderCmd.lisSendOrders.Clear();
                 }
+                queryFlag = false;
+                setFlag = false;
                 CommandSender.Instance.Write(msg, hex, false);
             }
             else

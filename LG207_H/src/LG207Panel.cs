@@ -472,6 +472,8 @@ namespace LG207_H
                 {
                     OrderCmd.lisSendOrders.Clear();
                 }
+                queryFlag = false;
+                setFlag = false;
 
                 CommandSender.Instance.Write(msg, hex, false);
             }
