@@ -70,6 +70,7 @@ public class DR124Tests
         {
             app.Open(device);
             Query(app);
+            Assert.DoesNotContain("RX AT+E=", device.Log()); // the echo reply only shows the device's value
             Assert.Equal("0001", app.Text("txtDeviceID"));
             Assert.Equal("V1.0.0", app.Text("txtFwVer"));
             Assert.Equal("115200", app.Text("cmbPPBaudRate"));

@@ -727,7 +727,9 @@ namespace App.Bootstrap
                                                 #region case
                                                 case Cmd.E:
                                                     {
+                                                        chbE.CheckedChanged -= chbE_CheckedChanged;
                                                         ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");//E
+                                                        chbE.CheckedChanged += chbE_CheckedChanged;
                                                         break;
                                                     }
                                                 case Cmd.NID:

@@ -1300,7 +1300,9 @@ namespace DR124
                                     {
                                         //  串口回显
                                         case Cmd.E:
+                                            chbPPEcho.CheckedChanged -= chbPPEcho_CheckedChanged;
                                             ShowCheckBox(chbPPEcho, sRcv, "+" + Cmd.E.ToString() + ":");
+                                            chbPPEcho.CheckedChanged += chbPPEcho_CheckedChanged;
                                             break;
                                         //  主机ID
                                         case Cmd.DEVCODE:
@@ -1804,8 +1806,8 @@ namespace DR124
                 logger.Trace("", TraceType.SPNotOpen);
                 return;
             }
-            // The echo setting is sent immediately whenever the box changes. This includes changes
-            // made in code, such as applying an E query reply.
+            // The echo setting is sent immediately whenever the user changes the box. Applying an E
+            // query reply detaches this handler, so the reply is only shown.
             if (chbPPEcho.Checked)
             {
                 CommandSender.Instance.Write("AT+E=ON\r\n");

@@ -115,7 +115,9 @@ namespace DR206_H
                                             switch (Order.ordercmd)
                                             {
                                                 case Cmd.E:
+                                                    chbE.CheckedChanged -= chbE_CheckedChanged;
                                                     ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
+                                                    chbE.CheckedChanged += chbE_CheckedChanged;
                                                     break;
                                                 case Cmd.NID:
                                                     ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");

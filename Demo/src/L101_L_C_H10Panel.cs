@@ -860,7 +860,9 @@ namespace Demo
                                     switch (orderObj.ordercmd)
                                     {
                                         case Cmd.E:  //查询回显
+                                            chbE.CheckedChanged -= chbE_CheckedChanged;
                                             ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
+                                            chbE.CheckedChanged += chbE_CheckedChanged;
                                             break;
                                         case Cmd.NID:     //查询识别码
                                             ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");

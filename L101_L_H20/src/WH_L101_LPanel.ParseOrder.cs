@@ -105,7 +105,9 @@ namespace L101_L_H20
                                         switch (order.ordercmd)
                                         {
                                             case Cmd.E:
+                                                chbE.CheckedChanged -= chbE_CheckedChanged;
                                                 ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
+                                                chbE.CheckedChanged += chbE_CheckedChanged;
                                                 break;
                                             case Cmd.NID:
                                                 ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");

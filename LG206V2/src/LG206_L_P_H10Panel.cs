@@ -566,7 +566,9 @@ namespace LG206V2 {
                                     }
                                     switch (curOrder.ordercmd) {
                                         case Cmd.E:
+                                            chbE.CheckedChanged -= chbE_CheckedChanged;
                                             ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
+                                            chbE.CheckedChanged += chbE_CheckedChanged;
                                             break;
                                         case Cmd.NID:
                                             ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");

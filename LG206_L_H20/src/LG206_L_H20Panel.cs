@@ -1319,7 +1319,9 @@ namespace LG206_L_H20
                                     switch (orderObject.ordercmd)
                                     {
                                         case Cmd.E:
+                                            chbE.CheckedChanged -= chbE_CheckedChanged;
                                             ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");
+                                            chbE.CheckedChanged += chbE_CheckedChanged;
                                             break;
                                         case Cmd.NID:
                                             ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID + ":");

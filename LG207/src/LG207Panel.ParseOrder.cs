@@ -94,7 +94,9 @@ namespace LG207
                                           #region BasePage
 
                                           case Cmd.E:
+                                              chbE.CheckedChanged -= chbE_CheckedChanged;
                                               ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
+                                              chbE.CheckedChanged += chbE_CheckedChanged;
                                               break;
                                           case Cmd.NID:
                                               ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID.ToString() + ":");

@@ -132,7 +132,9 @@ namespace LG207_H
                                     switch (curOrderObject.ordercmd)
                                     {
                                         case Cmd.E:
+                                            chbE.CheckedChanged -= chbE_CheckedChanged;
                                             ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");
+                                            chbE.CheckedChanged += chbE_CheckedChanged;
                                             break;
                                         case Cmd.NID:
                                             ShowTextBox(txtDeviceID, sRcv, "+" + Cmd.NID + ":");

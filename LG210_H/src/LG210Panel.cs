@@ -794,7 +794,9 @@ namespace LG210_H
                                                     }
                                                     break;
                                                 case Cmd.E:
+                                                    chbE.CheckedChanged -= chbE_CheckedChanged;
                                                     ShowCheckBox(chbE, sRcv, "+" + Cmd.E + ":");
+                                                    chbE.CheckedChanged += chbE_CheckedChanged;
                                                     break;
                                                 case Cmd.VER:
                                                     ShowTextBox(txtFwVer, sRcv, "+" + Cmd.VER + ":");

@@ -687,7 +687,9 @@ namespace Placeholder
                                     switch (order.ordercmd)
                                     {
                                         case Cmd.E:
+                                            chbE.CheckedChanged -= chbE_CheckedChanged;
                                             this.ShowCheckBox(chbE, sRcv, "+" + Cmd.E.ToString() + ":");
+                                            chbE.CheckedChanged += chbE_CheckedChanged;
                                             break;
                                         case Cmd.NID:
                                             // ID and GWID replies are upper-cased before display,
@@ -1155,8 +1157,8 @@ namespace Placeholder
         }
 
         /// <summary>
-        /// Fires on every change of chbE, including one made by a query reply through ShowCheckBox.
-        /// That change sends AT+E back to the device.
+        /// Fires on every change of chbE that the user makes; a query reply is shown through
+        /// ShowCheckBox with this handler detached, so it sends nothing back to the device.
         /// </summary>
         private void chbE_CheckedChanged(object sender, EventArgs e)
         {
