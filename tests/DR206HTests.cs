@@ -141,6 +141,15 @@ public class DR206HTests
             app.Ui(() => box.Close());
             Assert.Contains("UARTFT:25", device.State()["@node.0002"]);
             Assert.Contains("@restarts:1", device.State()["@node.0002"]);
+
+            // A mode switch while a scan runs is refused, and the form keeps the device's mode.
+            app.Select(form, "cmbSetType", 1);
+            Press(form, "btnSearch");
+            form.BeginInvoke(new Action(() => ((RadioButton)form.Controls.Find("rbLG210", true)[0]).Checked = true));
+            box = app.Dialog("MessageBoxForm");
+            Assert.NotNull(box);
+            app.Ui(() => box.Close());
+            Assert.True(app.Ui(() => ((RadioButton)form.Controls.Find("rbP2P", true)[0]).Checked && !((RadioButton)form.Controls.Find("rbLG210", true)[0]).Checked));
             app.Ui(() => form.Close());
         }
     }

@@ -655,10 +655,14 @@ namespace ContentCore
         private async void rbP2P_CheckedChanged(object sender, EventArgs e)
         {
             // The channel list is rebuilt only when no command is in progress. While busy, the
-            // user is told to wait and nothing is sent.
+            // switch is undone, the user is told to wait and nothing is sent.
             if (IsBusy)
             {
-                MessageBox.Show("正在执行指令，请稍后操作");
+                if ((sender as RadioButton).Checked)
+                {
+                    (sender as RadioButton).Checked = false;
+                    MessageBox.Show("正在执行指令，请稍后操作");
+                }
                 return;
             }
             cmbCH.Items.Clear();
