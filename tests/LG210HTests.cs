@@ -155,6 +155,28 @@ public class LG210HTests
         }
     }
 
+    /// <summary>A device that refuses the new password over the network: the dialog stays for another try.</summary>
+    [Fact]
+    public void RefusedPasswordWriteKeepsTheDialog()
+    {
+        var profile = Path.Combine(Path.GetTempPath(), "lg210h-" + Guid.NewGuid().ToString("N") + ".txt");
+        File.WriteAllText(profile, File.ReadAllText(Path.Combine(StandIn.Root, "stubs", "DeviceStandIn", "profiles", "lg210h.txt")).Replace("@password_cmds=PASSLOGIN", "@password_cmds=PASSLOGIN,PASSWRITE"));
+        using (var device = new StandIn(profile))
+        using (var app = new Gui("LG210-H"))
+        {
+            Connect(app, device, true);
+            Press(app, "btnChangePassword");
+            app.ChangePassword("123456", "654321");
+            Assert.True(device.Received("PASSWRITE=654321"), Why(app, device));
+            Gui.WaitUntil(() => false, 1500);
+            var dialog = app.Dialog("ChangePassword", 0);
+            Assert.NotNull(dialog);
+            Assert.Equal("123456", device.State()["@password"]);
+            app.Ui(() => dialog.Close());
+        }
+        File.Delete(profile);
+    }
+
     /// <summary>
     /// The edge point table (network only in the panel): import a CSV, write it to the device,
     /// read it back from the device into the grids, export it as the same CSV.

@@ -92,8 +92,14 @@ namespace LG210_H
                     else if (ConnectConfig.Instance.Type == ConnectType.Socket)
                     {
 
+                        // A refused or missing write reply keeps the dialog open, as the login does.
                         var bs = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.PASSWRITE, f.NewPassword, NetConnectForm.currentDev.MAC), TimeSpan.FromSeconds(30), 3);
                         (bool orderStatus, char addr) = oc.ParseQueryRcvData(bs, ContentCore.Models.Cmd.PASSWRITE);
+                        if (!orderStatus)
+                        {
+                            setFlag = false;
+                            return false;
+                        }
                     }
 
                     #endregion
