@@ -185,7 +185,7 @@ namespace LG210_H
                                                 }
                                                 else
                                                 {
-                                                    rb2.Checked = true;
+                                                    rb1.Checked = true;
                                                 }
                                                 break;
                                             case Cmd.SERVERCH:
