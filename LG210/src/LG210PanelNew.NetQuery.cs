@@ -219,7 +219,7 @@ namespace LG210
                     }
                     else
                     {
-                        this.rb2.Checked = true;
+                        this.rb1.Checked = true;
                     }
                     queryParam.param =
                           netRcv.paramData;

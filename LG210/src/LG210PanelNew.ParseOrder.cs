@@ -165,7 +165,7 @@ namespace LG210
                                                     }
                                                     else
                                                     {
-                                                        rb2.Checked = true;
+                                                        rb1.Checked = true;
                                                     }
                                                     break;
                                                 case AT.ReadSource:

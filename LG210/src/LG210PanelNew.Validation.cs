@@ -35,8 +35,8 @@ namespace LG210
 				{
 					// MSG_InputRange receives three arguments in this order: the allowed range
 					// text, the localised field name, and the default being put back.
-					this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH1RATE"), "4700"), TraceType.Error);
-					this.txtChannel1Rate.Text = 4700.ToString();
+					this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH1RATE"), "8680"), TraceType.Error);
+					this.txtChannel1Rate.Text = 8680.ToString();
 				}
 			}
 			catch (SEHException)
@@ -46,13 +46,13 @@ namespace LG210
 			{
 				// Reached on a parse failure. It logs the same message as the range branch, so the
 				// user sees one wording for both cases.
-				this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH1RATE"), "4700"), TraceType.Error);
-				this.txtChannel1Rate.Text = 4700.ToString();
+				this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH1RATE"), "8680"), TraceType.Error);
+				this.txtChannel1Rate.Text = 8680.ToString();
 			}
 		}
 
 		/// <summary>
-		/// Same pattern as channel 1, with 4800 as the default.
+		/// Same pattern as channel 1, with 8750 as the default.
 		/// </summary>
 		private void txtChannel2Rate_Validating(object sender, CancelEventArgs e)
 		{
@@ -62,8 +62,8 @@ namespace LG210
 				this.txtChannel2Rate.Text = num.ToString();
 				if (num < 8600 || num > 9300)
 				{
-					this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH2RATE"), "4800"), TraceType.Error);
-					this.txtChannel2Rate.Text = 4800.ToString();
+					this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH2RATE"), "8750"), TraceType.Error);
+					this.txtChannel2Rate.Text = 8750.ToString();
 				}
 			}
 			catch (SEHException)
@@ -71,8 +71,8 @@ namespace LG210
 			}
 			catch
 			{
-				this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH2RATE"), "4800"), TraceType.Error);
-				this.txtChannel2Rate.Text = 4800.ToString();
+				this.logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "8600~9300", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CH2RATE"), "8750"), TraceType.Error);
+				this.txtChannel2Rate.Text = 8750.ToString();
 			}
 		}
 
